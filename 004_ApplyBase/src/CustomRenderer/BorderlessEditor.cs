@@ -1,0 +1,11 @@
+using System.Diagnostics.CodeAnalysis;
+using Xamarin.Forms;
+
+namespace Apply.Base.CustomRenderer
+{
+    [ExcludeFromCodeCoverage]
+    public class BorderlessEditor : Editor
+    {
+        
+    }
+}

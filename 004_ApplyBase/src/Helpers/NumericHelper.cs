@@ -1,0 +1,64 @@
+using System;
+
+namespace Apply.Base.Helpers
+{
+    public static class NumericHelper
+    {
+        public static double? StringToDoubleSafe(string input)
+        {
+            // Blank or unparseable text gives null instead of throwing.
+            return string.IsNullOrWhiteSpace(input) ? (double?) null : double.TryParse(input, out var result) ? result : (double?) null;
+        }
+
+        public static int? StringToIntSafe(string input)
+        {
+            return string.IsNullOrWhiteSpace(input) 
+                ? (int?) null 
+                : int.TryParse(input, out var result) 
+                    ? result 
+                    : (int?) StringToDoubleSafe(input);
+        }
+
+        public static bool AreEqual(double value1, double value2)
+        {
+            // Values within 0.001 of each other count as equal.
+            return Math.Abs(value1 - value2) < 0.001;
+        }
+
+        public static bool AreEqual(float value1, float value2)
+        {
+            return Math.Abs(value1 - value2) < 0.001;
+        }
+
+        public static bool AreEqual(double? value1, double? value2)
+        {
+            if (value1 != null && value2 != null)
+            {
+                return AreEqual(value1.Value, value2.Value);
+            }
+
+            // With either side null, equal only when both are null.
+            return Nullable.Equals(value1, value2);
+        }
+
+        /// <summary>
+        /// Rounds the input to a multiple of the given value
+        /// </summary>
+        public static long RoundToInteger(long input, int roundTo)
+        {
+            // Non-multiples go down to the lower multiple, e.g. 17 with 5 gives (17 - 2 + 1) / 5 *
+            // 5 = 15.
+            return input % roundTo == 0 
+                ? input 
+                : (input - roundTo/2 + 1) / roundTo * roundTo;
+        }
+
+        /// <summary>
+        /// Checks if the input is greater than or equal to specified minimum value.
+        /// </summary>
+        public static bool NumberGreaterThanOrEqualToMinimum(double input, double minimumValue)
+        {
+            return input >= minimumValue;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Apply.Core.Entities
+{
+    /// <summary>
+    /// Pairs the API status with the response payload.
+    /// </summary>
+    public class ServiceResponseEntity<T>
+    {
+        public ApiResponseEntity ApiResponseEntity { get; set; }
+
+        public T ResponseEntity { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Apply.Core.Enumerations
+{
+    /// <summary>
+    /// Entries of the side menu.
+    /// </summary>
+    public enum MasterOption
+    {
+        BlendJobs,
+        DeliveryJobs,
+        RouteOverview,
+        Messages,
+        Settings
+    }
+}

@@ -1,0 +1,12 @@
+namespace Apply.Core.Enumerations
+{
+    /// <summary>
+    /// Severity of a user notification.
+    /// </summary>
+    public enum NotificationType
+    {
+        Error,
+        Success,
+        Warning
+    }
+}

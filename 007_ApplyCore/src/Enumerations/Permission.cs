@@ -1,0 +1,13 @@
+namespace Apply.Core.Enumerations
+{
+    /// <summary>
+    /// Device permissions the app can request.
+    /// </summary>
+    public enum Permission
+    {
+        LocationAlways,
+        LocationWhenInUse,
+        Storage,
+        Photos
+    }
+}

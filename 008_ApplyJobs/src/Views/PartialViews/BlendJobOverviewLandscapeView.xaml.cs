@@ -1,0 +1,14 @@
+using System.Diagnostics.CodeAnalysis;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Apply.Jobs.Views.PartialViews {
+    [ExcludeFromCodeCoverage]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class BlendJobOverviewLandscapeView : Grid {
+        public BlendJobOverviewLandscapeView() {
+            // Builds the children from compiled XAML; skipping it leaves the grid empty.
+            InitializeComponent();
+        }
+    }
+}

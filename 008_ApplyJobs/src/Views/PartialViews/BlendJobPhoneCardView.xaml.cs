@@ -1,0 +1,18 @@
+using System.Diagnostics.CodeAnalysis;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Apply.Jobs.Views.PartialViews
+{
+    [ExcludeFromCodeCoverage]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class BlendJobPhoneCardView : JobCardViewBase
+    {
+        public BlendJobPhoneCardView()
+        {
+            // Builds the XAML card; StringLengthBooleanConverter must resolve from inherited
+            // resources.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Diagnostics.CodeAnalysis;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Apply.Jobs.Views
+{
+    [ExcludeFromCodeCoverage]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class ProductSearchSelectedView : ContentPage
+    {
+        public ProductSearchSelectedView()
+        {
+            // Builds the page from its markup; named elements exist only afterwards.
+            InitializeComponent();
+        }
+    }
+}

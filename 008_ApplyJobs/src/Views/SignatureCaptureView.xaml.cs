@@ -1,0 +1,17 @@
+using System.Diagnostics.CodeAnalysis;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Apply.Jobs.Views
+{
+	[ExcludeFromCodeCoverage]
+	[XamlCompilation(XamlCompilationOptions.Compile)]
+	public partial class SignatureCaptureView : ContentPage
+	{
+		public SignatureCaptureView()
+		{
+			InitializeComponent();
+			BindableToolbarItem.ParentPage = this;
+		}
+	}
+}

@@ -1,0 +1,3 @@
+namespace Android.Gms.Maps.Utils.Clustering.Algorithm
+{
+}
