@@ -1,0 +1,8 @@
+namespace Apply.Core.Enums
+{
+    public enum ServiceResponseCode
+    {
+        Success,
+        Error
+    }
+}

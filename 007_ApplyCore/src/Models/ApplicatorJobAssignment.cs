@@ -1,0 +1,9 @@
+namespace Apply.Core.Models
+{
+    /// <summary>
+    /// Applicator named in a job assignment, as primary or secondary.
+    /// </summary>
+    public class ApplicatorJobAssignment : ApplicatorBaseModel
+    {
+    }
+}
