@@ -1,12 +1,32 @@
 #!/usr/bin/env bash
-# Builds and runs the project. ./build.sh test: restore, build the solution, run every test project.
+# Builds and runs the project.
+#   ./build.sh test   restore and build the solution, then run every test project (the EMR side under Mono and Xvfb)
 set -euo pipefail
 cd "$(dirname "$0")"
 
+log="$(mktemp -d)"
+trap 'rm -rf "$log"' EXIT
+
+# The EMR forms' native packer (stand-in for DLL_Compression.dll), copied beside the library by its project.
+native() {
+  mkdir -p stubs/DLL_Compression/bin
+  g++ -shared -fPIC -O2 -o stubs/DLL_Compression/bin/libDLL_Compression.so stubs/DLL_Compression/DLL_Compression.cpp -lz
+}
+
 case "${1:-test}" in
   test)
+    native
     dotnet build Apply.slnx -nologo -v q
-    dotnet test tests/Apply.Tests/Apply.Tests.csproj --no-build -nologo
+    status=0
+    dotnet test tests/Apply.Tests/Apply.Tests.csproj --no-build -nologo | tee "$log/apply" || status=1
+    emr=tests/Com.Obvivio.OutpatientEMR.Apply.Tests/bin/Debug/net48/Com.Obvivio.OutpatientEMR.Apply.Tests.dll
+    xvfb-run -a mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+      "$emr" | tee "$log/emr" || status=1
+    passed=$(( $(grep -oP 'Passed: +\K[0-9]+' "$log/apply" | tail -1 || echo 0) \
+      + $(grep -oP 'Total: \K[0-9]+' "$log/emr" | tail -1 || echo 0) - $(grep -oP ', Failed: \K[0-9]+' "$log/emr" | tail -1 || echo 0) ))
+    failed=$(( $(grep -oP 'Failed: +\K[0-9]+' "$log/apply" | tail -1 || echo 0) + $(grep -oP ', Failed: \K[0-9]+' "$log/emr" | tail -1 || echo 0) ))
+    echo "$passed passed, $failed failed"
+    exit $status
     ;;
   *)
     echo "usage: ./build.sh test" >&2

@@ -1,4 +1,3 @@
-using Com.Obvivio.PubSysSupertext;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Util;
 using com.obvivio.his.model.emr.ext;

@@ -48,6 +48,10 @@ namespace Com.Obvivio.OutpatientEMR.Apply
         /// 申请单ID
         /// </summary>
         public int? ApplyId = null;
+        // The names the host (CtrlEleAapplForm) and the derived forms use for the same three objects.
+        public ApplyFormExtDto2 xmsqd0Ext { get { return ApplyItemExt; } set { ApplyItemExt = value; } }
+        public ApplyFormExtDto sqdgs0Ext { get { return ApplyGroupExt; } set { ApplyGroupExt = value; } }
+        public int? sqdid0 { get { return ApplyId; } set { ApplyId = value; } }
         /// <summary>
         /// 是否初始化申请单
         /// </summary>

@@ -6,18 +6,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ApplyClientHandler;
 using com.obvivio.his.model.extdto;
-using Com.Obvivio.PubSystem.Common.ClientDataService;
-using Com.Obvivio.PubSystem.Common.ClientDataService.ElementOutpatient;
-using Com.Obvivio.PubSystem.Common.ClientDataService.Group;
-using Com.Obvivio.PubSystem.Common.ClientDataService.Outpatient;
-using Com.Obvivio.PubSystem.Common.Context;
-using Com.Obvivio.PubSystem.Common.Dialog;
 using Com.Obvivio.PubSystem.Common.Util;
-using Com.Obvivio.PubSystem.Library;
-using com.obvivio.his.model.dto;
-using Com.Obvivio.OutpatientEMR.MedicalRecordCommon.Blood;
 
 
 #endregion

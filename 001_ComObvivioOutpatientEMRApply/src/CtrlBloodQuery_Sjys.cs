@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Com.Obvivio.PubSystem.ResidentControl;
-using Com.Obvivio.OutpatientEMR.Normal;
 
 namespace Com.Obvivio.OutpatientEMR.Apply
 {

@@ -15,13 +15,10 @@ using AxNsoOfficeLib;
 using NsoOfficeLib;
 using Com.Obvivio.PubSystem.Common.Handler;
 using com.obvivio.his.model.emr.ext;
-using com.obvivio.his.mzbl.model.emr.dto;
 using com.obvivio.his.mzbl.model.emr.ext;
 using Com.Obvivio.OutpatientEMR.MedicalRecordCommon.Util;
 using Com.Obvivio.OutpatientEMR.MedicalRecordCommon.Sevicetransfer;
-using com.obvivio.his.mzbl.model.common;
 using Com.Obvivio.OutpatientEMR.MedicalRecordCommon;
-using com.obvivio.his.model.emr.dto;
 
 namespace Com.Obvivio.OutpatientEMR.Apply
 {

@@ -1,4 +1,3 @@
-using DevComponents.DotNetBar;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -8,17 +7,10 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 
-using MedicalRecordCommon.DatamodelDefi;
-using MedicalRecordCommon.DAL;
 using Com.Obvivio.OutpatientEMR.NsOfficeEditor;
-using MedicalRecordCommon.Entity.Signatures;
-using Com.Obvivio.OutpatientEMR.Base;
 using com.obvivio.his.model.emr.ext;
-using com.obvivio.his.model.emr.dto;
 
 using Com.Obvivio.PubSystem.Common.Util;
-using Com.Obvivio.PubSystem.Service;
-using Com.Obvivio.PubSystem.Common.ESB;
 using Com.Obvivio.PubSystem.Common.Handler;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.sqlite;

@@ -6,23 +6,14 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Com.Weldevo.Emr.DictionarySelector;
 using Com.Obvivio.OutpatientEMR.Apply;
 using Com.Obvivio.PubSystem.Common;
-using Com.Obvivio.PubSystem.Common.Components;
 using Com.Obvivio.PubSystem.Common.Handler;
 using Com.Obvivio.PubSystem.Common.Util;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
-using com.weldevo.module.utils;
-using HISCommunication;
 using FastReport;
 using System.IO;
-using Emr.Widget.Dict;
-using Com.Obvivio.PubSystem.Common.Exceptions;
-using com.obvivio.his.model.emr.dto;
 using com.obvivio.his.model.emr.ext;
-using com.obvivio.his.business.emr.extservice;
-using Com.Obvivio.OutpatientEMR.Utils;
 #endregion
 namespace Com.Obvivio.OutpatientEMR.Apply
 {

@@ -4,17 +4,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Com.Obvivio.PubSystem.Common.Util;
-using com.obvivio.his.model.emr.ext;
 
 using com.obvivio.his.model.extdto;
-using com.obvivio.his.model.dto;
 
-using Com.Obvivio.PubSystem.Common.Sevicetransfer;
-using com.obvivio.his;
-using com.obvivio.his.model.common;
 using System.Collections.Generic;
 using Com.Obvivio.OutpatientEMR;
-using FastReport;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 
 namespace Com.Obvivio.OutpatientEMR.Apply

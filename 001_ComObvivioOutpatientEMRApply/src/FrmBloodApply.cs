@@ -3,9 +3,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Com.Obvivio.OutpatientEMR.Entity.HIS29;
 using Com.Obvivio.PubSystem.Common.Util;
-using com.obvivio.his.model.emr.dto;
 using com.obvivio.his.model.emr.ext;
 
 

@@ -1,5 +1,4 @@
 using Medical.Control.DictionarySelector;
-using NsoOfficeLib;
 using System;
 using System.Drawing;
 

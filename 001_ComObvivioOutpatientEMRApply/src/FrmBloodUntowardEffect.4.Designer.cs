@@ -553,21 +553,5 @@ namespace Com.Obvivio.OutpatientEMR.Apply
             this.endDate.BackgroundStyle.TextLineAlignment = DevComponents.DotNetBar.eStyleTextAlignment.Center;
         }
         #endregion
-
-        private DevComponents.DotNetBar.LabelX labelX2;
-        private DevComponents.DotNetBar.LabelX labelX6;
-        private DevComponents.DotNetBar.LabelX labelX13;
-        private DevComponents.DotNetBar.LabelX labelX12;
-        private DevComponents.DotNetBar.LabelX labelX11;
-        private DevComponents.DotNetBar.LabelX labelX4;
-        private DevComponents.DotNetBar.LabelX labelX1;
-        private DevComponents.DotNetBar.DockSite dockSite1;
-        private DevComponents.DotNetBar.Bar SecondaryBar;
-        private DevComponents.DotNetBar.PanelDockContainer panelDockContainer1;
-        private System.Windows.Forms.DataGridView dg_BloodView;
-        private DevComponents.DotNetBar.ExpandableSplitter expandQueryDate;
-        private DevComponents.DotNetBar.PanelEx panelEx1;
-        private DevComponents.DotNetBar.ButtonX butDateQuery;
-        private DevComponents.Editors.DateTimeAdv.DateTimeInput endDate;
     }
 }

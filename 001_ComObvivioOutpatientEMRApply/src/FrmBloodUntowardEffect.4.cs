@@ -1,7 +1,5 @@
 using Com.Obvivio.OutpatientEMR.Entity.Common;
 using Com.Obvivio.PubSystem.Common.Util;
-using Com.Obvivio.PubSystem.UserControl.ICD9;
-using Medical.OutpatientEMR.Group;
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -14,7 +12,6 @@ namespace Com.Obvivio.OutpatientEMR.Apply
 {
     public partial class FrmBloodUntowardEffect : Form
     {
-        private System.ComponentModel.IContainer components = null;
         Hashtable icdht = new Hashtable();
         BloodApplyHandler _handler = new BloodApplyHandler();
 

@@ -1,14 +1,7 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using FastReport;
-using Com.Obvivio.PubSystem.Common.Models.Output;
 using Com.Obvivio.PubSystem.Common.Util;
-using Com.Obvivio.OutpatientEMR.Common;
-using Com.Obvivio.OutpatientEMR.Group;
-using com.obvivio.his.model.emr.dto;
-using com.obvivio.his.model.emr.ext;
-using com.obvivio.his.model.dto;
 using com.obvivio.his.model.extdto;
 using Com.Obvivio.PubSystem.Common.Handler;
 

@@ -1,12 +1,6 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using Medical.Model;
-using Medical.Control;
-using com.obvivio.his.model.console;
-using Medical.Controller;
-using Com.Obvivio.OutpatientEMR.MedicalRecordCommon;
-using DevComponents.Editors.DateTimeAdv;
 using System.Collections;
 using com.obvivio.his.model.extdto;
 

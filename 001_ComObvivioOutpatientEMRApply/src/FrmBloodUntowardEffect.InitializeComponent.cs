@@ -1,7 +1,4 @@
 using System;
-using Com.Teldavex.Common;
-using NsoEmrHelper;
-using Com.teldavex.medicalrecord.recordcommon;
 using System.Drawing;
 namespace Com.Obvivio.OutpatientEMR.Apply
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Com.Obvivio.OutpatientEMR.Apply;
 using com.obvivio.his.model.emr.dto;
 using com.obvivio.his.model.emr.ext;
-using Com.Obvivio.OutpatientEMR.Normal;
 using Com.Obvivio.PubSystem.Common.Util;
 using Com.Obvivio.PubSystem.Common.Handler;
 using Com.Obvivio.PubSystem.Common.Exceptions;

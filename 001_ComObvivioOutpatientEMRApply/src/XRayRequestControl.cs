@@ -1,9 +1,6 @@
-using Com.Obvivio.OutpatientEMR.Apply.handler;
-using Com.Obvivio.PubSysSupertext;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Handler;
 using Com.Obvivio.PubSystem.Common.Util;
-using com.obvivio.his.model.emr.dto;
 using com.obvivio.his.model.emr.ext;
 using System;
 using System.Collections;

@@ -3,11 +3,8 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Com.Obvivio.OutpatientEMR.Common.Domain;
 using Com.Obvivio.PubSystem.Common.Util;
 using com.obvivio.his.model.emr.ext;
-using com.obvivio.his.model.emr.dto;
-using com.obvivio.his.ckt.bizib.yilzhis.service.emr;
 using Com.Obvivio.PubSystem.Common.Handler;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 

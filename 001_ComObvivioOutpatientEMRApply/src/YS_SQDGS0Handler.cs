@@ -1,11 +1,7 @@
 using System;
 using System.Collections;
-using com.obvivio.his;
 using com.obvivio.his.model.emr.ext;
-using com.obvivio.his.model.extdto;
-using com.obvivio.his.model.common;
 using Com.Obvivio.PubSystem.Common.Sevicetransfer;
-using Com.Obvivio.PubSystem.Common.Util;
 using System.Windows.Forms;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 

@@ -1,5 +1,4 @@
 using Com.Obvivio.PubSystem.Common.Util;
-using FastReport;
 using FastReport.Preview;
 using System;
 using System.Data;
