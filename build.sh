@@ -22,9 +22,10 @@ case "${1:-test}" in
     emr=tests/Com.Obvivio.OutpatientEMR.Apply.Tests/bin/Debug/net48/Com.Obvivio.OutpatientEMR.Apply.Tests.dll
     xvfb-run -a mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
       "$emr" | tee "$log/emr" || status=1
-    passed=$(( $(grep -oP 'Passed: +\K[0-9]+' "$log/apply" | tail -1 || echo 0) \
-      + $(grep -oP 'Total: \K[0-9]+' "$log/emr" | tail -1 || echo 0) - $(grep -oP ', Failed: \K[0-9]+' "$log/emr" | tail -1 || echo 0) ))
-    failed=$(( $(grep -oP 'Failed: +\K[0-9]+' "$log/apply" | tail -1 || echo 0) + $(grep -oP ', Failed: \K[0-9]+' "$log/emr" | tail -1 || echo 0) ))
+    count() { grep -oP "$1" "$2" | tail -1 || echo 0; }
+    emr_failed=$(count ', Failed: \K[0-9]+' "$log/emr")
+    passed=$(( $(count 'Passed: +\K[0-9]+' "$log/apply") + $(count 'Total: \K[0-9]+' "$log/emr") - emr_failed ))
+    failed=$(( $(count 'Failed: +\K[0-9]+' "$log/apply") + emr_failed ))
     echo "$passed passed, $failed failed"
     exit $status
     ;;

@@ -21,6 +21,7 @@ namespace Apply.Core.Serializers
             switch (reader.Value)
             {
                 case null:
+                case string text when string.IsNullOrWhiteSpace(text):
                     return objectType == typeof(DateTime) ? default(DateTime) : (DateTime?)null;
                 case DateTime dateTime:
                     value = dateTime;
@@ -28,8 +29,6 @@ namespace Apply.Core.Serializers
                 case DateTimeOffset dateTimeOffset:
                     value = dateTimeOffset.UtcDateTime;
                     break;
-                case string text when string.IsNullOrWhiteSpace(text):
-                    return objectType == typeof(DateTime) ? default(DateTime) : (DateTime?)null;
                 default:
                     value = DateTime.Parse(reader.Value.ToString(), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
                     break;

@@ -7,41 +7,11 @@ namespace Apply.Core.Utils
     /// <summary>
     /// Command that runs an asynchronous handler; while it runs the command cannot execute again.
     /// </summary>
-    public class AsyncRelayCommand : ICommand
+    public class AsyncRelayCommand : AsyncRelayCommand<object>
     {
-        private readonly Func<Task> _execute;
-        private bool _isExecuting;
-
-        public AsyncRelayCommand(Func<Task> execute) => _execute = execute;
-
-        public event EventHandler CanExecuteChanged;
-
-        public bool CanExecute(object parameter) => !_isExecuting;
-
-        public async Task ExecuteAsync(object parameter)
+        public AsyncRelayCommand(Func<Task> execute)
+            : base(parameter => execute())
         {
-            if (_isExecuting)
-            {
-                return;
-            }
-
-            SetExecuting(true);
-            try
-            {
-                await _execute();
-            }
-            finally
-            {
-                SetExecuting(false);
-            }
-        }
-
-        public async void Execute(object parameter) => await ExecuteAsync(parameter);
-
-        private void SetExecuting(bool value)
-        {
-            _isExecuting = value;
-            CanExecuteChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 

@@ -6,17 +6,12 @@ namespace Apply.Core.Utils
     /// <summary>
     /// Command that runs an action; it can always execute.
     /// </summary>
-    public class RelayCommand : ICommand
+    public class RelayCommand : RelayCommand<object>
     {
-        private readonly Action _execute;
-
-        public RelayCommand(Action execute) => _execute = execute;
-
-        public event EventHandler CanExecuteChanged { add { } remove { } }
-
-        public bool CanExecute(object parameter) => true;
-
-        public void Execute(object parameter) => _execute();
+        public RelayCommand(Action execute)
+            : base(parameter => execute())
+        {
+        }
     }
 
     /// <summary>
