@@ -24,9 +24,9 @@ using Plugin.FirebasePushNotification;
 
 using MonkeyCache.LiteDB;
 using Plugin.Connectivity;
-using MQTTnet.Diagnostics;
+using MQTTnet.Diagnostics.Logger;
 using MQTTnet;
-using MQTTnet.Extensions.WebSocket4Net;
+using MQTTnet.Implementations;
 using MQTTnet.Adapter;
 
 namespace Apply.Base
@@ -73,11 +73,11 @@ namespace Apply.Base
             containerRegistry.RegisterSingleton<ILauncherService, LauncherService>();
             containerRegistry.RegisterSingleton<ILiteDbFactory, LiteDbFactory>();
             containerRegistry.RegisterSingleton<ILoggingService, LoggingService>();
-            containerRegistry.RegisterSingleton<IMqttFactory, MqttFactory>();
-            containerRegistry.RegisterSingleton<IMqttNetLogger, MqttNetLogger>();
-            // Anything resolving IMqttClientAdapterFactory gets the WebSocket4Net transport rather
-            // than a plain TCP one.
-            containerRegistry.RegisterSingleton<IMqttClientAdapterFactory, WebSocket4NetMqttClientAdapterFactory>();
+            containerRegistry.RegisterSingleton<MqttClientFactory, MqttClientFactory>();
+            containerRegistry.RegisterSingleton<IMqttNetLogger, MqttNetNullLogger>();
+            // The adapter factory opens a WebSocket channel for clients whose options name a
+            // WebSocket server, as the real-time client's do, rather than a plain TCP one.
+            containerRegistry.RegisterSingleton<IMqttClientAdapterFactory, MqttClientAdapterFactory>();
             containerRegistry.RegisterSingleton<IPageUtilityService, PageUtilityService>();
             containerRegistry.RegisterSingleton<IPermissionService, PermissionService>();
             containerRegistry.RegisterSingleton<IRealTimeCommunicationService, RealTimeCommunicationService>();
@@ -89,7 +89,7 @@ namespace Apply.Base
 
         private static void RegisterViews(IContainerRegistry containerRegistry)
         {
-            containerRegistry.RegisterForNavigation<CustomNavigationPage>();
+            containerRegistry.RegisterForNavigation<DrameniaNavigationPage>("CustomNavigationPage");
             containerRegistry.RegisterForNavigation<NavigationPage>();
         }
 

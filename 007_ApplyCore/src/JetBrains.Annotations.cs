@@ -58,4 +58,12 @@ namespace Apply.Core
         /// <summary> Inherited entities are considered used. </summary>
         WithMembers = Itself | Members
     }
+
+    /// <summary>
+    /// The marked element never holds or returns null.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Parameter | AttributeTargets.Property | AttributeTargets.Delegate | AttributeTargets.Field)]
+    public sealed class NotNullAttribute : Attribute
+    {
+    }
 }

@@ -41,10 +41,11 @@ namespace ApplyServer
                 });
             });
 
-            // The broker is this server's own WebSocket endpoint; the keys are per-call values the broker does not check.
+            // The broker is this server's own plain WebSocket endpoint (the "ws://" tells the URL signer not to use wss);
+            // the keys are per-call values the broker does not check.
             app.MapGet("/iot/keys", (HttpContext c) => Json(new JObject
             {
-                ["iotEndpoint"] = $"127.0.0.1:{c.Connection.LocalPort}", ["endpoint"] = $"127.0.0.1:{c.Connection.LocalPort}", ["region"] = "local",
+                ["iotEndpoint"] = $"ws://127.0.0.1:{c.Connection.LocalPort}", ["endpoint"] = $"ws://127.0.0.1:{c.Connection.LocalPort}", ["region"] = "local",
                 ["accessKey"] = User(c)["sub"], ["secretKey"] = Convert.ToHexString(RandomNumberGenerator.GetBytes(16))
             }));
 

@@ -3,8 +3,12 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Apply.Authentication.ApiWrappers.Interfaces;
 using Apply.Authentication.Services.Interfaces;
+using Apply.Base.Helpers;
+using Apply.Base.Helpers.Mapping;
 using Apply.Base.Services.Interfaces;
 using Apply.Core.Entities;
+using Apply.Core.Models;
+using Apply.Core.Models.RequestModels;
 using AutoMapper;
 using MonkeyCache;
 using Newtonsoft.Json;
@@ -118,6 +122,11 @@ namespace Apply.Authentication.Services
         /// </summary>
         private readonly IMapper _mapper;
 
+        /// <summary>
+        /// The user service
+        /// </summary>
+        private readonly IUserService _userService;
+
         #endregion Private Members
 
         #region Constructors
@@ -132,7 +141,8 @@ namespace Apply.Authentication.Services
         /// <param name="databaseContext">The database context.</param>
         /// <param name="barrel">The barrel.</param>
         /// <param name="mapper">The mapper.</param>
-        public AuthenticationService(ILoggingService loggingService, IAuthenticationWrapper authenticationWrapper, IApplicationContextService applicationContextService, IMessageService messageService, IDatabaseContext databaseContext, IBarrel barrel, IMapper mapper)
+        /// <param name="userService">The user service.</param>
+        public AuthenticationService(ILoggingService loggingService, IAuthenticationWrapper authenticationWrapper, IApplicationContextService applicationContextService, IMessageService messageService, IDatabaseContext databaseContext, IBarrel barrel, IMapper mapper, IUserService userService)
         {
             _loggingService = loggingService;
             _authenticationWrapper = authenticationWrapper;
@@ -141,6 +151,7 @@ namespace Apply.Authentication.Services
             _databaseContext = databaseContext;
             _barrel = barrel;
             _mapper = mapper;
+            _userService = userService;
         }
 
         #endregion Constructors
@@ -181,6 +192,30 @@ namespace Apply.Authentication.Services
         #endregion Private Methods
 
         #region Public Methods
+
+        /// <summary>
+        /// Logs in asynchronously. A success stores the login (token, expiry, email) and then the signed-in user in the
+        /// application context, so the calls that follow are sent with the new token; wrong credentials come back as
+        /// the token route's 400/401 response without an entity.
+        /// </summary>
+        /// <param name="email">The email.</param>
+        /// <param name="password">The password.</param>
+        /// <returns></returns>
+        public async Task<ServiceResponseEntity<LoginEntity>> LoginAsync(string email, string password)
+        {
+            var loginResponse = ApiServiceHelper.Convert<LoginModel, LoginEntity>(
+                await _authenticationWrapper.LoginAsync(new CognitoLoginRequestModel { Email = email, Password = password }),
+                _loggingService,
+                login => UserMappingHelper.Convert(login, email));
+
+            if (loginResponse.ResponseEntity != null)
+            {
+                _applicationContextService.Login = loginResponse.ResponseEntity;
+                _applicationContextService.User = (await _userService.GetAsync())?.ResponseEntity;
+            }
+
+            return loginResponse;
+        }
 
         /// <summary>
         /// Logs the out asynchronousl.

@@ -217,7 +217,7 @@ namespace Apply.Authentication.ViewModels
                     _displayService.ShowToastMessage(Messages.PushNotificationRegistrationFailed, NotificationType.Warning);
                 }
 
-                if (_applicationContextService.ApplicatorPermission.ApplicatorType == ApplicatorType.Free)
+                if (_applicationContextService.ApplicatorPermission.ApplicatorType == ApplicatorType.Legacy)
                 {
                     LoadJobsModule();
 
@@ -246,7 +246,7 @@ namespace Apply.Authentication.ViewModels
 
         private void LoadJobsModule()
         {
-            if (_applicationContextService.ApplicatorPermission.ApplicatorType == ApplicatorType.Free)
+            if (_applicationContextService.ApplicatorPermission.ApplicatorType == ApplicatorType.Legacy)
             {
                 // to get around Prism's limitations: Force load the modules form Login page flow
                 PrismHelper.ForceLoadModule(@"Apply.LegacyBlendJob");

@@ -9,7 +9,7 @@ namespace Apply.Base.CustomRenderer
     public class CollapsableStackLayout : StackLayout
     {
         public static readonly BindableProperty LayoutModeProperty = BindableProperty.Create("LayoutMode",
-            typeof(LayoutType), typeof(CollapsableStackLayout), LayoutType.None,
+            typeof(LayoutType), typeof(CollapsableStackLayout), LayoutType.Default,
             BindingMode.OneWay, propertyChanged: LayoutMode_Changed);
 
         public LayoutType LayoutMode
@@ -28,10 +28,10 @@ namespace Apply.Base.CustomRenderer
             {
                 switch ((LayoutType)newValue)
                 {
-                    case LayoutType.None:
+                    case LayoutType.Default:
                         break;
 
-                    case LayoutType.Shown:
+                    case LayoutType.Expanded:
                         // Made visible before animating so the children fade in on screen.
                         collapsableLayout.IsVisible = true;
                         await ShowLayoutAnimatedAsync(collapsableLayout);

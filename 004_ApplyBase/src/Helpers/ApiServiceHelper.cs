@@ -5,8 +5,6 @@ using Apply.Core.Entities;
 using Apply.Core.Models;
 using Apply.Core.Resources;
 using Misc = Apply.Core.Resources.Misc;
-using Apply.Core.Models.Loggers;
-using Apply.Core.Enumerations.Logs;
 using System.Collections.Generic;
 using Apply.Base.Services.Interfaces;
 
@@ -89,7 +87,7 @@ public static class ApiServiceHelper
 		IList<T> responseEntity = null) => GetServiceResponse(apiResponseEntity, responseEntity);
 
 	/// <summary>
-	/// Page size is always the default constant; the total page count comes from the response
+	/// The first page is 1; the total page count comes from the response
 	/// metadata.
 	/// </summary>
 	[NotNull]
@@ -124,7 +122,7 @@ public static class ApiServiceHelper
 						ApiResponseEntity = apiResponse,
 						ResponseEntity = convertFunction.Invoke(responseModel.Data),
 						MetadataEntity = new MetadataEntity(
-							Misc.DEFAULT_PAGE_SIZE,
+							1,
 							pageNumber,
 							responseModel.MetaResponseData.TotalPages)
 					};

@@ -9,14 +9,14 @@ public static class ApplicatorIconHelper
 
 	/// <summary>
 	/// A null type or colour falls back to sprayer and blue. Any other enum value throws. For
-	/// example, Truck with Red gives "truckred".
+	/// example, Semi with Red gives "truckred".
 	/// </summary>
 	public static string GetFileName(VehicleType? type, VehicleColor? color)
 	{
 		var noColorName = type switch
 		{
 			VehicleType.Sprayer => "sprayer",
-			VehicleType.Truck => "truck",
+			VehicleType.Semi => "truck",
 			VehicleType.Spreader => "spreader",
 			null => "sprayer",
 			_ => throw new ArgumentOutOfRangeException(nameof(type), type, null)
@@ -66,7 +66,7 @@ public static class ApplicatorIconHelper
 		}
 
 		return url.StartsWith($"{BaseS3Url}/sprayer-icons/sprayer-", StringComparison.InvariantCultureIgnoreCase) ? VehicleType.Sprayer
-			: url.StartsWith($"{BaseS3Url}/semi-icons/semi-", StringComparison.InvariantCultureIgnoreCase) ? VehicleType.Truck
+			: url.StartsWith($"{BaseS3Url}/semi-icons/semi-", StringComparison.InvariantCultureIgnoreCase) ? VehicleType.Semi
 			: url.StartsWith($"{BaseS3Url}/spreader-icons/spreader-", StringComparison.InvariantCultureIgnoreCase) ? VehicleType.Spreader
 			: VehicleType.Sprayer;
 	}

@@ -58,7 +58,7 @@ namespace Apply.Base.Helpers
             return ConvertStringToTimeSpan(timeString, DateTime.Now.TimeOfDay);
         }
 
-        public static TimeSpan ConvertStringToTimeSpan(string timeString, TimeSpan defaultValue)
+        public static TimeSpan ConvertStringToTimeSpan(this string timeString, TimeSpan defaultValue)
         {
             // Null, blank or unparseable text yields the default value instead of throwing.
             return string.IsNullOrWhiteSpace(timeString) ? defaultValue : ConvertToDateTime(timeString, "hh:mm tt")?.TimeOfDay ?? defaultValue;

@@ -60,12 +60,12 @@ namespace Apply.Base.Helpers
                         ?.Select(x=> x.Message) ?? Array.Empty<string>());
         }
 
-        public static string ConvertToUserFriendlyMessage(Exception exception)
+        public static string ConvertToUserFriendlyMessage(this Exception exception)
         {
             return !string.IsNullOrWhiteSpace(exception?.Message) ? exception.Message : Messages.GenericErrorMessage;
         }
 
-        public static string GenerateServiceErrorMessage(ApiResponseEntity apiResponse)
+        public static string GenerateServiceErrorMessage(this ApiResponseEntity apiResponse)
         {
             return string.Format(Messages.ServiceErrorMessageFormat, 
                 Environment.NewLine, 

@@ -14,7 +14,7 @@ namespace Apply.Base.Helpers
             switch (status)
             {
                 case "Completed":
-                    return JobStatus.Completed;
+                    return JobStatus.Complete;
                 case "In Process":
                     return JobStatus.InProcess;
                 case "On Hold":
@@ -33,7 +33,7 @@ namespace Apply.Base.Helpers
         {
             switch (status)
             {
-                case JobStatus.Completed:
+                case JobStatus.Complete:
                     return "Completed";
                 case JobStatus.InProcess:
                     return "In Process";

@@ -16,7 +16,7 @@ namespace Apply.Base.Helpers
                 ShowCallOut = pin.ShowCallout,
                 Title = pin.Title,
                 Color = ColorHelper.Convert(pin.DefaultPinColor),
-                MarkerType = string.IsNullOrWhiteSpace(pin.FileName) ? MapMarkerType.Standard : MapMarkerType.Custom,
+                MarkerType = string.IsNullOrWhiteSpace(pin.FileName) ? MapMarkerType.Default : MapMarkerType.ApplicationFile,
                 Rotation = pin.Rotation,
                 FileName = pin.FileName
             };

@@ -4,13 +4,13 @@ namespace Apply.Base.Helpers
 {
     public static class NumericHelper
     {
-        public static double? StringToDoubleSafe(string input)
+        public static double? StringToDoubleSafe(this string input)
         {
             // Blank or unparseable text gives null instead of throwing.
             return string.IsNullOrWhiteSpace(input) ? (double?) null : double.TryParse(input, out var result) ? result : (double?) null;
         }
 
-        public static int? StringToIntSafe(string input)
+        public static int? StringToIntSafe(this string input)
         {
             return string.IsNullOrWhiteSpace(input) 
                 ? (int?) null 
@@ -19,7 +19,7 @@ namespace Apply.Base.Helpers
                     : (int?) StringToDoubleSafe(input);
         }
 
-        public static bool AreEqual(double value1, double value2)
+        public static bool AreEqual(this double value1, double value2)
         {
             // Values within 0.001 of each other count as equal.
             return Math.Abs(value1 - value2) < 0.001;
@@ -30,7 +30,7 @@ namespace Apply.Base.Helpers
             return Math.Abs(value1 - value2) < 0.001;
         }
 
-        public static bool AreEqual(double? value1, double? value2)
+        public static bool AreEqual(this double? value1, double? value2)
         {
             if (value1 != null && value2 != null)
             {
@@ -56,7 +56,7 @@ namespace Apply.Base.Helpers
         /// <summary>
         /// Checks if the input is greater than or equal to specified minimum value.
         /// </summary>
-        public static bool NumberGreaterThanOrEqualToMinimum(double input, double minimumValue)
+        public static bool NumberGreaterThanOrEqualToMinimum(this double input, double minimumValue)
         {
             return input >= minimumValue;
         }

@@ -85,11 +85,11 @@ namespace Apply.Base.Helpers
                 case HttpRequestContentType.Json:
                     client.DefaultRequestHeaders.Accept?.Add(new MediaTypeWithQualityHeaderValue(JsonInputContentDataType));
                     break;
-                case HttpRequestContentType.Json_Patch:
+                case HttpRequestContentType.JsonPatch:
                     client.DefaultRequestHeaders.Accept?.Add(new MediaTypeWithQualityHeaderValue(JsonPatchInputContentDataType));
                     break;
                 // Since there is no other header to add here for form url, it's just left empty
-                case HttpRequestContentType.Form_Url:
+                case HttpRequestContentType.FormUrlEncoded:
                     break;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(httpRequestContentType), httpRequestContentType, null);
@@ -112,9 +112,9 @@ namespace Apply.Base.Helpers
             {
                 case HttpRequestContentType.Json:
                     return new StringContent(jsonInput, Encoding.UTF8, JsonInputContentDataType);
-                case HttpRequestContentType.Json_Patch:
+                case HttpRequestContentType.JsonPatch:
                     return new StringContent(jsonInput, Encoding.UTF8, JsonInputContentDataType);
-                case HttpRequestContentType.Form_Url:
+                case HttpRequestContentType.FormUrlEncoded:
                     return new FormUrlEncodedContent(formUrlInput);
                 default:
                     throw new ArgumentOutOfRangeException(nameof(httpRequestContentType), httpRequestContentType, null);
@@ -131,15 +131,15 @@ namespace Apply.Base.Helpers
         {
             switch (httpRequestType)
             {
-                case HttpRequestType.GET:
+                case HttpRequestType.Get:
                     return await client.GetAsync(requestUri);
-                case HttpRequestType.POST:
+                case HttpRequestType.Post:
                     return await client.PostAsync(requestUri, GetContentInput(httpRequestContentType, jsonInput, formUrlInput));
-                case HttpRequestType.PUT:
+                case HttpRequestType.Put:
                     return await client.PutAsync(requestUri, GetContentInput(httpRequestContentType, jsonInput, formUrlInput));
-                case HttpRequestType.PATCH:
+                case HttpRequestType.Patch:
                     return await client.PatchAsync(requestUri, GetContentInput(httpRequestContentType, jsonInput, formUrlInput));
-                case HttpRequestType.DELETE:
+                case HttpRequestType.Delete:
                     return await client.DeleteAsync(requestUri, GetContentInput(httpRequestContentType, jsonInput, formUrlInput));
                 default:
                     throw new ArgumentOutOfRangeException(nameof(httpRequestType), httpRequestType, null);

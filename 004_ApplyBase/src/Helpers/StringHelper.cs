@@ -17,7 +17,7 @@ namespace Apply.Base.Helpers
             return string.Concat(firstName, " ", lastName).Trim();
         }
 
-        public static string GetCustomerDisplayName(CustomerBaseModel customer)
+        public static string GetCustomerDisplayName(this CustomerBaseModel customer)
         {
             return GetDisplayName(customer?.FirstName, customer?.LastName);
         }
@@ -45,7 +45,7 @@ namespace Apply.Base.Helpers
             return date == null ? string.Empty : date.Value.ToString(format, CultureInfo.InvariantCulture);
         }
 
-        public static string ConvertDoubleToDisplayString(double value)
+        public static string ConvertDoubleToDisplayString(this double value)
         {
             // Up to three decimals, rounded: 3.14159 gives "3.142", 0.5 gives ".5" and 1234.5
             // gives "1234.5". Zero gives an empty string, because every digit placeholder is
@@ -53,7 +53,7 @@ namespace Apply.Base.Helpers
             return value.ToString("##.###", CultureInfo.InvariantCulture);
         }
         
-        public static bool AreEqual(string firstValue, string secondValue, bool nullAndEmptySame = true)
+        public static bool AreEqual(this string firstValue, string secondValue, bool nullAndEmptySame = true)
         {
             // && binds tighter than ||. With nullAndEmptySame, null and "" count as equal.
             // Otherwise only the ordinal == applies, so null equals only null.
@@ -61,7 +61,7 @@ namespace Apply.Base.Helpers
                    firstValue == secondValue;
         }
 
-        public static string GetUriEncodedString(IEnumerable<IUrlEncodable> input, int maxLength = 2000)
+        public static string GetUriEncodedString(this IEnumerable<IUrlEncodable> input, int maxLength = 2000)
         {
             var queryString = new EncodedUriBuilder<IUrlEncodable>(input).Build();
 
@@ -89,6 +89,14 @@ namespace Apply.Base.Helpers
         public static string ToDisplayString(this double value)
         {
             return ConvertDoubleToDisplayString(value);
+        }
+
+        /// <summary>
+        /// No value shows as an empty string.
+        /// </summary>
+        public static string ToDisplayString(this double? value)
+        {
+            return value.HasValue ? ConvertDoubleToDisplayString(value.Value) : string.Empty;
         }
     }
 }

@@ -3,6 +3,7 @@ using Apply.Base.ApiWrappers.Interfaces;
 using Apply.Base.Services.Interfaces;
 using Apply.Core.Entities;
 using Apply.Core.Enums;
+using Apply.Core.Models;
 using Newtonsoft.Json;
 using System;
 using System.Threading.Tasks;
@@ -36,17 +37,17 @@ namespace Apply.Base.Services
                 case 200:
                     // The body is serialized to text and parsed again, so it must hold the
                     // credential fields as JSON.
-                    var credentialResponse = JsonConvert.DeserializeObject<IoTCredentialEntity>(response.Body.ToString());
+                    var credentialResponse = JsonConvert.DeserializeObject<IoTCredentialModel>(response.Body.ToString());
                     return new ServiceResponseEntity<IoTCredentialEntity>
                     {
-                        Data = _mapper.Map<IoTCredentialEntity>(credentialResponse),
+                        ResponseEntity = _mapper.Map<IoTCredentialEntity>(credentialResponse),
                         ResponseCode = ServiceResponseCode.Success
                     };
                 // The error is both logged and returned, with the status code and raw body in the
                 // message, so callers must check ResponseCode before reading Data, which stays
                 // unset here.
                 default:
-                    _loggingService.LogError($"An invalid response status returned from MQTT credentials service: ({response.StatusCode}) {response.Body.ToString()}");
+                    _loggingService.Log($"An invalid response status returned from MQTT credentials service: ({response.StatusCode}) {response.Body.ToString()}");
                     return new ServiceResponseEntity<IoTCredentialEntity>
                     {
                         ResponseCode = ServiceResponseCode.Error,

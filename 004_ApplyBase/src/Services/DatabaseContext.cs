@@ -18,7 +18,7 @@ namespace Apply.Base.Services
             _database = liteDbFactory.GetDatabase();
         }
 
-        public LiteCollection<T> GetCollection<T>()
+        public ILiteCollection<T> GetCollection<T>()
         {
             // A null collection is turned into an exception, so callers never receive null.
             return _database.GetCollection<T>() ?? throw new ArgumentNullException("Collection cannot be null");

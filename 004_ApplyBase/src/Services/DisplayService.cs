@@ -37,7 +37,7 @@ public class DisplayService : IDisplayService
     }
 
     /// <summary>
-    /// Errors and warnings stay on screen longer than successes. Any NotificationType not listed
+    /// Errors and warnings stay on screen longer than successes and information. Any NotificationType not listed
     /// here throws, so a new enum value must be added to this switch and to GetToastButtonColor.
     /// </summary>
     private static ToastDuration GetToastDuration(NotificationType notificationType)
@@ -46,6 +46,7 @@ public class DisplayService : IDisplayService
             NotificationType.Error => ToastDuration.Long,
             NotificationType.Success => ToastDuration.Short,
             NotificationType.Warning => ToastDuration.Long,
+            NotificationType.Information => ToastDuration.Short,
             _ => throw new ArgumentOutOfRangeException(nameof(notificationType), notificationType, null)
         };
 
@@ -63,21 +64,22 @@ public class DisplayService : IDisplayService
             NotificationType.Error => Color.Red,
             NotificationType.Success => Color.Green,
             NotificationType.Warning => Color.OrangeRed,
+            NotificationType.Information => Color.White,
             _ => throw new ArgumentOutOfRangeException(nameof(notificationType), notificationType, null)
         };
 
     /// <summary>
-    /// Phone maps to DecimalNumber rather than a phone keyboard. Unknown values throw instead of
-    /// falling back to Default.
+    /// String maps to the default keyboard. Unknown values throw instead of falling back to
+    /// Default.
     /// </summary>
     private static Acr.UserDialogs.InputType GetInputType(Core.Enumerations.InputType inputType)
         => inputType switch
         {
-            Core.Enumerations.InputType.Default => Acr.UserDialogs.InputType.Default,
+            Core.Enumerations.InputType.String => Acr.UserDialogs.InputType.Default,
             Core.Enumerations.InputType.Email => Acr.UserDialogs.InputType.EmailAddress,
             Core.Enumerations.InputType.Number => Acr.UserDialogs.InputType.Number,
             Core.Enumerations.InputType.Password => Acr.UserDialogs.InputType.Password,
-            Core.Enumerations.InputType.Phone => Acr.UserDialogs.InputType.DecimalNumber,
+            Core.Enumerations.InputType.Decimal => Acr.UserDialogs.InputType.DecimalNumber,
             _ => throw new ArgumentOutOfRangeException(nameof(inputType), inputType, null)
         };
 
@@ -87,7 +89,7 @@ public class DisplayService : IDisplayService
     /// </summary>
     private int? GetAndroidStyleId()
     {
-        if (_deviceService.Idiom != TargetIdiom.Tablet || _deviceService.RuntimePlatform != RuntimePlatform.Android)
+        if (_deviceService.Idiom != Xamarin.Forms.TargetIdiom.Tablet || _deviceService.RuntimePlatform != RuntimePlatform.Android)
         {
             return 0;
         }
@@ -170,7 +172,7 @@ public class DisplayService : IDisplayService
 
     public async Task<PromptResultEntity> PromptAsync(string title, string message, string placeholder,
         string okText,
-        string cancelText, Core.Enumerations.InputType inputType = Core.Enumerations.InputType.Default)
+        string cancelText, Core.Enumerations.InputType inputType = Core.Enumerations.InputType.String)
     {
         // Android goes through the platform dialog service. The Acr config below, including
         // GetAndroidStyleId and GetInputType, therefore only runs on other platforms.

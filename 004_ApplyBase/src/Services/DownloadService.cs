@@ -2,6 +2,7 @@ namespace Apply.Base.Services;
 
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using Apply.Base.DependencyServices;
 using Apply.Base.Services.Interfaces;
@@ -34,6 +35,6 @@ public class DownloadService : IDownloadService
     /// </summary>
     public async Task DownloadAsync(IEnumerable<(string url, string fileName)> downloadFiles)
     {
-        await _deviceInfoService.DownloadFileAsync(downloadFiles);
+        await _deviceInfoService.DownloadFileAsync(downloadFiles.Select(file => (file.fileName, file.url)));
     }
 }

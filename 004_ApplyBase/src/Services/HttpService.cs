@@ -88,7 +88,7 @@ namespace Apply.Base.Services
                 // Form posts go to the authentication base URL. No user id is passed as context,
                 // unlike the other calls.
                 result = await RestApiHelper.GetRequestResultAsync(_loggingService, _analyticsService,
-                    _applicationContextService.AuthenticationBaseUrl, serviceUrl, HttpRequestContentType.FormUrl,
+                    _applicationContextService.AuthenticationBaseUrl, serviceUrl, HttpRequestContentType.FormUrlEncoded,
                     HttpRequestType.Post, null, formUrlInput, httpRequestHeaders);
             }
             else
@@ -108,8 +108,8 @@ namespace Apply.Base.Services
             if (_connectivity.IsConnected)
             {
                 result = await RestApiHelper.GetRequestResultAsync(_loggingService, _analyticsService,
-                    _applicationContextService.AuthenticationBaseUrl, serviceUrl,
-                    httpRequestHeaders: httpRequestHeaders, contextId: _applicationContextService.User.Id);
+                    _applicationContextService.AuthenticationBaseUrl, serviceUrl, HttpRequestContentType.Json, HttpRequestType.Get,
+                    null, null, httpRequestHeaders: httpRequestHeaders, userId: _applicationContextService.User.Id);
             }
             else
             {

@@ -25,7 +25,7 @@ namespace Apply.Base.Services
             var connectionString = new ConnectionString
             {
                 Filename = _databasePlatformService.GetPath(),
-                Mode = FileMode.Shared,
+                Connection = ConnectionType.Shared,
                 Upgrade = true
             };
 

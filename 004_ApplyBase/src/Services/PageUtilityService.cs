@@ -11,7 +11,7 @@ public class PageUtilityService : IPageUtilityService
     /// Returns the visible page through Prism's lookup, which descends into navigation, tabbed and
     /// modal pages. Both values are null before a main page exists.
     /// </summary>
-    public (string? title, Type? type) GetCurrentPage()
+    public (string? pageName, Type? viewType) GetCurrentPage()
     {
         Page? mainPage = Application.Current?.MainPage;
 

@@ -1,24 +1,18 @@
 using System;
+using System.Buffers;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Collections.Generic;
 using Apply.Core;
 using Apply.Core.Entities;
-using Apply.Core.Services;
 using Apply.Core.Resources;
 using Apply.Base.Helpers;
 using System.Security.Authentication;
-using Apply.Core.Services.Interfaces;
-using Apply.Core.Enumerations.Logs;
 using Apply.Base.Services.Interfaces;
-using Apply.Core.Models.Loggers;
 using AWS.RequestSigner;
 using MQTTnet;
-using MQTTnet.Client;
-using MQTTnet.Client.Disconnecting;
-using MQTTnet.Client.Options;
-using MQTTnet.Diagnostics;
+using MQTTnet.Diagnostics.Logger;
 using MQTTnet.Protocol;
 using MQTTnet.Adapter;
 
@@ -34,7 +28,7 @@ public class RealTimeCommunicationService : IRealTimeCommunicationService, IDisp
 	private readonly ICredentialService _credentialService;
 	private readonly ILoggingService _loggingService;
 	private readonly IApplicationContextService _applicationContextService;
-	private readonly IMqttFactory _mqttFactory;
+	private readonly MqttClientFactory _mqttFactory;
 	private readonly IMqttNetLogger _mqttNetLogger;
 	private readonly IMqttClientAdapterFactory _mqttClientAdapterFactory;
 	private readonly IDateTimeProvider _dateTimeProvider;
@@ -49,7 +43,7 @@ public class RealTimeCommunicationService : IRealTimeCommunicationService, IDisp
 		ICredentialService credentialService,
 		ILoggingService loggingService,
 		IApplicationContextService applicationContextService,
-		IMqttFactory mqttFactory,
+		MqttClientFactory mqttFactory,
 		IMqttNetLogger mqttNetLogger,
 		IMqttClientAdapterFactory mqttClientAdapterFactory,
 		IDateTimeProvider dateTimeProvider)
@@ -102,13 +96,13 @@ public class RealTimeCommunicationService : IRealTimeCommunicationService, IDisp
 
 		// Decoded once per message and shared by every callback for the topic; an empty payload
 		// arrives as null.
-		var content = GetString(message.Payload);
+		var content = GetString(message.Payload.ToArray());
 
 		foreach (var subscriber in _subscribers[message.Topic])
 		{
 			// Each callback runs asynchronously, so a slow or throwing subscriber does not hold up
 			// the receive handler or the other subscribers.
-			subscriber.BeginInvoke(content, null, null);
+			Task.Run(() => subscriber(content));
 		}
 	}
 
@@ -182,15 +176,15 @@ public class RealTimeCommunicationService : IRealTimeCommunicationService, IDisp
 
 			// A new client is built on every connect; the old one is replaced, not disposed.
 			_mqttClient = _mqttFactory
-				.CreateMqttClient(_mqttNetLogger, _mqttClientAdapterFactory)
-				.UseApplicationMessageReceivedHandler(ApplicationMessageReceivedHandler)
-				.UseDisconnectedHandler(async obj => { await DisconnectedHandler(obj); });
+				.CreateMqttClient(_mqttNetLogger, _mqttClientAdapterFactory);
+			_mqttClient.ApplicationMessageReceivedAsync += obj => { ApplicationMessageReceivedHandler(obj); return Task.CompletedTask; };
+			_mqttClient.DisconnectedAsync += async obj => { await DisconnectedHandler(obj); };
 
 			var options = new MqttClientOptionsBuilder()
-				.WithWebSocketServer(signedUrl)
-				.WithTls()
+				.WithWebSocketServer(webSocket => webSocket.WithUri(signedUrl))
+				.WithTlsOptions(tls => tls.UseTls())
 				.WithKeepAlivePeriod(TimeSpan.FromSeconds(30))
-				.WithCommunicationTimeout(TimeSpan.FromMinutes(2))
+				.WithTimeout(TimeSpan.FromMinutes(2))
 				.WithClientId($"{_applicationContextService.User.Id}-{_dateTimeProvider.Now.Ticks}")
 				.WithCleanSession(false)
 				.Build();

@@ -12,7 +12,7 @@ namespace Apply.Base.Services;
 [ExcludeFromCodeCoverage]
 public class Repository<T> : IRepository<T> where T : ILiteDbModel
 {
-	private readonly LiteCollection<T> _collection;
+	private readonly ILiteCollection<T> _collection;
 	private readonly ILoggingService _loggingService;
 
 	public Repository(

@@ -1,15 +1,10 @@
-using Apply.Core.Services;
-using Apply.Core.Services.Interfaces;
 using System.Threading.Tasks;
 using AutoMapper;
 using Apply.Core.Models;
 using User = Apply.Core.Entities.UserEntity;
-using Apply.Core.Enumerations.Logs;
 using Apply.Core.Entities;
 using Apply.Core.Resources;
-using Apply.Core.Models.Loggers;
 using Apply.Core.Enumerations;
-using Apply.Core.Models.Locator;
 using Apply.Base.ApiWrappers.Interfaces;
 using Apply.Base.Services.Interfaces;
 using Apply.Base.Helpers;

@@ -82,9 +82,9 @@ namespace Apply.Base.ViewModels
         {
             switch (selectedOption)
             {
-                case MasterOption.Blend:
+                case MasterOption.BlendJobs:
                     return "NavigationPage/BlendJobsView";
-                case MasterOption.JobDelivery:
+                case MasterOption.DeliveryJobs:
                     return "NavigationPage/DeliveryJobsView";
                 case MasterOption.Settings:
                     _moduleManager.LoadModule("Apply.Settings");
@@ -101,8 +101,8 @@ namespace Apply.Base.ViewModels
         {
             // Only the two job lists are remembered as the launch screen. Settings and route
             // overview never become the default.
-            if (masterOption != MasterOption.Blend &&
-                masterOption != MasterOption.JobDelivery)
+            if (masterOption != MasterOption.BlendJobs &&
+                masterOption != MasterOption.DeliveryJobs)
             {
                 return;
             }

@@ -1,5 +1,6 @@
 using Apply.Base.Services.Interfaces;
 using Apply.Chat.Base.ApiWrappers.Interfaces;
+using Apply.Core.Constants;
 using Apply.Core.Entities;
 using Apply.Core.Enumerations;
 using System;
@@ -19,9 +20,9 @@ namespace Apply.Chat.Base.ApiWrappers
         public async Task<ApiResponseEntity> GetAsync()
         {
             return await _httpService.GetRequestResultAsync(
-                $"chatmessage/bymodule/{nameof(ChatMessageObjectType.Dispatch)}?includeMessages=false&includeThreadsWithNoMessages=false",
+                $"chatmessage/bymodule/{ChatMessageConstants.ModuleName}?includeMessages=false&includeThreadsWithNoMessages=false",
                 HttpRequestContentType.Json,
-                HttpRequestType.GET,
+                HttpRequestType.Get,
                 null,
                 _httpService.GetRequestHeaders());
         }
@@ -31,7 +32,7 @@ namespace Apply.Chat.Base.ApiWrappers
             return await _httpService.GetRequestResultAsync(
                 $"chatmessage/{id}",
                 HttpRequestContentType.Json,
-                HttpRequestType.GET,
+                HttpRequestType.Get,
                 null,
                 _httpService.GetRequestHeaders());
         }

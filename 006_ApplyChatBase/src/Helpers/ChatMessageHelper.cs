@@ -60,7 +60,7 @@ namespace Apply.Chat.Base.Helpers
 
         private static ChatMessageType GetMessageType(Guid senderId, Guid userId)
         {
-            return senderId != userId ? ChatMessageType.Received : ChatMessageType.Sent;
+            return senderId != userId ? ChatMessageType.Incoming : ChatMessageType.Outgoing;
         }
 
         private static bool IsMessageRead(DateTime? lastReadMessageDateTime, DateTime messageDateTime)
@@ -85,10 +85,10 @@ namespace Apply.Chat.Base.Helpers
             string subTitle;
             switch (chatMessageType)
             {
-                case ChatMessageType.Received:
+                case ChatMessageType.Incoming:
                     subTitle = string.Format(Messages.ReceivedAt, messageDateTime);
                     break;
-                case ChatMessageType.Sent:
+                case ChatMessageType.Outgoing:
                     subTitle = string.Format(Messages.SentAt, messageDateTime,
                         isRead ? Messages.Read : Messages.NotRead);
                     break;

@@ -1,3 +1,4 @@
+using Apply.Base.Helpers;
 using Apply.Base.Services.Interfaces;
 using Apply.Chat.Base.Helpers;
 using Apply.Chat.Base.ApiWrappers.Interfaces;
@@ -71,10 +72,10 @@ namespace Apply.Chat.Base.Services
 
         private async Task<ServiceResponseEntity<ChatMessageThreadEntity>> GetAsync(Guid id)
         {
-            var serviceResponseEntity = _mapper.Map<ApiResponseEntity, ServiceResponseEntity<ChatMessageThreadEntity>>(
+            var serviceResponseEntity = ApiServiceHelper.Convert<ChatMessageThreadModel, ChatMessageThreadEntity>(
                 await _chatThreadWrapper
                     .GetAsync(id)
-                    .ConfigureAwait(false));
+                    .ConfigureAwait(false), _loggingService, _mapper.Map<ChatMessageThreadEntity>);
             return UpdateMessagesWithData(serviceResponseEntity);
         }
 
@@ -82,23 +83,19 @@ namespace Apply.Chat.Base.Services
         {
             var serviceResponseEntity = await GetAsync(messageThreadId);
             return serviceResponseEntity?.ResponseEntity?.Messages?.Count(
-                m => m.Type == ChatMessageType.Received && !m.IsRead) ?? 0;
+                m => m.Type == ChatMessageType.Incoming && !m.IsRead) ?? 0;
         }
 
         public async Task<ServiceResponseEntity<IList<ChatMessageThreadEntity>>> GetAsync(IBlendJobBaseEntity job)
         {
             var serviceResponseEntity =
-                _mapper.Map<ApiResponseEntity, ServiceResponseEntity<IList<ChatMessageThreadEntity>>>(
+                ApiServiceHelper.Convert<IList<ChatMessageThreadModel>, IList<ChatMessageThreadEntity>>(
                     await _chatThreadWrapper
                         .GetAsync()
-                        .ConfigureAwait(false));
-            if (serviceResponseEntity?.ResponseEntity?.Count > 0)
-            {
-                serviceResponseEntity.ResponseEntity =
-                    FilterThreads(job, JsonConvert.SerializeObject(serviceResponseEntity.ResponseEntity),
-                        _applicationContextService.User.Id).Select(x => _mapper.Map<ChatMessageThreadModel,
-                        ChatMessageThreadEntity>(x)).ToList();
-            }
+                        .ConfigureAwait(false), _loggingService,
+                    threads => threads.Select(x => _mapper.Map<ChatMessageThreadModel,
+                        ChatMessageThreadEntity>(x)).ToList(),
+                    json => FilterThreads(job, json, _applicationContextService.User.Id).ToList());
 
             return serviceResponseEntity;
         }

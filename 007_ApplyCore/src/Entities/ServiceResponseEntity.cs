@@ -8,5 +8,9 @@ namespace Apply.Core.Entities
         public ApiResponseEntity ApiResponseEntity { get; set; }
 
         public T ResponseEntity { get; set; }
+
+        public Apply.Core.Enums.ServiceResponseCode ResponseCode { get; set; }
+
+        public string ResponseMessage { get; set; }
     }
 }

@@ -8,6 +8,7 @@ namespace Apply.Core.Enumerations
         Field,
         ShipToLocation,
         Customer,
-        Location
+        Location,
+        Invalid
     }
 }

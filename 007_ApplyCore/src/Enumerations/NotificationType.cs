@@ -7,6 +7,7 @@ namespace Apply.Core.Enumerations
     {
         Error,
         Success,
-        Warning
+        Warning,
+        Information
     }
 }

@@ -1,3 +1,5 @@
+using Newtonsoft.Json;
+
 namespace Apply.Core.Models
 {
     /// <summary>
@@ -5,5 +7,7 @@ namespace Apply.Core.Models
     /// </summary>
     public class ApplicatorJobAssignment : ApplicatorBaseModel
     {
+        [JsonProperty("jobOrderNumber")]
+        public int? JobOrderNumber { get; set; }
     }
 }

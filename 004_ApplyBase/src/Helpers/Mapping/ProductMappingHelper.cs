@@ -12,7 +12,7 @@ namespace Apply.Base.Helpers.Mapping
     /// </summary>
     public static class ProductMappingHelper
     {
-        public static ProductEntity Convert(ProductBaseModel product)
+        public static ProductEntity Convert(this ProductBaseModel product)
         {
             if (product == null) return null;
 
@@ -86,7 +86,7 @@ namespace Apply.Base.Helpers.Mapping
         /// in name order and groups appear in the order their first member sorts. A null list or
         /// null item throws here, unlike the single-item overload.
         /// </summary>
-        public static IEnumerable<Grouping<string, ShipFromLocationEntity>> ConvertTo(IEnumerable<ProductEntity> products)
+        public static IEnumerable<Grouping<string, ShipFromLocationEntity>> ConvertTo(this IEnumerable<ProductEntity> products)
         {
             return products.Select(ProductMappingHelper.ConvertTo)
                 .OrderBy(shipFromLocation => shipFromLocation.Name)
@@ -150,7 +150,7 @@ namespace Apply.Base.Helpers.Mapping
         /// The argument must not be null. Fields ProductBaseModel lacks, such as Density, stay at
         /// their defaults on the result.
         /// </summary>
-        public static ProductModel ConvertProductBaseToProduct(ProductBaseModel product)
+        public static ProductModel ConvertProductBaseToProduct(this ProductBaseModel product)
         {
             return new ProductModel
             {

@@ -11,7 +11,7 @@ namespace Apply.Base.Services.Interfaces
         /// <summary>
         /// Returns the object LiteCollection
         /// </summary>
-        LiteCollection<T> GetCollection<T>();
+        ILiteCollection<T> GetCollection<T>();
 
         /// <summary>
         /// Delete all data in database

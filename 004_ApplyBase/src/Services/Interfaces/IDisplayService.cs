@@ -24,7 +24,7 @@ namespace Apply.Base.Services.Interfaces
 
         Task<string> ShowMessageAsync(string title, string message, string positiveButtonText, string neutralButtonText, string cancelButtonText);
 
-        void ShowToastMessage(string message, NotificationType notificationType);
+        void ShowToastMessage(string message, NotificationType notificationType = NotificationType.Error);
 
         /// <summary>
         /// inputType defaults to String. Argument order differs from

@@ -20,6 +20,8 @@ namespace Apply.Base.Helpers.Mapping.Profiles
                 .ForMember(x => x.CanRecordConditions, y => y.MapFrom(z => GetPermission(z.Permissions, "requireConditions")))
                 .ForMember(x => x.CanEditLoadedTicket, y => y.Ignore())
                 .ForMember(x => x.Vehicle, y => y.MapFrom(z => z.Vehicle));
+
+            CreateMap<VehicleModel, VehicleEntity>();
         }
 
         /// <summary>

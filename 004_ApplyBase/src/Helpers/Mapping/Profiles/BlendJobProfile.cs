@@ -1,5 +1,4 @@
 using Acr.UserDialogs;
-using Apply.Base.Extensions;
 using Apply.Core.Entities;
 using Apply.Core.Enumerations;
 using Apply.Core.Models;

@@ -1,0 +1,12 @@
+namespace Apply.Base.CustomRenderer.Enumerations
+{
+    /// <summary>
+    /// Imagery of a FormsMap.
+    /// </summary>
+    public enum FormsMapType
+    {
+        Street,
+        Satellite,
+        Hybrid
+    }
+}
