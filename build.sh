@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Builds and runs the project.
-#   ./build.sh test   restore and build the solution, then run every test project (the EMR side under Mono and Xvfb)
+#   ./build.sh test         restore and build the solution, then run every test project (the EMR side under Mono and Xvfb)
+#   ./build.sh emr [form]   show an EMR form or control in the host example stubs/EmrShell (Xvfb when there is no display)
 set -euo pipefail
 cd "$(dirname "$0")"
 
@@ -21,7 +22,7 @@ case "${1:-test}" in
     dotnet test tests/Apply.Tests/Apply.Tests.csproj --no-build -nologo | tee "$log/apply" || status=1
     emr=tests/Com.Obvivio.OutpatientEMR.Apply.Tests/bin/Debug/net48/Com.Obvivio.OutpatientEMR.Apply.Tests.dll
     xvfb-run -a mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-      "$emr" | tee "$log/emr" || status=1
+      "$emr" -noshadow | tee "$log/emr" || status=1
     count() { grep -oP "$1" "$2" | tail -1 || echo 0; }
     emr_failed=$(count ', Failed: \K[0-9]+' "$log/emr")
     passed=$(( $(count 'Passed: +\K[0-9]+' "$log/apply") + $(count 'Total: \K[0-9]+' "$log/emr") - emr_failed ))
@@ -29,8 +30,15 @@ case "${1:-test}" in
     echo "$passed passed, $failed failed"
     exit $status
     ;;
+  emr)
+    native
+    dotnet build stubs/EmrShell/EmrShell.csproj -nologo -v q
+    shift
+    if [ -n "${DISPLAY:-}" ]; then run=(mono); else run=(xvfb-run -a mono); fi
+    "${run[@]}" stubs/EmrShell/bin/Debug/net48/EmrShell.exe "$@"
+    ;;
   *)
-    echo "usage: ./build.sh test" >&2
+    echo "usage: ./build.sh test | emr [FormOrControl]" >&2
     exit 2
     ;;
 esac

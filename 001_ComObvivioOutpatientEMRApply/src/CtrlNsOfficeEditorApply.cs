@@ -28,7 +28,7 @@ namespace Com.Obvivio.OutpatientEMR.Apply
         private string applyFileName = "";
         private List<MedicalRecordFlawEntity> writFlawList = null;
         private EditorNsOfficeHandler editorHandler = new EditorNsOfficeHandler();
-        private string path = System.Windows.Forms.Application.StartupPath + SystemUtil.secondPath + "\\Templet\\Apply\\Content\\";
+        private string path = System.Windows.Forms.Application.StartupPath + SystemUtil.secondPath + "/Templet/Apply/Content/";
         public string editorState = "";
         public string zysqid = "";
         /// <summary>
@@ -195,8 +195,8 @@ namespace Com.Obvivio.OutpatientEMR.Apply
                     // Shows the source format while the PDF is written, then restores the stored
                     // revision view.
                     axNsoControl1.ShowRecension(WdRecesionState.wdRecesionSourceFormat);
-                    // Same path with the extension swapped, e.g. "…\Content\X.odt" becomes
-                    // "…\Content\X.pdf". Everything after the last dot is replaced.
+                    // Same path with the extension swapped, e.g. "…/Content/X.odt" becomes
+                    // "…/Content/X.pdf". Everything after the last dot is replaced.
                     string pdfPath = applyFileName.Substring(0, applyFileName.LastIndexOf(".")) + ".pdf";
                     axNsoControl1.SaveAs(pdfPath);
                     axNsoControl1.ShowRecension(WdRecesionState.wdRecesionStoreSetting);

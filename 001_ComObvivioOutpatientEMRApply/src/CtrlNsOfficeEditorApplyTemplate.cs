@@ -23,7 +23,7 @@ namespace Com.Obvivio.OutpatientEMR.Apply
         YS_SQDGS0Handler yS_SQDGS0Handler = new YS_SQDGS0Handler();
         Com.Obvivio.OutpatientEMR.Group.NsOfficeSelectHandle nsOfficeSelectH = new NsOfficeSelectHandle();
         bool fistNew = false;
-        string path = Application.StartupPath + SystemUtil.secondPath + "\\Templet\\Apply\\Template\\";
+        string path = Application.StartupPath + SystemUtil.secondPath + "/Templet/Apply/Template/";
         private CaseTreePanel caseTreePanel = null;
 
 		public CtrlNsOfficeEditorApplyTemplate()

@@ -53,7 +53,7 @@ namespace Com.Obvivio.OutpatientEMR.Apply
         /// This is the working folder for temp files, shared by load and save, under the
         /// application startup folder.
         /// </summary>
-        private string path = Application.StartupPath + SystemUtil.secondPath + "\\Templet\\Apply\\Content\\";
+        private string path = Application.StartupPath + SystemUtil.secondPath + "/Templet/Apply/Content/";
         public string editorState = "";
         public string InpatientApplyId = "";
         int userId = Convert.ToInt32(CommonUIUtil.GetCurUserContext().getBm_ygbm00_ygbh00());

@@ -315,8 +315,8 @@ namespace Com.Obvivio.OutpatientEMR.Apply
                     lblGj.Text                 //ZJE000    ;总价额
                     );
 
-                    string path = Application.StartupPath + @"\FrxReport\";
-                    string zhcnPath = Application.StartupPath + @"\FrxReportLang-zh-cn.frl";
+                    string path = Application.StartupPath + @"/FrxReport/";
+                    string zhcnPath = Application.StartupPath + @"/FrxReportLang-zh-cn.frl";
                     // The Chinese locale file is loaded only when it exists; otherwise FastReport
                     // keeps its default language.
                     if (File.Exists(zhcnPath))

@@ -62,7 +62,7 @@ namespace Com.Obvivio.OutpatientEMR.Apply
             // Reloading the request throws away unsaved edits before the form goes back to saved
             // mode.
             Bind(applyNumber);
-            setBtnState("save");
+            setBtnState("Save");
         }
 
         protected override void Dispose(bool disposing)

@@ -246,6 +246,7 @@ namespace Com.Obvivio.OutpatientEMR.Apply
                         Xk_sqdjg0ExtDTO jg = new Xk_sqdjg0ExtDTO();
                         jg.Opflag = Convert.ToString(row["Sqdh00"]) == applyNumber ? "2" : "1";
                         jg.Sqdh00 = applyNumber;
+                        jg.Bgdjid = _XK_SXSQBGDJ;
                         jg.Brid00 = _brid00;
                         jg.Bgxmid = Convert.ToString(row["Bgxmid"]);
                         jg.Jyxmmc = Convert.ToString(row["Jyxmmc"]);

@@ -398,7 +398,7 @@ namespace Com.Obvivio.OutpatientEMR.Apply
             // Reloading _recordId throws away unsaved edits before the buttons return to their
             // saved state.
             Bind(_recordId);
-            SetBtnState("save");
+            SetBtnState("Save");
         }
         #endregion
 

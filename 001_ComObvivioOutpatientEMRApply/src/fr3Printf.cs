@@ -16,9 +16,9 @@ namespace Com.Obvivio.OutpatientEMR.Apply
         private FastReport.Report FReport;
         /// <summary>
         /// Built from Application.StartupPath plus SystemUtil.secondPath, so secondPath is expected
-        /// to begin with a backslash; frxwj0 is appended as a file name.
+        /// to begin with a slash; frxwj0 is appended as a file name.
         /// </summary>
-        private string thisFolder = Application.StartupPath + SystemUtil.secondPath + "\\FrxReport\\";
+        private string thisFolder = Application.StartupPath + SystemUtil.secondPath + "/FrxReport/";
 
         public fr3Printf(string frxwj0, DataTable tableMain)
         {

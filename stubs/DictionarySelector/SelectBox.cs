@@ -1,5 +1,5 @@
 // Stand-in for Medical.Control.DictionarySelector (not served here): the selector box and its settings,
-// written from the EMR forms' designer code. Its dictionary queries are not here yet.
+// written from the EMR forms' designer code. It reads its configured table from the stand-in HIS database.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -74,16 +74,39 @@ namespace Medical.Control.DictionarySelector
         public string TreeWhereClause { get; set; }
     }
 
-    /// <summary>A text box for a dictionary value; ReturnObject receives the chosen entry's fields.</summary>
+    /// <summary>
+    /// A text box for a dictionary value. Typing lists the entries of Setting.TableName whose NameField starts with
+    /// the text (Start) or holds it (Pinyin), within WhereClause and by OrderClause; the one picked (Enter or a click)
+    /// becomes the text, and ReturnObject receives its fields.
+    /// </summary>
     public class SelectBox : UserControl
     {
         private readonly TextBox box = new TextBox();
+        private readonly ListBox entries = new ListBox();
+        private readonly ToolStripDropDown dropDown = new ToolStripDropDown();
+        private readonly ToolStripControlHost host;
+        private DataTable found;
+        private bool picking;
 
         public SelectBox()
         {
             box.Dock = DockStyle.Fill;
             Controls.Add(box);
             Height = box.PreferredHeight;
+            entries.IntegralHeight = false;
+            host = new ToolStripControlHost(entries);
+            host.AutoSize = false;
+            host.Size = new Size(300, 160);
+            dropDown.Items.Add(host);
+            dropDown.AutoClose = true;
+            box.TextChanged += delegate { if (box.Focused && !picking) Find(); };
+            box.KeyDown += delegate(object sender, KeyEventArgs e)
+            {
+                if (e.KeyCode == Keys.Down && dropDown.Visible) entries.Focus();
+                if (e.KeyCode == Keys.Enter && found != null && found.Rows.Count > 0) Pick(Math.Max(entries.SelectedIndex, 0));
+            };
+            entries.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Enter) Pick(entries.SelectedIndex); };
+            entries.MouseClick += delegate { Pick(entries.SelectedIndex); };
         }
 
         public SelectSettingEntity Setting { get; set; }
@@ -99,6 +122,55 @@ namespace Medical.Control.DictionarySelector
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);
+            box.Focus();
+        }
+
+        private void Find()
+        {
+            if (Setting == null || string.IsNullOrEmpty(Setting.TableName) || box.Text.Trim() == "")
+            {
+                dropDown.Close();
+                return;
+            }
+            string sql = "SELECT * FROM " + Setting.TableName + " WHERE " + Setting.NameField + " LIKE @p0"
+                + (string.IsNullOrEmpty(Setting.WhereClause) ? "" : " AND (" + Setting.WhereClause + ")")
+                + (string.IsNullOrEmpty(Setting.OrderClause) ? "" : " ORDER BY " + Setting.OrderClause) + " LIMIT 50";
+            found = Com.Obvivio.PubSystem.Common.sqlite.SqliteQueryMgr.getInstance().queryDataServiceOracle(sql, (Setting.SelectMatch == SelectMatch.Pinyin ? "%" : "") + box.Text.Trim() + "%");
+            entries.Items.Clear();
+            foreach (DataRow row in found.Rows)
+            {
+                entries.Items.Add(Convert.ToString(row[Setting.NameField]));
+            }
+            if (found.Rows.Count > 0)
+            {
+                host.Size = Setting.SelectorSize.IsEmpty ? host.Size : Setting.SelectorSize;
+                dropDown.Show(this, new Point(0, Height));
+                box.Focus();
+            }
+            else
+            {
+                dropDown.Close();
+            }
+        }
+
+        private void Pick(int index)
+        {
+            if (index < 0 || found == null || index >= found.Rows.Count)
+            {
+                return;
+            }
+            if (ReturnObject != null)
+            {
+                ReturnObject.Clear();
+                foreach (DataColumn column in found.Columns)
+                {
+                    ReturnObject[column.ColumnName] = found.Rows[index][column];
+                }
+            }
+            picking = true;
+            box.Text = Convert.ToString(found.Rows[index][Setting.NameField]);
+            picking = false;
+            dropDown.Close();
             box.Focus();
         }
     }

@@ -1,32 +1,27 @@
 // Stand-in for the EMR's other modules (Com.Obvivio.OutpatientEMR.*, MedicalRecordCommon; not served here): written from the request forms' callers.
 using System;
 using System.Collections;
+using System.Data;
 using System.Reflection;
-
-namespace Com.Obvivio.OutpatientEMR.Entity.Common
-{
-    /// <summary>One item of a combo list: Name shown, Value kept.</summary>
-    public class NameValueEntity
-    {
-        public NameValueEntity(string name, string value)
-        {
-            Name = name;
-            Value = value;
-        }
-
-        public string Name { get; set; }
-        public string Value { get; set; }
-    }
-}
+using Com.Obvivio.PubSystem.Common.sqlite;
+using com.obvivio.his.model.emr.ext;
 
 namespace Com.Obvivio.OutpatientEMR.Common.Handler
 {
     public class DiagnosesHandler
     {
-        /// <summary>The visit's western-medicine diagnoses (PatientDiagnosisExtDto); empty until the data side is there.</summary>
+        /// <summary>The visit's western-medicine diagnoses (PatientDiagnosisExtDto), from the HIS database.</summary>
         public ArrayList GetDiagnosesList_xy(long? ghid00)
         {
-            return new ArrayList();
+            ArrayList list = new ArrayList();
+            foreach (DataRow row in SqliteQueryMgr.getInstance().queryDataServiceOracle("SELECT Zdmc00, Icd900 FROM YS_BRZDXX WHERE Ghid00 = @p0 ORDER BY Zdid00", ghid00).Rows)
+            {
+                PatientDiagnosisExtDto diagnosis = new PatientDiagnosisExtDto();
+                diagnosis.Zdmc00 = Convert.ToString(row["Zdmc00"]);
+                diagnosis.Icd900 = Convert.ToString(row["Icd900"]);
+                list.Add(diagnosis);
+            }
+            return list;
         }
     }
 }

@@ -93,3 +93,20 @@ namespace Com.Obvivio.PubSystem.Common.Util
         }
     }
 }
+
+// The EMR modules' combo item (Com.Obvivio.OutpatientEMR.Entity.Common), here because CommonHandler makes the lists.
+namespace Com.Obvivio.OutpatientEMR.Entity.Common
+{
+    /// <summary>One item of a combo list: Name shown, Value kept.</summary>
+    public class NameValueEntity
+    {
+        public NameValueEntity(string name, string value)
+        {
+            Name = name;
+            Value = value;
+        }
+
+        public string Name { get; set; }
+        public string Value { get; set; }
+    }
+}
