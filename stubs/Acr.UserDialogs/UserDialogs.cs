@@ -41,7 +41,7 @@ namespace Acr.UserDialogs
         public static IUserDialogs Instance { get; } = new ConsoleUserDialogs();
 
         /// <summary>Takes the activity the dialogs would show on; the console needs none.</summary>
-        public static void Init(object activity)
+        public static void Init(Android.App.Activity activity)
         {
         }
 
@@ -51,14 +51,22 @@ namespace Acr.UserDialogs
         }
     }
 
-    /// <summary>
-    /// SafeRunOnUi on the activity (typed object until an Android stand-in exists): runs the action at once.
-    /// </summary>
+    /// <summary>SafeRunOnUi on the activity: runs the action on the UI thread; a failure is written, not thrown.</summary>
     public static class ActivityExtensions
     {
-        public static void SafeRunOnUi(this object activity, Action action)
+        public static void SafeRunOnUi(this Android.App.Activity activity, Action action)
         {
-            action();
+            activity.RunOnUiThread(() =>
+            {
+                try
+                {
+                    action();
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine($"[UserDialogs] {e}");
+                }
+            });
         }
     }
 

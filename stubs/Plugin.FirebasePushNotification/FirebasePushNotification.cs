@@ -5,6 +5,7 @@ namespace Plugin.FirebasePushNotification
 {
     using System;
     using System.Collections.Generic;
+    using System.Linq;
 
     public class FirebasePushNotificationTokenEventArgs : EventArgs
     {
@@ -52,16 +53,14 @@ namespace Plugin.FirebasePushNotification
         }
     }
 
-    /// <summary>
-    /// The Android set-up calls; the activity, context, intent and colour are Android objects (typed object here).
-    /// </summary>
+    /// <summary>The Android set-up calls, on the Android stand-in.</summary>
     public static class FirebasePushNotificationManager
     {
         public static int IconResource { get; set; }
 
-        public static object Color { get; set; }
+        public static Android.Graphics.Color? Color { get; set; }
 
-        public static void Initialize(object context, bool resetToken, bool createDefaultNotificationChannel = true, bool autoRegistration = true)
+        public static void Initialize(Android.Content.Context context, bool resetToken, bool createDefaultNotificationChannel = true, bool autoRegistration = true)
         {
             if (autoRegistration)
             {
@@ -69,8 +68,14 @@ namespace Plugin.FirebasePushNotification
             }
         }
 
-        public static void ProcessIntent(object activity, object intent)
+        /// <summary>An intent from a tapped notification carries its data as extras: the app hears it opened.</summary>
+        public static void ProcessIntent(Android.App.Activity activity, Android.Content.Intent intent)
         {
+            var extras = intent?.Extras;
+            if (extras != null && extras.KeySet().Count > 0)
+            {
+                CrossFirebasePushNotification.OpenNotification(extras.KeySet().ToDictionary(k => k, k => (object)extras.GetString(k)));
+            }
         }
     }
 

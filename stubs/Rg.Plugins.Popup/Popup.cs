@@ -12,9 +12,9 @@ namespace Rg.Plugins.Popup
 {
     public static class Popup
     {
-        public static object Context { get; private set; }
+        public static Android.Content.Context Context { get; private set; }
 
-        public static void Init(object context) => Context = context;
+        public static void Init(Android.Content.Context context) => Context = context;
 
         /// <summary>
         /// The top popup handles Back first: unless its OnBackButtonPressed takes it, the popup closes.

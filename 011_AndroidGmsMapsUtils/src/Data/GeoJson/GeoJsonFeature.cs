@@ -147,7 +147,7 @@ namespace Android.Gms.Maps.Utils.Data.GeoJson {
 		/// that builds it, and a native entry point that turns JNI handles into managed objects
 		/// before calling the virtual member.
 		/// </summary>
-		static global::Delegate? cb_getLineStringStyle;
+		static global::System.Delegate? cb_getLineStringStyle;
 #pragma warning disable 0169
 		static Delegate GetGetLineStringStyleHandler ()
 		{
@@ -163,7 +163,7 @@ namespace Android.Gms.Maps.Utils.Data.GeoJson {
 		}
 #pragma warning restore 0169
 
-		static global::Delegate? cb_setLineStringStyle_Lcom_google_maps_android_data_geojson_GeoJsonLineStringStyle_;
+		static global::System.Delegate? cb_setLineStringStyle_Lcom_google_maps_android_data_geojson_GeoJsonLineStringStyle_;
 #pragma warning disable 0169
 		static Delegate GetSetLineStringStyle_Lcom_google_maps_android_data_geojson_GeoJsonLineStringStyle_Handler ()
 		{
@@ -212,7 +212,7 @@ namespace Android.Gms.Maps.Utils.Data.GeoJson {
 			}
 		}
 
-		static global::Delegate? cb_getMarkerOptions;
+		static global::System.Delegate? cb_getMarkerOptions;
 #pragma warning disable 0169
 		static Delegate GetGetMarkerOptionsHandler ()
 		{
@@ -246,7 +246,7 @@ namespace Android.Gms.Maps.Utils.Data.GeoJson {
 			}
 		}
 
-		static global::Delegate? cb_getPointStyle;
+		static global::System.Delegate? cb_getPointStyle;
 #pragma warning disable 0169
 		static Delegate GetGetPointStyleHandler ()
 		{
@@ -262,7 +262,7 @@ namespace Android.Gms.Maps.Utils.Data.GeoJson {
 		}
 #pragma warning restore 0169
 
-		static global::Delegate? cb_setPointStyle_Lcom_google_maps_android_data_geojson_GeoJsonPointStyle_;
+		static global::System.Delegate? cb_setPointStyle_Lcom_google_maps_android_data_geojson_GeoJsonPointStyle_;
 #pragma warning disable 0169
 		static Delegate GetSetPointStyle_Lcom_google_maps_android_data_geojson_GeoJsonPointStyle_Handler ()
 		{
@@ -305,7 +305,7 @@ namespace Android.Gms.Maps.Utils.Data.GeoJson {
 			}
 		}
 
-		static global::Delegate? cb_getPolygonOptions;
+		static global::System.Delegate? cb_getPolygonOptions;
 #pragma warning disable 0169
 		static Delegate GetGetPolygonOptionsHandler ()
 		{
@@ -339,7 +339,7 @@ namespace Android.Gms.Maps.Utils.Data.GeoJson {
 			}
 		}
 
-		static global::Delegate? cb_getPolygonStyle;
+		static global::System.Delegate? cb_getPolygonStyle;
 #pragma warning disable 0169
 		static Delegate GetGetPolygonStyleHandler ()
 		{
@@ -355,7 +355,7 @@ namespace Android.Gms.Maps.Utils.Data.GeoJson {
 		}
 #pragma warning restore 0169
 
-		static global::Delegate? cb_setPolygonStyle_Lcom_google_maps_android_data_geojson_GeoJsonPolygonStyle_;
+		static global::System.Delegate? cb_setPolygonStyle_Lcom_google_maps_android_data_geojson_GeoJsonPolygonStyle_;
 #pragma warning disable 0169
 		static Delegate GetSetPolygonStyle_Lcom_google_maps_android_data_geojson_GeoJsonPolygonStyle_Handler ()
 		{
@@ -398,7 +398,7 @@ namespace Android.Gms.Maps.Utils.Data.GeoJson {
 			}
 		}
 
-		static global::Delegate? cb_getPolylineOptions;
+		static global::System.Delegate? cb_getPolylineOptions;
 #pragma warning disable 0169
 		static Delegate GetGetPolylineOptionsHandler ()
 		{
@@ -432,7 +432,7 @@ namespace Android.Gms.Maps.Utils.Data.GeoJson {
 			}
 		}
 
-		static global::Delegate? cb_removeProperty_Ljava_lang_String_;
+		static global::System.Delegate? cb_removeProperty_Ljava_lang_String_;
 #pragma warning disable 0169
 		static Delegate GetRemoveProperty_Ljava_lang_String_Handler ()
 		{
@@ -478,7 +478,7 @@ namespace Android.Gms.Maps.Utils.Data.GeoJson {
 			}
 		}
 
-		static global::Delegate? cb_setGeometry_Lcom_google_maps_android_data_Geometry_;
+		static global::System.Delegate? cb_setGeometry_Lcom_google_maps_android_data_Geometry_;
 #pragma warning disable 0169
 		static Delegate GetSetGeometry_Lcom_google_maps_android_data_Geometry_Handler ()
 		{
@@ -514,7 +514,7 @@ namespace Android.Gms.Maps.Utils.Data.GeoJson {
 				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setGeometry", "(Lcom/google/maps/android/data/Geometry;)V"), __args);
 		}
 
-		static global::Delegate? cb_setProperty_Ljava_lang_String_Ljava_lang_String_;
+		static global::System.Delegate? cb_setProperty_Ljava_lang_String_Ljava_lang_String_;
 #pragma warning disable 0169
 		static Delegate GetSetProperty_Ljava_lang_String_Ljava_lang_String_Handler ()
 		{
@@ -562,7 +562,7 @@ namespace Android.Gms.Maps.Utils.Data.GeoJson {
 			}
 		}
 
-		static global::Delegate? cb_update_Ljava_util_Observable_Ljava_lang_Object_;
+		static global::System.Delegate? cb_update_Ljava_util_Observable_Ljava_lang_Object_;
 #pragma warning disable 0169
 		static Delegate GetUpdate_Ljava_util_Observable_Ljava_lang_Object_Handler ()
 		{
