@@ -36,7 +36,7 @@ namespace Apply.Settings.ApiWrappers
             // whatever list the server returns for it.
             var geRequest = "vehicles?pageSize=0";
 
-            return await _httpService.GetRequestResultAsync(geRequest, HttpRequestContentType.Json, HttpRequestType.Get, headers: _httpService.GetRequestHeaders());
+            return await _httpService.GetRequestResultAsync(geRequest, HttpRequestContentType.Json, HttpRequestType.Get, httpRequestHeaders: _httpService.GetRequestHeaders());
         }
 
         /// <inheritdoc />

@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using Apply.Base.Helpers;
 using Apply.Base.Services.Interfaces;
 using Apply.Core.Entities;
 using Apply.Core.Models;
@@ -52,9 +53,9 @@ namespace Apply.Settings.Services
         {
             var apiResponse = await _vehicleWrapper.GetAsync();
 
-            // The list response is always built with false as its second flag, even when
-            // apiResponse carries an exception, unlike UpdateAsync which passes the failure state.
-            return new ServiceResponseEntity<IList<VehicleEntity>>(apiResponse.Exception, false, _mapper.Map<List<VehicleEntity>>(apiResponse.Result));
+            // The list is mapped from the response body; the response itself carries the success
+            // state that the caller checks.
+            return ApiServiceHelper.GetServiceResponseEntity<VehicleEntity>(apiResponse, _mapper.Map<List<VehicleEntity>>(JsonConvert.DeserializeObject<List<VehicleModel>>(apiResponse.ApiResponseContent)));
         }
 
         /// <inheritdoc />
@@ -62,12 +63,12 @@ namespace Apply.Settings.Services
         {
             // The patch targets the applicator held in the application context, so only the
             // current applicator's vehicle can be changed.
-            var apiResponse = await _vehicleWrapper.UpdateAsync(_applicationContextService.ApplicatorPermission.ApplicatorId, new JsonPatchDocumentModel(GetJsonPatchDocument(vehicleId)).Model);
+            var apiResponse = await _vehicleWrapper.UpdateAsync(_applicationContextService.ApplicatorPermission.Id.Value, new JsonPatchDocumentModel(GetJsonPatchDocument(vehicleId)).Model);
             // The result is only read when the call succeeded; on failure the entity is null and
-            // apiResponse.Exception carries the cause.
-            var applicatorPermissionEntity = !apiResponse.Successful ? null : _mapper.Map<ApplicatorPermissionEntity>(JsonConvert.DeserializeObject<ApplicatorPermissionModel>(apiResponse.Result.ToString()));
+            // apiResponse carries the status and body of the failure.
+            var applicatorPermissionEntity = !apiResponse.IsSuccessStatusCode ? null : _mapper.Map<ApplicatorPermissionEntity>(JsonConvert.DeserializeObject<ApplicatorPermissionModel>(apiResponse.ApiResponseContent));
 
-            return new ServiceResponseEntity<ApplicatorPermissionEntity>(apiResponse.Exception, !apiResponse.Successful, applicatorPermissionEntity);
+            return ApiServiceHelper.GetServiceResponse(apiResponse, applicatorPermissionEntity);
         }
 
         /// <summary>

@@ -204,12 +204,12 @@ namespace Apply.Settings.ViewModels
 
                 switch (option)
                 {
-                    case SettingsOptions.JobDefaults:
+                    case SettingsOptions.Job:
                         // Routing through the command rather than calling the handler directly
                         // keeps the IsBusy check in one place for taps and option selection alike.
                         await ShowJobDetailsCommand.ExecuteAsync(null);
                         break;
-                    case SettingsOptions.Conditions:
+                    case SettingsOptions.Condition:
                         await ShowConditionDetailsCommand.ExecuteAsync(null);
                         break;
                     case SettingsOptions.Applicator:

@@ -6,7 +6,7 @@ using Xamarin.Forms.Xaml;
 namespace Apply.Settings.Views {
     [ExcludeFromCodeCoverage]
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("Views/CustomizeConditionsView.xaml")]
+    [SuppressMessage("ReSharper", "InconsistentNaming")]
     public partial class CustomizeConditionsView : ContentPage {
 
         public CustomizeConditionsView() {
