@@ -64,8 +64,15 @@ namespace ApplyServer
                 message["messageThreadId"] = id;
                 message["createdAt"] = DateTime.UtcNow;
                 message["createdBy"] = User(c)["sub"];
-                message["sentAt"] ??= DateTimeOffset.UtcNow;
-                message["source"] ??= "apply";
+                // The app's message model sends a default sentAt and a null source.
+                if ((message["sentAt"]?.ToObject<DateTimeOffset?>()?.Year ?? 1) <= 1)
+                {
+                    message["sentAt"] = DateTimeOffset.UtcNow;
+                }
+                if (string.IsNullOrEmpty(message.Value<string>("source")))
+                {
+                    message["source"] = "apply";
+                }
                 foreach (var attachment in message["attachments"] ?? new JArray())
                 {
                     attachment["id"] = Guid.NewGuid().ToString();

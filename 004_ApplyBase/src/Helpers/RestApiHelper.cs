@@ -88,8 +88,9 @@ namespace Apply.Base.Helpers
                 case HttpRequestContentType.JsonPatch:
                     client.DefaultRequestHeaders.Accept?.Add(new MediaTypeWithQualityHeaderValue(JsonPatchInputContentDataType));
                     break;
-                // Since there is no other header to add here for form url, it's just left empty
+                // Since there is no other header to add here for form url or text, it's just left empty
                 case HttpRequestContentType.FormUrlEncoded:
+                case HttpRequestContentType.Text:
                     break;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(httpRequestContentType), httpRequestContentType, null);
@@ -114,8 +115,13 @@ namespace Apply.Base.Helpers
                     return new StringContent(jsonInput, Encoding.UTF8, JsonInputContentDataType);
                 case HttpRequestContentType.JsonPatch:
                     return new StringContent(jsonInput, Encoding.UTF8, JsonInputContentDataType);
+                case HttpRequestContentType.Text:
+                    return new StringContent(jsonInput, Encoding.UTF8, "text/plain");
                 case HttpRequestContentType.FormUrlEncoded:
-                    return new FormUrlEncodedContent(formUrlInput);
+                    // A JSON body marked form-url-encoded (the delivery and legacy PATCH calls) is sent as given.
+                    return formUrlInput != null
+                        ? new FormUrlEncodedContent(formUrlInput)
+                        : new StringContent(jsonInput, Encoding.UTF8, "application/x-www-form-urlencoded");
                 default:
                     throw new ArgumentOutOfRangeException(nameof(httpRequestContentType), httpRequestContentType, null);
             }

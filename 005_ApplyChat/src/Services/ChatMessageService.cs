@@ -3,6 +3,7 @@ using Apply.Chat.ApiWrappers.Interfaces;
 using Apply.Chat.Base.Helpers;
 using Apply.Chat.Factories.Interfaces;
 using Apply.Chat.Services.Interfaces;
+using Apply.Core;
 using Apply.Core.Entities;
 using Apply.Core.Entities.Interfaces;
 using Apply.Core.Enumerations;
@@ -51,19 +52,19 @@ namespace Apply.Chat.Services
             ApiResponseEntity apiResponse = null;
             try
             {
-                var chatMessageModel = new ChatMessageModel { Content = message };
+                var chatMessageModel = new ChatMessageModel { Text = message, MessageThreadId = threadId };
                 if (attachments?.Count > 0)
                 {
                     chatMessageModel.Attachments = await GetUploadedAttachmentsAsync(threadId, attachments);
                 }
 
-                apiResponse = await _chatMessageWrapper.CreateAsync(threadId, chatMessageModel);
+                apiResponse = await _chatMessageWrapper.SendAsync(chatMessageModel);
                 // The create call counts as successful only when the status is a success and the
                 // body is the literal "true", compared ignoring case; a success status with any
                 // other body still throws.
                 if (!("true".Equals(apiResponse?.ApiResponseContent, StringComparison.OrdinalIgnoreCase) && apiResponse?.IsSuccessStatusCode == true))
                 {
-                    throw new Exception($"ChatMessageService.SendAsync - Unable to create a ChatMessage (ThreadId: {threadId}, Content: {message}) | StatusCode: {apiResponse?.StatusCode}, ReasonPhrase: {apiResponse?.ReasonPhrase?.LimitTo(50)}, Content: {apiResponse?.ApiResponseContent?.LimitTo(50)} ");
+                    throw new Exception($"ChatMessageService.SendAsync - Unable to create a ChatMessage (ThreadId: {threadId}, Content: {message}) | StatusCode: {apiResponse?.ResponseCode}, Content: {apiResponse?.ApiResponseContent?.LimitTo(50)} ");
                 }
 
                 // After creating the message, the whole thread is fetched again so the caller
@@ -74,22 +75,22 @@ namespace Apply.Chat.Services
                     return UpdateMessagesWithData(new ServiceResponseEntity<ChatMessageThreadEntity>
                     {
                         ApiResponseEntity = apiResponse,
-                        ResponseEntity = JsonConvert.DeserializeObject<ChatMessageThreadEntity>(apiResponse.ApiResponseContent)
+                        ResponseEntity = _mapper.Map<ChatMessageThreadEntity>(JsonConvert.DeserializeObject<ChatMessageThreadModel>(apiResponse.ApiResponseContent))
                     });
                 }
 
-                throw new Exception($"ChatMessageService.SendAsync - StatusCode: {apiResponse?.StatusCode}, ReasonPhrase: {apiResponse?.ReasonPhrase?.LimitTo(50)}, Content: {apiResponse?.ApiResponseContent?.LimitTo(50)} ");
+                throw new Exception($"ChatMessageService.SendAsync - StatusCode: {apiResponse?.ResponseCode}, Content: {apiResponse?.ApiResponseContent?.LimitTo(50)} ");
             }
             catch (Exception ex)
             {
                 // Every failure, including the validation exceptions thrown above, is logged and
                 // returned inside the response instead of being rethrown; ApiResponseEntity holds
                 // whichever call ran last, or null.
-                _loggingService.LogError(Messages.ExceptionErrorMessage, ex);
+                _loggingService.Log(ex);
                 return new ServiceResponseEntity<ChatMessageThreadEntity>
                 {
                     ApiResponseEntity = apiResponse,
-                    Exception = Configuration.QuatanorExceptionHandler.GetException(ex)
+                    Exception = ex
                 };
             }
         }
@@ -109,30 +110,29 @@ namespace Apply.Chat.Services
                     throw new Exception("Dispatcher could not be null");
                 }
 
-                // A fresh Guid is generated for each call, so retrying this method does not reuse
-                // the earlier identifier.
-                apiResponseEntity = await _chatMessageWrapper.CreateThreadAsync(CreateChatMessageThread(job, dispatcher), _guidGenerator.NewGuid());
+                // The server returns the existing thread of the same job and participants, or a new one.
+                apiResponseEntity = await _chatThreadWrapper.CreateAsync(CreateChatMessageThread(job, dispatcher));
                 return apiResponseEntity?.IsSuccessStatusCode == true
                     ? UpdateMessagesWithData(
                         new ServiceResponseEntity<ChatMessageThreadEntity>
                         {
                             ApiResponseEntity = apiResponseEntity,
-                            ResponseEntity = JsonConvert.DeserializeObject<ChatMessageThreadEntity>(apiResponseEntity.ApiResponseContent)
+                            ResponseEntity = _mapper.Map<ChatMessageThreadEntity>(JsonConvert.DeserializeObject<ChatMessageThreadModel>(apiResponseEntity.ApiResponseContent))
                         })
                     : throw new Exception("Server didnt respond to CreateThreadAsync");
             }
             catch (Exception ex)
             {
-                _loggingService.LogError(Messages.ExceptionErrorMessage, ex);
+                _loggingService.Log(ex);
                 return new ServiceResponseEntity<ChatMessageThreadEntity>
                 {
                     ApiResponseEntity = apiResponseEntity,
-                    Exception = Configuration.QuatanorExceptionHandler.GetException(ex)
+                    Exception = ex
                 };
             }
         }
 
-        public async Task<(string FileName, string Url)[]> GetDownloadUrlsAsync(IList<SkyAttachmentEntityBase> attachments)
+        public async Task<(string FileName, string DownloadUrl)[]> GetDownloadUrlsAsync(IList<SkyAttachmentEntityBase> attachments)
         {
             // Null entries are skipped, so the result can be shorter than the input; a null or
             // empty list throws instead of returning an empty array.
@@ -160,7 +160,7 @@ namespace Apply.Chat.Services
             };
         }
 
-        private async Task<(string FileName, string Url)> GetPreSignedUrlAsync(SkyAttachmentEntityBase attachment)
+        private async Task<(string FileName, string DownloadUrl)> GetPreSignedUrlAsync(SkyAttachmentEntityBase attachment)
         {
             // An attachment with an empty Id gets no server call and comes back with a default
             // (null) Url, which keeps one result per input attachment.

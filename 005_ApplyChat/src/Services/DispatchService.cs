@@ -1,3 +1,4 @@
+using Apply.Base.Helpers;
 using Apply.Base.Services.Interfaces;
 using Apply.Chat.ApiWrappers.Interfaces;
 using Apply.Chat.Services.Interfaces;
@@ -14,7 +15,7 @@ using System.Threading.Tasks;
 namespace Apply.Chat.Services
 {
     /// <summary>
-    /// Fetches dispatchers for the current user's FieldEncompassId.
+    /// Fetches dispatchers for the current user's company.
     /// </summary>
     public class DispatchService : IDispatchService
     {
@@ -34,17 +35,12 @@ namespace Apply.Chat.Services
 
         public async Task<ServiceResponseEntity<IList<UserEntityBase>>> GetAsync()
         {
-            var apiResponse = await _dispatchWrapper.GetAsync(_applicationContextService.User.FieldEncompassId);
+            var apiResponse = await _dispatchWrapper.GetDispatchersAsync(_applicationContextService.User.CompanyId);
             // Only the Data list of the paginated JSON is used, so dispatchers on later pages are
             // not returned.
-            var serviceResponse = apiResponse.GetServiceResponseEntityFor((apiResponse.ResponseJson, HttpStatusCode.OK),
-                    new
-                    {
-                        Response = $"{DataWrapperLogMessage.GetAll}{nameof(UserEntityBase)}",
-                        LoggingService = _loggingService,
-                        MessageProvider = (Func<string, IList<DispatcherModel>>)(x => JsonConvert.DeserializeObject<PaginationResponseModel<DispatcherModel>>(x).Data)
-                    }
-                );
+            var serviceResponse = ApiServiceHelper.Convert<IList<DispatcherModel>, IList<UserEntityBase>>(apiResponse, _loggingService,
+                    x => _mapper.Map<IList<UserEntityBase>>(x),
+                    x => JsonConvert.DeserializeObject<PaginationResponseModel<DispatcherModel>>(x).Data);
             return serviceResponse;
         }
     }

@@ -1,5 +1,5 @@
 using Apply.Base.Helpers;
-using Apply.Base.Models;
+using Apply.Base.Helpers.Extensions;
 using Apply.Base.Services.Interfaces;
 using Apply.Base.ViewModels;
 using Apply.Chat.Services.Interfaces;

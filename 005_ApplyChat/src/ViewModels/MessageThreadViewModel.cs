@@ -1,5 +1,4 @@
 using Apply.Base.Helpers;
-using Apply.Base.Models;
 using Apply.Base.Services.Interfaces;
 using Apply.Base.ViewModels;
 using Apply.Chat.Services.Interfaces;
@@ -98,7 +97,7 @@ namespace Apply.Chat.ViewModels
                 if (e?.Action != NotifyCollectionChangedAction.Reset) return;
 
                 //Update the last read message id
-                var lastReadMessageId = ChatMessages.LastOrDefault(m => m.Type == ChatMessageType.Original && !m.IsRead)?.Id;
+                var lastReadMessageId = ChatMessages.LastOrDefault(m => m.Type == ChatMessageType.Incoming && !m.IsRead)?.Id;
                 // Skipping an id already sent avoids a repeated server call when the same message
                 // list is reset again.
                 if (lastReadMessageId == null || lastReadMessageId == _lastReadMessageId) return;
@@ -142,7 +141,7 @@ namespace Apply.Chat.ViewModels
 
                 // Entries without a download URL or file name are dropped rather than failing the
                 // whole download.
-                await _downloadService.DownloadAsync(attachmentResponses.Where(x => !string.IsNullOrWhiteSpace(x.DownloadUrl) && !string.IsNullOrWhiteSpace(x.FileName)));
+                await _downloadService.DownloadAsync(attachmentResponses.Where(x => !string.IsNullOrWhiteSpace(x.DownloadUrl) && !string.IsNullOrWhiteSpace(x.FileName)).Select(x => (x.DownloadUrl, x.FileName)));
 
                 return;
             }

@@ -9,7 +9,7 @@ namespace Apply.Chat.Base.Helpers
 {
     public static class ChatMessageHelper
     {
-        public static IList<ChatMessageEntity> GetMessagesWithDateTitle(IList<ChatMessageEntity> messages, ICollection<ChatParticipantEntity> participants, DateTime currentDateTime, Guid userId)
+        public static IList<ChatMessageEntity> GetMessagesWithDateTitle(this IList<ChatMessageEntity> messages, ICollection<ChatParticipantEntity> participants, DateTime currentDateTime, Guid userId)
         {
             if (messages == null || messages.Count <= 0 || !(participants?.Count > 0))
             {

@@ -12,5 +12,7 @@ namespace Apply.Core.Entities
         public Apply.Core.Enums.ServiceResponseCode ResponseCode { get; set; }
 
         public string ResponseMessage { get; set; }
+
+        public System.Exception Exception { get; set; }
     }
 }

@@ -7,6 +7,7 @@ namespace Apply.Core.Enumerations
     {
         Json,
         JsonPatch,
-        FormUrlEncoded
+        FormUrlEncoded,
+        Text
     }
 }

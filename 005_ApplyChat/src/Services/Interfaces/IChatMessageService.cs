@@ -26,9 +26,9 @@ namespace Apply.Chat.Services.Interfaces
                                                                                UserEntityBase dispatcher);
 
         /// <summary>
-        /// Returns a thumbnail and full-size link for each attachment given.
+        /// Returns the file name and download link for each attachment given.
         /// </summary>
-        Task<(string Thumbnail, string Normal)[]> GetDownloadUrlsAsync(IList<SkyAttachmentEntityBase> attachments);
+        Task<(string FileName, string DownloadUrl)[]> GetDownloadUrlsAsync(IList<SkyAttachmentEntityBase> attachments);
 
         /// <summary>
         /// Records the last message the participant has read.

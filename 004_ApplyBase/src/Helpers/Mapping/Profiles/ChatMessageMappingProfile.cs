@@ -34,6 +34,8 @@ namespace Apply.Base.Helpers.Mapping.Profiles
             CreateMap<ChatAttachmentModel, SkyAttachmentEntityBase>()
                 .ForMember(x => x.FileName, y => y.MapFrom(z => z.Title))
                 .ForMember(x => x.Id, y => y.MapFrom(z => z.Id));
+
+            CreateMap<DispatcherModel, UserEntityBase>();
         }
     }
 }
