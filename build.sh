@@ -2,6 +2,7 @@
 # Builds and runs the project.
 #   ./build.sh test         restore and build the solution, then run every test project (the EMR side under Mono and Xvfb)
 #   ./build.sh emr [form]   show an EMR form or control in the host example stubs/EmrShell (Xvfb when there is no display)
+#   ./build.sh app          start the app on the Android stand-in against stubs/ApplyServer; commands on stdin
 set -euo pipefail
 cd "$(dirname "$0")"
 
@@ -37,8 +38,26 @@ case "${1:-test}" in
     if [ -n "${DISPLAY:-}" ]; then run=(mono); else run=(xvfb-run -a mono); fi
     "${run[@]}" stubs/EmrShell/bin/Debug/net48/EmrShell.exe "$@"
     ;;
+  app)
+    dotnet build stubs/ApplyServer/ApplyServer.csproj -nologo -v q
+    dotnet build stubs/AndroidLauncher/AndroidLauncher.csproj -nologo -v q
+    # The back end on a free port of 127.0.0.1; its TLS certificate (the broker over wss) goes to a bundle this run alone trusts.
+    port=$(python3 -c 'import socket; s = socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')
+    dotnet stubs/ApplyServer/bin/Debug/net10.0/ApplyServer.dll "$port" "$log/applyserver.pem" >"$log/server.log" 2>&1 &
+    server=$!
+    trap 'kill $server 2>/dev/null; rm -rf "$log"' EXIT
+    until grep -q '^ApplyServer on' "$log/server.log"; do kill -0 $server || { cat "$log/server.log"; exit 1; }; sleep 0.2; done
+    grep '^ApplyServer on' "$log/server.log"
+    # This run's device storage, with the app's server addresses saved as SecretDoorView saves them.
+    export XDG_DATA_HOME="$log/device" SSL_CERT_FILE="$log/applyserver.pem"
+    mkdir -p "$XDG_DATA_HOME"
+    printf '{"ApiBaseUrl":"http://127.0.0.1:%s/"," AuthenticationBaseUrl":"http://127.0.0.1:%s/"}' "$port" "$port" \
+      >"$XDG_DATA_HOME/AndroidLauncher.settings.json"
+    # The app, started as Android starts it; commands one a line on stdin, until it closes.
+    dotnet stubs/AndroidLauncher/bin/Debug/net10.0/AndroidLauncher.dll
+    ;;
   *)
-    echo "usage: ./build.sh test | emr [FormOrControl]" >&2
+    echo "usage: ./build.sh test | emr [FormOrControl] | app" >&2
     exit 2
     ;;
 esac

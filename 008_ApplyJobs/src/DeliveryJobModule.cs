@@ -28,7 +28,7 @@ namespace Apply.Jobs
             EnsureIndex(containerProvider.Resolve<IRepository<DeliveryJobEntity>>());
         }
 
-        private static void EnsureIndex(IRepository<DeliveryJobEntity> repository)
+        internal static void EnsureIndex(IRepository<DeliveryJobEntity> repository)
         {
             // Delivery jobs are looked up by Id only, so that is the one index made.
             repository.EnsureIndex(x => x.Id);
@@ -57,6 +57,7 @@ namespace Apply.Jobs
             // Same key and phone view as in BlendJobModule; if both modules load, the later
             // registration of the key wins.
             containerRegistry.RegisterForNavigationOnIdiom<ProductSearchView, ProductSearchViewModel>("ProductSearchView", phoneView: typeof(Views.Phone.ProductSearchPhoneView));
+            containerRegistry.RegisterForNavigation<ProductSearchSelectedView, ProductSearchSelectedViewModel>(nameof(ProductSearchSelectedView));
             containerRegistry.RegisterForNavigation<ShipFromLocationsView, ShipFromLocationsViewModel>(nameof(ShipFromLocationsView));
             containerRegistry.RegisterForNavigation<SignatureCaptureView, SignatureCaptureViewModel>(nameof(SignatureCaptureView));
         }

@@ -428,6 +428,10 @@ namespace Android.App
         {
         }
 
+        protected internal virtual void OnStart()
+        {
+        }
+
         protected internal virtual void OnResume() => (Application.Context as Application)?.DispatchActivity(c => c.OnActivityResumed(this));
 
         protected internal virtual void OnPause() => (Application.Context as Application)?.DispatchActivity(c => c.OnActivityPaused(this));
@@ -464,6 +468,8 @@ namespace Android.App
         public void CallApplicationOnCreate(Application app) => app.OnCreate();
 
         public void CallActivityOnCreate(Activity activity, Bundle icicle) => activity.OnCreate(icicle);
+
+        public void CallActivityOnStart(Activity activity) => activity.OnStart();
 
         public void CallActivityOnNewIntent(Activity activity, Intent intent)
         {
@@ -743,6 +749,11 @@ namespace Android.App
             Context = context;
         }
 
+        private static readonly List<Dialog> _showing = new List<Dialog>();
+
+        /// <summary>The dialogs open on screen, oldest first (read on the main thread): the host answers one as a tap would.</summary>
+        public static IReadOnlyList<Dialog> Showing => _showing;
+
         public Context Context { get; }
 
         public Window Window { get; } = new Window();
@@ -754,6 +765,7 @@ namespace Android.App
         public virtual void Show()
         {
             IsShowing = true;
+            _showing.Add(this);
         }
 
         public void Dismiss()
@@ -761,6 +773,7 @@ namespace Android.App
             if (IsShowing)
             {
                 IsShowing = false;
+                _showing.Remove(this);
                 DismissEvent?.Invoke(this, EventArgs.Empty);
             }
         }
@@ -806,8 +819,18 @@ namespace Android.App
         public override void Show()
         {
             base.Show();
-            Console.WriteLine($"[Dialog] {Title} - {Message} [{string.Join("|", _buttons.Values.Select(b => b.Text))}]");
+            var rows = Texts(ListView).Concat(Texts(View)).Where(t => !string.IsNullOrEmpty(t)).ToList();
+            Console.WriteLine($"[Dialog] {Title} - {Message} [{string.Join("|", _buttons.Values.Select(b => b.Text))}]" + (rows.Count > 0 ? $" {{{string.Join("|", rows)}}}" : string.Empty));
         }
+
+        /// <summary>The texts a view shows (rows, labels, an entry's text or hint), in order.</summary>
+        private static IEnumerable<string> Texts(View view) => view switch
+        {
+            EditText entry => new[] { string.IsNullOrEmpty(entry.Text) ? entry.Hint : entry.Text },
+            TextView text => new[] { text.Text },
+            ViewGroup group => Enumerable.Range(0, group.ChildCount).SelectMany(i => Texts(group.GetChildAt(i))),
+            _ => Enumerable.Empty<string>(),
+        };
 
         public class Builder : Java.Lang.Object
         {

@@ -316,7 +316,7 @@ namespace Xamarin.Forms.Platform.Android
             public override AView GetView(int position, AView convertView, ViewGroup parent)
             {
                 var cell = this[position];
-                var renderer = Registrar.Registered.GetHandlerForObject<CellRenderer>(cell) ?? new TextCellRenderer();
+                var renderer = Registrar.Registered.GetHandlerForObject<CellRenderer>(cell) ?? (cell is TextCell ? new TextCellRenderer() : new CellRenderer());
                 return renderer.GetCell(cell, convertView, parent, _context);
             }
         }

@@ -857,6 +857,8 @@ namespace Android.Widget
 
         public Drawable Divider { get; set; }
 
+        public int DividerHeight { get; set; }
+
         public event EventHandler<ItemClickEventArgs> ItemClick;
 
         public IListAdapter Adapter

@@ -41,11 +41,11 @@ namespace ApplyServer
                 });
             });
 
-            // The broker is this server's own plain WebSocket endpoint (the "ws://" tells the URL signer not to use wss);
+            // The broker is this server's own endpoint on its TLS port, a host the URL signer turns into a wss:// address;
             // the keys are per-call values the broker does not check.
             app.MapGet("/iot/keys", (HttpContext c) => Json(new JObject
             {
-                ["iotEndpoint"] = $"ws://127.0.0.1:{c.Connection.LocalPort}", ["endpoint"] = $"ws://127.0.0.1:{c.Connection.LocalPort}", ["region"] = "local",
+                ["iotEndpoint"] = TlsHost(app), ["endpoint"] = TlsHost(app), ["region"] = "local",
                 ["accessKey"] = User(c)["sub"], ["secretKey"] = Convert.ToHexString(RandomNumberGenerator.GetBytes(16))
             }));
 
@@ -98,6 +98,9 @@ namespace ApplyServer
 
             app.MapGet("/vehicles", () => Json(Arr("vehicles")));
         }
+
+        /// <summary>"127.0.0.1:port" of the TLS endpoint.</summary>
+        public static string TlsHost(WebApplication app) => new Uri(app.Urls.First(u => u.StartsWith("https:"))).Authority;
 
         /// <summary>ApplicatorPermissionModel of a stored applicator, with its vehicle.</summary>
         private static JObject Permission(JObject a) => new()

@@ -83,6 +83,7 @@ namespace ApplyServer
                     }
                     item["quantity"] = Math.Round(quantity, 4);
                     item["ratePerQuantityUnit"] = Math.Round(rate, 4);
+                    item["blendedAmount"] = item["quantity"];
                     item["extension"] = Math.Round(quantity * ((double?)item["pricePerUnit"] ?? 0), 2);
                 }
                 return Json(items);

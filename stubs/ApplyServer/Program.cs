@@ -1,6 +1,8 @@
 // Stand-in for the app's back end (REST API, identity server, MQTT broker over WebSocket, attachment store),
-// written from the app's API wrappers and models. Start: dotnet run --project stubs/ApplyServer -- <port>
+// written from the app's API wrappers and models. Start: dotnet run --project stubs/ApplyServer -- <port> [<certificate bundle>]
 using System.Net;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using ApplyServer;
 using MQTTnet.AspNetCore;
 using MQTTnet.Server;
@@ -9,8 +11,23 @@ var port = args.Length > 0 ? int.Parse(args[0]) : 5080;
 Store.BaseUrl = $"http://127.0.0.1:{port}/";
 Store.Load(Path.Combine(AppContext.BaseDirectory, "seed.json"));
 
-var builder = WebApplication.CreateBuilder(args);
-builder.WebHost.ConfigureKestrel(k => k.Listen(IPAddress.Loopback, port));
+// A second endpoint on a free port answers over TLS (HTTPS, and the broker as wss:// on /mqtt) with a certificate made
+// now for 127.0.0.1; it is written as a PEM bundle for the clients of this run to trust (SSL_CERT_FILE).
+var bundle = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "applyserver.pem");
+using var key = ECDsa.Create(ECCurve.NamedCurves.nistP256);
+var request = new CertificateRequest("CN=127.0.0.1", key, HashAlgorithmName.SHA256);
+var names = new SubjectAlternativeNameBuilder();
+names.AddIpAddress(IPAddress.Loopback);
+request.CertificateExtensions.Add(names.Build());
+var certificate = request.CreateSelfSigned(DateTimeOffset.UtcNow.AddDays(-1), DateTimeOffset.UtcNow.AddDays(30));
+File.WriteAllText(bundle, certificate.ExportCertificatePem());
+
+var builder = WebApplication.CreateBuilder();
+builder.WebHost.ConfigureKestrel(k =>
+{
+    k.Listen(IPAddress.Loopback, port);
+    k.Listen(IPAddress.Loopback, 0, l => l.UseHttps(certificate));
+});
 builder.Services.AddMqttServer(o => o.WithoutDefaultEndpoint()).AddMqttConnectionHandler().AddConnections();
 var app = builder.Build();
 Store.Broker = app.Services.GetRequiredService<MqttServer>();
@@ -71,4 +88,6 @@ AccountRoutes.Map(app);
 JobRoutes.Map(app);
 MapRoutes.Map(app);
 ChatRoutes.Map(app);
-app.Run();
+app.Start();
+Console.WriteLine($"ApplyServer on http://127.0.0.1:{port}/ and https://{AccountRoutes.TlsHost(app)}/ (certificate bundle {bundle})");
+app.WaitForShutdown();

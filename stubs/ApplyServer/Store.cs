@@ -50,12 +50,19 @@ namespace ApplyServer
                 {
                     prop.Value = Find("products", "productId", p["productId"]).DeepClone();
                     ((JObject)prop.Value).Remove("stock");
+                    // A line item's product carries the location it ships from (the app reads product.location).
+                    ((JObject)prop.Value)["location"] = Find("locations", "locationId", prop.Parent["shipFromLocationId"])?.DeepClone();
                 }
                 else if (prop.Name == "customer" && prop.Value is JObject c && c.Count == 1)
                 {
                     var customer = Find("customers", "id", c["id"]);
                     prop.Value = new JObject { ["id"] = customer["id"], ["uuid"] = customer["uuid"], ["firstName"] = customer["firstName"], ["lastName"] = customer["lastName"] };
                 }
+            }
+            // The app shows a blend line's quantity from blendedAmount.
+            foreach (var item in Db.SelectTokens("$.blendTickets[*].blendSplits[*].blendLineItems[*]").OfType<JObject>())
+            {
+                item["blendedAmount"] ??= item["quantity"];
             }
         }
 

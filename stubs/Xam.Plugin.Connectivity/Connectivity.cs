@@ -1,5 +1,6 @@
 // Stand-in for Xam.Plugin.Connectivity (not served here): CrossConnectivity.Current, IsConnected and ConnectivityChanged,
 // written from the app's callers. Connected means a network interface other than loopback or a tunnel is up.
+// The host program can switch the network off and on (SetConnected).
 namespace Plugin.Connectivity.Abstractions
 {
     using System;
@@ -26,6 +27,9 @@ namespace Plugin.Connectivity
     public static class CrossConnectivity
     {
         public static IConnectivity Current { get; } = new NetworkConnectivity();
+
+        /// <summary>Called by the host program: the device's network switched off (false) or on (true); null: the machine's own state.</summary>
+        public static void SetConnected(bool? connected) => ((NetworkConnectivity)Current).SetConnected(connected);
     }
 
     /// <summary>
@@ -34,6 +38,7 @@ namespace Plugin.Connectivity
     internal class NetworkConnectivity : IConnectivity
     {
         private bool _isConnected;
+        private bool? _switched;
 
         public NetworkConnectivity()
         {
@@ -44,7 +49,13 @@ namespace Plugin.Connectivity
 
         public event EventHandler<ConnectivityChangedEventArgs> ConnectivityChanged;
 
-        public bool IsConnected => NetworkInterface.GetIsNetworkAvailable();
+        public bool IsConnected => _switched ?? NetworkInterface.GetIsNetworkAvailable();
+
+        public void SetConnected(bool? connected)
+        {
+            _switched = connected;
+            Check();
+        }
 
         private void Check()
         {

@@ -6,7 +6,8 @@ using Xunit;
 
 namespace Apply.Tests
 {
-    [Collection("Alnoza statics")]
+    // With the app tests: the app they start sets the same Alnoza statics.
+    [Collection("ApplyServer")]
     public class AlnozaTests
     {
         [Fact]

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Threading.Tasks;
 using Apply.Authentication;
@@ -48,13 +49,16 @@ namespace Apply.Tests
         public ApplyServerFixture()
         {
             int port = FreePort();
+            // The server's certificate bundle, trusted by this process alone: .NET reads SSL_CERT_FILE natively, at its first TLS use.
+            string bundle = System.IO.Path.Combine(System.IO.Path.GetTempPath(), $"applyserver-{port}.pem");
+            setenv("SSL_CERT_FILE", bundle, 1);
             Exception failure = null;
             var main = typeof(ApplyServer.Store).Assembly.EntryPoint;
             new Thread(() =>
             {
                 try
                 {
-                    main.Invoke(null, new object[] { new[] { port.ToString() } });
+                    main.Invoke(null, new object[] { new[] { port.ToString(), bundle } });
                 }
                 catch (Exception e)
                 {
@@ -81,7 +85,12 @@ namespace Apply.Tests
             context.User = null;
         }
 
+        public UnityContainerExtension Container => _container;
+
         public T Resolve<T>() => _container.Resolve<T>();
+
+        [DllImport("libc")]
+        private static extern int setenv(string name, string value, int overwrite);
 
         public Task<ServiceResponseEntity<LoginEntity>> LoginAsync(string email = "legacy@applyserver.test", string password = "legacy-pass") =>
             Resolve<IAuthenticationService>().LoginAsync(email, password);

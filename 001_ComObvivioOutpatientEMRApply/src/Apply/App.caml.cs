@@ -54,10 +54,10 @@ namespace Apply {
         /// </summary>
         private void CrossConnectivity_ConnectivityChanged(object sender, ConnectivityChangedEventArgs connectivityChangedEventArgs) {
             if (connectivityChangedEventArgs.IsConnected) {
-                this._displayService.Value.ShowToastMessage(Messages.InternetConnectivityRestored, NotificationType.INFO);
+                this._displayService.Value.ShowToastMessage(Messages.InternetConnectivityRestored, NotificationType.Information);
             }
             else {
-                this._displayService.Value.ShowToastMessage(Messages.InternetConnectivityLost, NotificationType.WARNING);
+                this._displayService.Value.ShowToastMessage(Messages.InternetConnectivityLost, NotificationType.Warning);
             }
         }
         
@@ -130,9 +130,9 @@ namespace Apply {
                 await this.DisplayLoginViewAsync();
             }
             else {
-                // Only ApplicatorType.LEGACY picks the legacy module; every other value picks
+                // Only ApplicatorType.Legacy picks the legacy module; every other value picks
                 // SolroRiaJob.
-                this._moduleManager.Value.LoadModule(this._applicationContextService.Value.ApplicatorPermission.ApplicatorType == ApplicatorType.LEGACY 
+                this._moduleManager.Value.LoadModule(this._applicationContextService.Value.ApplicatorPermission.ApplicatorType == ApplicatorType.Legacy 
                             ? "Apply.LegacyBlendJob"
                             : "Apply.SolroRiaJob");
                 this._moduleManager.Value.LoadModule("Apply.DeliveryJob");
@@ -147,7 +147,7 @@ namespace Apply {
                         useModalNavigation: false);
             }
             catch (Exception ex) {
-                this._displayService.Value.ShowToastMessage(ex.Message, NotificationType.ERROR);
+                this._displayService.Value.ShowToastMessage(ex.Message, NotificationType.Error);
             }
         }
         
@@ -168,13 +168,13 @@ namespace Apply {
                             && (!CrossConnectivity.Current.IsConnected)) {
                     this._displayService.Value.ShowToastMessage(
                         Messages.InternetConnectivityLost,
-                        NotificationType.ERROR);
+                        NotificationType.Error);
                 }
                 CrossConnectivity.Current.ConnectivityChanged += this.CrossConnectivity_ConnectivityChanged;
                 AddDynamicStyles();
             }
             catch (Exception ex) {
-                this._displayService.Value.ShowToastMessage(ExceptionStringHelper.GetLatestException(ex), NotificationType.ERROR);
+                this._displayService.Value.ShowToastMessage(ExceptionStringHelper.GetLatestException(ex), NotificationType.Error);
             }
         }
         
@@ -184,7 +184,7 @@ namespace Apply {
                 // When the Xamarin application is resumed we invoke the ApplicationStateChanged event
                 this._applicationLifeCycleService.Value.InvokeStateChange(
                     this,
-                    ApplicationState.RESUMED);
+                    ApplicationState.Resume);
                 // Pending push notifications are cleared whenever the app returns to the
                 // foreground, as in OnStart.
                 CrossFirebasePushNotification.Current.ClearAllNotifications();
@@ -197,7 +197,7 @@ namespace Apply {
             catch (Exception ex) {
                 this._displayService.Value.ShowToastMessage(
                     ErrorMessageHelper.ConvertToUserFriendlyMessage(ex),
-                    NotificationType.ERROR);
+                    NotificationType.Error);
             }
         }
         
@@ -206,7 +206,7 @@ namespace Apply {
             // When the Xamarin application is started we invoke the ApplicationStateChanged event
             this._applicationLifeCycleService.Value.InvokeStateChange(
                 this,
-                ApplicationState.STARTED);
+                ApplicationState.Start);
             AppCenter.Start(
                 "android={android-app-secret};" + "ios={ios-app-secret}",
                 typeof(Analytics), typeof(Crashes));
@@ -218,10 +218,15 @@ namespace Apply {
             // When the Xamarin application has slept we invoke the ApplicationStateChanged event
             this._applicationLifeCycleService.Value.InvokeStateChange(
                 this,
-                ApplicationState.SLEEP);
+                ApplicationState.Sleep);
         }
         
         protected override void RegisterTypes(IContainerRegistry containerRegistry) {
+            this._moduleManager = new Lazy<IModuleManager>(() => this.Container.Resolve<IModuleManager>());
+            this._applicationContextService = new Lazy<IApplicationContextService>(() => this.Container.Resolve<IApplicationContextService>());
+            this._displayService = new Lazy<IDisplayService>(() => this.Container.Resolve<IDisplayService>());
+            this._applicationLifeCycleService = new Lazy<IApplicationLifeCycleEventService>(() => this.Container.Resolve<IApplicationLifeCycleEventService>());
+            this._realTimeCommunicationService = new Lazy<IRealTimeCommunicationService>(() => this.Container.Resolve<IRealTimeCommunicationService>());
         }
         
         /// <summary>
@@ -273,19 +278,20 @@ namespace Apply {
         
         public async Task DisplayLoginViewAsync() {
             try {
+                this._moduleManager.Value.LoadModule("Apply.Authentication");
                 await this.NavigationService.SafeNavigateAsync(
                     "app:///LoginView",
                     useModalNavigation: false);
             }
             catch (Exception ex) {
-                this._displayService.Value.ShowToastMessage(ex.Message, NotificationType.ERROR);
+                this._displayService.Value.ShowToastMessage(ex.Message, NotificationType.Error);
             }
         }
         
         /// <summary>
-        /// This only registers the module's types. It neither runs the module's initialization nor
-        /// marks it loaded, and an unknown name does nothing. SingleOrDefault throws if two catalog
-        /// entries share the name.
+        /// This registers the module's types and runs its initialization, also when it was loaded
+        /// before, but does not mark it loaded, and an unknown name does nothing. SingleOrDefault
+        /// throws if two catalog entries share the name.
         /// </summary>
         public void ForceLoadModule(string moduleName) {
             var moduleInfo = this.Container.Resolve<IModuleCatalog>().Modules.SingleOrDefault(x => x.ModuleName == moduleName) as ModuleInfo;
@@ -294,6 +300,7 @@ namespace Apply {
                 if ((module != null) 
                             && (this.Container is IContainerExtension)) {
                     module.RegisterTypes((this.Container as IContainerExtension));
+                    module.OnInitialized(this.Container);
                 }
             }
         }

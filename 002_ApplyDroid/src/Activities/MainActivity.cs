@@ -136,7 +136,7 @@ namespace Apply.Droid.Activities
             {
                 Android.Content.Res.Orientation.Landscape => DeviceOrientation.Landscape,
                 Android.Content.Res.Orientation.Portrait => DeviceOrientation.Portrait,
-                Android.Content.Res.Orientation.Undefined => DeviceOrientation.Undefined,
+                Android.Content.Res.Orientation.Undefined => DeviceOrientation.Unknown,
                 _ => DeviceOrientation.Portrait
             };
 

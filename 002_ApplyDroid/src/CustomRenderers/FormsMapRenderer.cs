@@ -28,6 +28,7 @@ using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
 
 using Xamarin.Essentials;
+using PermissionStatus = Plugin.Permissions.Abstractions.PermissionStatus;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
@@ -787,7 +788,7 @@ namespace Apply.Droid.CustomRenderers
 		{
 			switch (mapType)
 			{
-				case FormsMapType.Normal:
+				case FormsMapType.Street:
 					_googleMap.MapType = GoogleMap.MapTypeTerrain;
 					break;
 
@@ -795,7 +796,7 @@ namespace Apply.Droid.CustomRenderers
 					_googleMap.MapType = GoogleMap.MapTypeSatellite;
 					break;
 
-				// Any map type other than Normal or Satellite becomes Hybrid.
+				// Any map type other than Street or Satellite becomes Hybrid.
 				default:
 					_googleMap.MapType = GoogleMap.MapTypeHybrid;
 					break;

@@ -15,6 +15,7 @@ using Xamarin.Forms.Platform.Android;
 
 using NullableDatePicker = Apply.Base.CustomRenderer.NullableDatePicker;
 using ARelativeLayout = Android.Widget.RelativeLayout;
+using DatePicker = Xamarin.Forms.DatePicker;
 
 namespace Apply.Droid.CustomRenderers
 {

@@ -23,7 +23,7 @@ namespace Apply.Droid.DependencyServiceImplementations
         private static AlnozaOptions GetAlnozaOptions(UserEntityBase user, LoginEntity login)
         {
             return new AlnozaOptions(new AlnozaUser(login.Email, user.Name), user.Id.ToString(), false,
-                AlnozaWidgetPosition.Bottomright, 0, 0);
+                AlnozaWidgetPosition.BOTTOM_RIGHT, 0, 0);
         }
 
         /// <summary>

@@ -110,12 +110,12 @@ namespace Apply.Droid.DependencyServiceImplementations
                 switch (orientation.Value)
                 {
                     case global::Android.Content.Res.Orientation.Landscape:
-                        return DeviceOrientation.LandscapeLeft;
+                        return DeviceOrientation.Landscape;
                     case global::Android.Content.Res.Orientation.Portrait:
                         return DeviceOrientation.Portrait;
-                    // Undefined orientation is reported as PortraitUpsideDown, not Portrait.
+                    // Undefined orientation is reported as Unknown, not Portrait.
                     case global::Android.Content.Res.Orientation.Undefined:
-                        return DeviceOrientation.PortraitUpsideDown;
+                        return DeviceOrientation.Unknown;
                 }
             }
 

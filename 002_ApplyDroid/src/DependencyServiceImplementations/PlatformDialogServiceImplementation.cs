@@ -426,7 +426,7 @@ namespace Apply.Droid.DependencyServiceImplementations
             return inputType switch
             {
                 InputType.Number => Android.Text.InputTypes.ClassNumber,
-                InputType.Text => Android.Text.InputTypes.ClassText,
+                InputType.String => Android.Text.InputTypes.ClassText,
                 InputType.Password => Android.Text.InputTypes.TextVariationPassword,
                 InputType.Email => Android.Text.InputTypes.TextVariationEmailAddress,
                 InputType.Decimal => Android.Text.InputTypes.ClassNumber | Android.Text.InputTypes.NumberFlagDecimal,

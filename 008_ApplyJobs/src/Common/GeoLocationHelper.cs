@@ -63,10 +63,10 @@ namespace Apply.Jobs.Common
                     .OrderBy(x => x.Origin)
                     .FirstOrDefault(
                         location =>
-                            (location.Origin == GeoLocationOrigin.PlannedApplication && location.FieldId == job.FieldUUID) ||
-                            (location.Origin == GeoLocationOrigin.CustomerLocation && location.ShipToAddress == job.ShipToAddress) ||
-                            (location.Origin == GeoLocationOrigin.CustomerId && location.CustomerId == job.CustomerId) ||
-                            (location.Origin == GeoLocationOrigin.FieldLocation && location.LocationId == job.LocationId));
+                            (location.Origin == GeoLocationOrigin.Field && location.FieldId == job.FieldUUID) ||
+                            (location.Origin == GeoLocationOrigin.ShipToLocation && location.ShipToAddress == job.ShipToAddress) ||
+                            (location.Origin == GeoLocationOrigin.Customer && location.CustomerId == job.CustomerId) ||
+                            (location.Origin == GeoLocationOrigin.Location && location.LocationId == job.LocationId));
         }
 
         private static string EscapeStringSafe(string stringToEscape)

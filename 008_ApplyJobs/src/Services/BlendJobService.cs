@@ -190,7 +190,7 @@ namespace Apply.Jobs.Services
         {
             // Job numbers and reassignability are derived only for this applicator type and only
             // when an assignment exists. Otherwise the mapped values stay as they are.
-            if (_applicationContextService.ApplicatorPermission.ApplicatorType != ApplicatorType.PELLATIA_INTERNAL
+            if (_applicationContextService.ApplicatorPermission.ApplicatorType != ApplicatorType.Sky
                 || model.JobAssignment == null)
             {
                 return;

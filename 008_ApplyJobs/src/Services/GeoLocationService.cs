@@ -36,7 +36,7 @@ namespace Apply.Jobs.Services
 		{
 			var geoLocationRequests = GeoLocationHelper.GetGeoLocationRequest(job);
 			var locationsServiceResponseEntity = 
-				await GetAsync(geoLocationRequests.ToExplicitArray());
+				await GetAsync(new[] { geoLocationRequests });
 
 			return GetServiceResponseEntity(job, locationsServiceResponseEntity);
 		}

@@ -107,7 +107,7 @@ namespace Apply.Jobs.Services
             {
                 switch (applicationState)
                 {
-                    case ApplicationState.Foreground:
+                    case ApplicationState.Resume:
                         // Settings cannot change on a running listener, so it is stopped before
                         // being restarted with the new settings. If the stop fails, the old
                         // listener keeps running.
@@ -117,7 +117,7 @@ namespace Apply.Jobs.Services
                         }
                         await StartListeningAsync(ListenerSettingsForeground);
                         break;
-                    case ApplicationState.Background:
+                    case ApplicationState.Sleep:
                         if (await StopListeningAsync())
                         {
                             await StartListeningAsync(ListenerSettingsBackground);

@@ -80,8 +80,8 @@ namespace Apply.Jobs.Services
 
             var apiResponse = await _productWrapper.GetAsync(
                 WebUtility.UrlEncode(searchText),
-                SearchType.ProductSearch,
-                includeStoredApplicationProduct: false);
+                SearchType.Contains,
+                isBarcodeIncluded: false);
 
             if (apiResponse == null)
             {

@@ -4,13 +4,15 @@ using Apply.Base.Services.Interfaces;
 using Apply.Core.Entities;
 using Apply.Jobs.ApiWrappers.Interfaces;
 using Apply.Jobs.Services.Interfaces;
+using Apply.Core.Models;
 using AutoMapper;
+using Newtonsoft.Json;
 
 namespace Apply.Jobs.Services
 {
     /// <summary>
-    /// On success the response body is never read, so ResponseEntity is null in every path.
-    /// Failures are not logged here, unlike ProductService.
+    /// On success the priorities are read from the response body; otherwise ResponseEntity is
+    /// null. Failures are not logged here, unlike ProductService.
     /// </summary>
     public class SkyDispatchPriorityService : IDispatchPriorityService
     {
@@ -46,7 +48,8 @@ namespace Apply.Jobs.Services
                 return new ServiceResponseEntity<IList<DispatchPriorityEntity>>
                 {
                     ApiResponseEntity = apiResponse,
-                    ResponseEntity = default
+                    ResponseEntity = _mapper.Map<IList<DispatchPriorityEntity>>(
+                        JsonConvert.DeserializeObject<List<DispatchPriorityModel>>(apiResponse.ApiResponseContent))
                 };
             }
 

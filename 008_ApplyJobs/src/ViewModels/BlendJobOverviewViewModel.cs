@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using Apply.Base.CustomRenderer.Models;
 using Apply.Base.Helpers;
 using Apply.Base.Helpers.Extensions;
-using Apply.Base.Models;
 using Apply.Base.Services.Interfaces;
 using Apply.Chat.Base.Services.Interfaces;
 using Apply.Core.CustomTypes;
@@ -165,7 +164,7 @@ namespace Apply.Jobs.ViewModels
                    applicationContextService,
                    productService,
                    deviceService,
-                   JobType.Skybox,
+                   JobType.Blend,
                    moduleManager,
                    analyticsService)
         {
@@ -232,7 +231,7 @@ namespace Apply.Jobs.ViewModels
             {
                 // Only this applicator type receives assignment updates. Legacy applicators are
                 // always treated as primary.
-                if (_applicationContextService.ApplicatorPermission.ApplicatorType != ApplicatorType.Dramenia)
+                if (_applicationContextService.ApplicatorPermission.ApplicatorType != ApplicatorType.Sky)
                 {
                     return;
                 }
@@ -330,7 +329,7 @@ namespace Apply.Jobs.ViewModels
                 LabelsAndPlaceHolders.NumberOfDaysAfterPlantingText,
                 "Days",
                 LabelsAndPlaceHolders.SubmitText,
-                LabelsAndPlaceHolders.CancelText, inputType: InputType.Numeric);
+                LabelsAndPlaceHolders.CancelText, inputType: InputType.Number);
 
             if (result?.IsSuccess == true)
             {
@@ -344,7 +343,7 @@ namespace Apply.Jobs.ViewModels
                 LabelsAndPlaceHolders.PrecipitationAmountText,
                 "in",
                 LabelsAndPlaceHolders.SubmitText,
-                LabelsAndPlaceHolders.CancelText, inputType: InputType.Numeric);
+                LabelsAndPlaceHolders.CancelText, inputType: InputType.Number);
 
             if (result?.IsSuccess == true)
             {
@@ -358,7 +357,7 @@ namespace Apply.Jobs.ViewModels
                 LabelsAndPlaceHolders.PrecipitationChanceText,
                 LabelsAndPlaceHolders.PrecipitationChanceText,
                 LabelsAndPlaceHolders.SubmitText,
-                LabelsAndPlaceHolders.CancelText, inputType: InputType.Numeric);
+                LabelsAndPlaceHolders.CancelText, inputType: InputType.Number);
 
             if (result?.IsSuccess == true)
             {
@@ -372,7 +371,7 @@ namespace Apply.Jobs.ViewModels
                 LabelsAndPlaceHolders.ForecastMinTemperatureText,
                 " °F",
                 LabelsAndPlaceHolders.SubmitText,
-                LabelsAndPlaceHolders.CancelText, inputType: InputType.Numeric);
+                LabelsAndPlaceHolders.CancelText, inputType: InputType.Number);
 
             if (result?.IsSuccess != true)
             {
@@ -389,7 +388,7 @@ namespace Apply.Jobs.ViewModels
                 LabelsAndPlaceHolders.ForecastMaxTemperatureText,
                 " °F",
                 LabelsAndPlaceHolders.SubmitText,
-                LabelsAndPlaceHolders.CancelText, inputType: InputType.Numeric);
+                LabelsAndPlaceHolders.CancelText, inputType: InputType.Number);
 
             if (result?.IsSuccess != true)
             {
@@ -595,7 +594,7 @@ namespace Apply.Jobs.ViewModels
         /// Hidden when the text is blank or the panel is collapsed.
         /// </summary>
         public bool IsMoreCommentsVisible =>
-            !string.IsNullOrWhiteSpace(MoreComments) && MoreCommentsLayoutMode != LayoutType.Compressed;
+            !string.IsNullOrWhiteSpace(MoreComments) && MoreCommentsLayoutMode != LayoutType.Collapsed;
 
         public AsyncRelayCommand<LegacyAttachmentEntity> AttachmentSelectedCommand { get; }
         public RelayCommand<LayoutType> CommentToggleCommand { get; }
@@ -1493,7 +1492,7 @@ namespace Apply.Jobs.ViewModels
             _blendJob.AcresApplied = AcresApplied;
             await RecalculateLineItemsAsync(_blendJob.ParentBlendTicket.BlendSplits
                 .SelectMany(x => x.BlendLineItems).ToList(), AcresApplied,
-                LineItemCalculatedBy.Acreage);
+                LineItemCalculatedBy.Acres);
         }
 
         /// <summary>
@@ -1522,7 +1521,7 @@ namespace Apply.Jobs.ViewModels
                 LabelsAndPlaceHolders.NozzlePSIText,
                 LabelsAndPlaceHolders.PSIText,
                 LabelsAndPlaceHolders.SubmitText,
-                LabelsAndPlaceHolders.CancelText, inputType: InputType.Numeric);
+                LabelsAndPlaceHolders.CancelText, inputType: InputType.Number);
 
             if (result?.IsSuccess != true)
             {
@@ -1542,7 +1541,7 @@ namespace Apply.Jobs.ViewModels
                 LabelsAndPlaceHolders.ApplicationSpeedText,
                 LabelsAndPlaceHolders.MPHText,
                 LabelsAndPlaceHolders.SubmitText,
-                LabelsAndPlaceHolders.CancelText, inputType: InputType.Numeric);
+                LabelsAndPlaceHolders.CancelText, inputType: InputType.Number);
 
             if (result?.IsSuccess != true)
             {
@@ -1559,7 +1558,7 @@ namespace Apply.Jobs.ViewModels
                 LabelsAndPlaceHolders.EndTemperatureText,
                 " °F",
                 LabelsAndPlaceHolders.SubmitText,
-                LabelsAndPlaceHolders.CancelText, inputType: InputType.Numeric);
+                LabelsAndPlaceHolders.CancelText, inputType: InputType.Number);
 
             if (result?.IsSuccess != true)
             {
@@ -1575,7 +1574,7 @@ namespace Apply.Jobs.ViewModels
                 LabelsAndPlaceHolders.StartTemperatureText,
                 " °F",
                 LabelsAndPlaceHolders.SubmitText,
-                LabelsAndPlaceHolders.CancelText, inputType: InputType.Numeric);
+                LabelsAndPlaceHolders.CancelText, inputType: InputType.Number);
 
 
             if (result?.IsSuccess != true)
@@ -1592,7 +1591,7 @@ namespace Apply.Jobs.ViewModels
                 LabelsAndPlaceHolders.StartWindSpeedText,
                 LabelsAndPlaceHolders.MPHText,
                 LabelsAndPlaceHolders.SubmitText,
-                LabelsAndPlaceHolders.CancelText, inputType: InputType.Numeric);
+                LabelsAndPlaceHolders.CancelText, inputType: InputType.Number);
 
             if (result?.IsSuccess != true)
             {
@@ -1608,7 +1607,7 @@ namespace Apply.Jobs.ViewModels
                 LabelsAndPlaceHolders.EndWindSpeedText,
                 LabelsAndPlaceHolders.MPHText,
                 LabelsAndPlaceHolders.SubmitText,
-                LabelsAndPlaceHolders.CancelText, inputType: InputType.Numeric);
+                LabelsAndPlaceHolders.CancelText, inputType: InputType.Number);
 
             if (result?.IsSuccess != true)
             {
@@ -1642,7 +1641,7 @@ namespace Apply.Jobs.ViewModels
                 LabelsAndPlaceHolders.WeedHeightText,
                 LabelsAndPlaceHolders.WeedHeightText,
                 ButtonTexts.Submit,
-                ButtonTexts.Cancel, inputType: InputType.Numeric);
+                ButtonTexts.Cancel, inputType: InputType.Number);
 
             if (result?.IsSuccess != true)
             {
@@ -1658,7 +1657,7 @@ namespace Apply.Jobs.ViewModels
                 LabelsAndPlaceHolders.BufferWidthText,
                 LabelsAndPlaceHolders.BufferWidthText,
                 ButtonTexts.Submit,
-                ButtonTexts.Cancel, inputType: InputType.Numeric);
+                ButtonTexts.Cancel, inputType: InputType.Number);
 
             if (result?.IsSuccess != true)
             {
@@ -1674,7 +1673,7 @@ namespace Apply.Jobs.ViewModels
                 LabelsAndPlaceHolders.BoomHeightText,
                 LabelsAndPlaceHolders.BoomHeightText,
                 ButtonTexts.Submit,
-                ButtonTexts.Cancel, inputType: InputType.Numeric);
+                ButtonTexts.Cancel, inputType: InputType.Number);
 
             if (result?.IsSuccess != true)
             {
@@ -1737,7 +1736,7 @@ namespace Apply.Jobs.ViewModels
                 SelectedJobDetail.IsModified = jobDetailEntity.IsModified = true;
                 UpdatedProducts.Add(jobDetailEntity);
                 await RecalculateLineItemsAsync(GetUpdatedBlendLineItems(SelectedJobDetail.ParentLineItem.LineItem, true), AcresApplied,
-                    LineItemCalculatedBy.Rate);
+                    LineItemCalculatedBy.RatePerQuantityUnit);
             }
             catch (Exception ex)
             {
@@ -1795,7 +1794,7 @@ namespace Apply.Jobs.ViewModels
         {
             await RecalculateLineItemsAsync(GetUpdatedBlendLineItems(SelectedJobDetail.ParentLineItem.LineItem, isQuantityUpdated: true),
                     AcresApplied,
-                    LineItemCalculatedBy.Quantity);
+                    LineItemCalculatedBy.Total);
         }
 
         /// <summary>
@@ -1892,7 +1891,7 @@ namespace Apply.Jobs.ViewModels
             {
                 // Dramenia applicators use their inventory permission. Other applicators use
                 // ticket-edit permission.
-                CanUpdateInventory = _applicationContextService.ApplicatorPermission.ApplicatorType == ApplicatorType.Dramenia
+                CanUpdateInventory = _applicationContextService.ApplicatorPermission.ApplicatorType == ApplicatorType.Sky
                     ? _applicationContextService.ApplicatorPermission.CanUpdateInventory
                     : _applicationContextService.ApplicatorPermission.CanEditTicket;
             }
@@ -2136,7 +2135,7 @@ namespace Apply.Jobs.ViewModels
                     await LoadLegacyAttachmentsAsync();
                     break;
 
-                case ApplicatorType.Dramenia:
+                case ApplicatorType.Sky:
                     await NavigateToChatMessageAsync();
                     SelectedTabIndex = 0;
                     break;
@@ -2206,8 +2205,8 @@ namespace Apply.Jobs.ViewModels
         }
         private void CommentToggleCommandHandler(LayoutType layoutMode)
         {
-            // None is ignored so the panel keeps its current mode.
-            if (layoutMode == LayoutType.None)
+            // Default is ignored so the panel keeps its current mode.
+            if (layoutMode == LayoutType.Default)
             {
                 return;
             }
@@ -2250,7 +2249,7 @@ namespace Apply.Jobs.ViewModels
                 var parameters = new NavigationParameters
                 {
                     { "Job", _blendJob },
-                    { "JobType", JobType.Skybox },
+                    { "JobType", JobType.Blend },
                     { "ReturnProductCommand", _returnProductCommand }
                 };
 

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Prism.Commands;
 using Prism.Modularity;
 using Prism.Navigation;
+using Apply.Core.Constants;
 using Apply.Core.Entities;
 using Apply.Core.Resources;
 using Apply.Core.Enumerations;
@@ -45,7 +46,8 @@ namespace Apply.Jobs.ViewModels
             IRepository<SolroRiaJobEntity> repository,
             ILocationTrackingService locationTrackingService,
             IAnalyticsService analyticsService,
-            IJobAssignmentService jobAssignmentService
+            IJobAssignmentService jobAssignmentService,
+            IBlendJobNotificationHandlerService blendJobNotificationHandlerService
         ) :
             base(
                 navigationService,
@@ -65,6 +67,9 @@ namespace Apply.Jobs.ViewModels
             _repository = repository;
             _locationTrackingService = locationTrackingService;
             _jobAssignmentService = jobAssignmentService;
+            // A module loaded through App.ForceLoadModule skips OnInitialized: taking the
+            // notification handler creates it, and the indexes are made here too.
+            BlendJobModule.EnsureIndex(repository);
             JobSelectedCommand = new DelegateCommand<SolroRiaJobEntity>(JobSelectedCommandHandler);
             DeleteJobCommand = new DelegateCommand<SolroRiaJobEntity>(DeleteJobCommandHandler);
             RefreshJobsCommand = new DelegateCommand(RefreshJobsCommandHandler);
@@ -147,8 +152,8 @@ namespace Apply.Jobs.ViewModels
                 string selectedOption = await _displayService.ShowActionSheetAsync(
                         Messages.JobLocationNavigationTitle,
                         ButtonTexts.Cancel,
-                        LabelsAndPlaceHolders.MeetingPoint,
-                        LabelsAndPlaceHolders.JobLocation);
+                        new[] { LabelsAndPlaceHolders.MeetingPoint,
+                        LabelsAndPlaceHolders.JobLocation });
 
                 if (selectedOption == ButtonTexts.Cancel)
                 {
@@ -345,11 +350,11 @@ namespace Apply.Jobs.ViewModels
                 // ticket number.
                 INavigationParameters parameters = new NavigationParameters
                 {
-                    { ParameterNames.Job,  job },
-                    { ParameterNames.Title, string.Format(PageTitles.JobOverviewViewBlendTitle,  job.TicketNumber)}
+                    { NavigationConstants.JobsToBlendJobOverview.Job,  job },
+                    { NavigationConstants.JobsToBlendJobOverview.Title, string.Format(PageTitles.JobOverviewViewBlendTitle,  job.TicketNumber)}
                 };
 
-                await _navigationService.SafeNavigateAsync(PageNames.BlendJobOverviewView, parameters, false, true);
+                await _navigationService.SafeNavigateAsync(PageConstants.BlendJobOverviewView, parameters, false, true);
             }
             catch (Exception exception)
             {

@@ -8,9 +8,9 @@ using Apply.Base.Helpers.Extensions;
 using Apply.Base.Services.Interfaces;
 using Apply.Core.Entities;
 using Apply.Core.Enumerations;
-using Apply.Core.Extensions;
 using Apply.Core.Models;
 using Apply.Core.Utils;
+using Apply.Jobs.Common;
 using Apply.Jobs.Services.Interfaces;
 using Apply.Jobs.ViewModels.Interfaces;
 using AutoMapper;
@@ -200,7 +200,7 @@ namespace Apply.Jobs.ViewModels
 
         private async Task<bool> CompleteJobAsync()
         {
-            var jobResponse = await _deliveryJobService.UpdateAsync(_deliveryJobService.GetCompletedJob(GetUpdatedJob(_deliveryJob)));
+            var jobResponse = await _deliveryJobService.UpdateAsync(_deliveryJobService.GetCompletedJob(GetUpdatedJob(_deliveryJob), null), false);
 
             if (!IsServiceResponseValid(jobResponse))
                 return false;

@@ -7,7 +7,6 @@ using Apply.Base.Helpers.Extensions;
 using Apply.Base.Services.Interfaces;
 using Apply.Core.Entities;
 using Apply.Core.Enumerations;
-using Apply.Core.Helpers.Extensions;
 using Apply.Core.Resources;
 using Apply.Jobs.Services.Interfaces;
 using Apply.Jobs.ViewModels.Interfaces;
@@ -56,6 +55,8 @@ namespace Apply.Jobs.ViewModels
             _locationService = locationService;
             _geoLocationService = geoLocationService;
             _repository = repository;
+            // The index OnInitialized makes, also when the module was loaded through App.ForceLoadModule.
+            DeliveryJobModule.EnsureIndex(repository);
 
             JobSelectedCommand = new DelegateCommand<DeliveryJobEntity>(JobSelectedCommandHandler);
             DeleteJobCommand = new DelegateCommand<DeliveryJobEntity>(DeleteJobCommandHandler);

@@ -13,6 +13,7 @@ using Apply.Core.Enumerations;
 using Apply.Core.Models;
 using Apply.Core.Resources;
 using Apply.Core.Utils;
+using Apply.Jobs.Common;
 using Apply.Jobs.Services.Interfaces;
 using Apply.Jobs.ViewModels.Interfaces;
 using Prism.AppModel;
@@ -348,7 +349,7 @@ namespace Apply.Jobs.ViewModels
                                                                  SelectedJobDetail.Quantity.ConvertDoubleToDisplayString(),
                                                                  ButtonTexts.Submit,
                                                                  ButtonTexts.Cancel,
-                                                                 InputType.Numeric);
+                                                                 InputType.Number);
 
                 // A cancelled prompt or blank input leaves the quantity as it was.
                 if (response?.IsSuccess != true || string.IsNullOrWhiteSpace(response.Value))

@@ -10,7 +10,6 @@ using Apply.Base.ViewModels.Interfaces;
 using Apply.Core.Entities;
 using Apply.Core.Entities.Interfaces;
 using Apply.Core.Enumerations;
-using Apply.Core.Extensions;
 using Apply.Core.Models;
 using Apply.Core.Resources;
 using Apply.Jobs.Services.Interfaces;
@@ -187,7 +186,7 @@ namespace Apply.Jobs.ViewModels
                 IsBlendJob ? SelectedProduct?.Product.BlendingUnit : SelectedProduct?.Product.InventoryUnit,
                 LabelsAndPlaceHolders.SubmitText,
                 LabelsAndPlaceHolders.CancelText,
-                InputType.Numeric);
+                InputType.Number);
                 // A cancelled prompt or empty input leaves Quantity unchanged.
                 if (response?.IsSuccess != true || string.IsNullOrEmpty(response.Value))
                 {
@@ -225,7 +224,7 @@ namespace Apply.Jobs.ViewModels
 
                 // Stores which input drove the calculation. That marker is passed back with the
                 // line so the caller knows whether quantity or rate was authoritative.
-                await RecalculateLineItemsAsync(LineItemCalculatedBy.Quantity);
+                await RecalculateLineItemsAsync(LineItemCalculatedBy.Total);
         }
 
         private async Task SetRatePerQuantityCommandHandler()
@@ -236,7 +235,7 @@ namespace Apply.Jobs.ViewModels
                 SelectedProduct?.Product.RatingUnit + $@"/{LabelsAndPlaceHolders.AcreText}",
                 LabelsAndPlaceHolders.SubmitText,
                 LabelsAndPlaceHolders.CancelText,
-                InputType.Numeric);
+                InputType.Number);
             if (response?.IsSuccess == true && !string.IsNullOrEmpty(response.Value))
             {
                 var newValue = response.Value.StringToDoubleSafe();
@@ -266,7 +265,7 @@ namespace Apply.Jobs.ViewModels
                     };
                 }
 
-                await RecalculateLineItemsAsync(LineItemCalculatedBy.Rate);
+                await RecalculateLineItemsAsync(LineItemCalculatedBy.RatePerQuantityUnit);
             }
         }
 

@@ -140,7 +140,7 @@ namespace Apply.Jobs.ViewModels
                         serviceResponse.ApiResponseEntity.ResponseCode == HttpStatusCode.OK ||
                         serviceResponse.ApiResponseEntity.ResponseCode == HttpStatusCode.NoContent)
                     {
-                        _displayService.ShowToastMessage(Messages.NoSearchResult, NotificationType.Info);
+                        _displayService.ShowToastMessage(Messages.NoSearchResult, NotificationType.Information);
                         Products?.Clear();
                         return;
                     }
@@ -193,7 +193,7 @@ namespace Apply.Jobs.ViewModels
         /// Sets the job context used when opening the detail screen; also callable directly when
         /// the screen is not reached through navigation parameters.
         /// </summary>
-        public void Initialize(IJobBaseEntity job, JobType jobType, AsyncRelayCommand<(JobDetailEntity jobDetail, LineItemBaseModel product, LineItemCalculatedBy option)> returnProductCommand)
+        public void Initialize(IJobBaseEntity job, JobType jobType, AsyncRelayCommand<(JobDetailEntity jobDetail, LineItemBaseModel productModel, LineItemCalculatedBy calculatedBy)> returnProductCommand)
         {
             _job = job;
             _returnProductCommand = returnProductCommand;

@@ -864,7 +864,7 @@ namespace Apply.Jobs.ViewModels
             // The conditions are copied into the job first. Then the job is marked completed, and
             // after that it is sent to the server.
             var updateJobResponse =
-                await _blendJobService.UpdateAsync(_blendJobService.GetCompletedJob(GetUpdatedJob(_blendJob)));
+                await _blendJobService.UpdateAsync(_blendJobService.GetCompletedJob(GetUpdatedJob(_blendJob), null));
 
             // A response that fails validation shows the API content as a toast and returns to the
             // previous page.

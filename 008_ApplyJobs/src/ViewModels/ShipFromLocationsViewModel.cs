@@ -88,7 +88,7 @@ namespace Apply.Jobs.ViewModels
                 _loggingService.Log(exception);
                 _displayService.ShowToastMessage(
                     ErrorMessageHelper.ConvertToUserFriendlyMessage(exception),
-                    NotificationType.ERROR);
+                    NotificationType.Error);
             }
             finally
             {
@@ -121,7 +121,7 @@ namespace Apply.Jobs.ViewModels
                 _loggingService.Log(exception);
                 _displayService.ShowToastMessage(
                     ErrorMessageHelper.ConvertToUserFriendlyMessage(exception),
-                    NotificationType.ERROR);
+                    NotificationType.Error);
             }
             finally
             {

@@ -87,7 +87,7 @@ namespace Apply.Jobs.ViewModels
                 {
                     _displayService.ShowToastMessage(
                         response.ApiResponseEntity.ApiResponseContent,
-                        NotificationType.ERROR);
+                        NotificationType.Error);
 
                     // The number of pages popped depends on the job type and on the outcome: blend
                     // pops 2 on failure and 3 on success, delivery pops 1 on failure and 2 on
@@ -106,7 +106,7 @@ namespace Apply.Jobs.ViewModels
                 {
                     _displayService.ShowToastMessage(
                         Messages.JobUpdateSuccess,
-                        NotificationType.SUCCESS);
+                        NotificationType.Success);
 
                     // On success, blend jobs pop one page more than delivery jobs, matching the
                     // navigation depth from which each job type reaches this page.
@@ -125,7 +125,7 @@ namespace Apply.Jobs.ViewModels
                 _loggingService.Log(exception);
                 _displayService.ShowToastMessage(
                     ErrorMessageHelper.ConvertToUserFriendlyMessage(exception),
-                    NotificationType.ERROR);
+                    NotificationType.Error);
             }
             finally
             {
@@ -145,7 +145,7 @@ namespace Apply.Jobs.ViewModels
             if (_deliveryJob != null)
             {
                 return await _deliveryJobService.UpdateAsync(_deliveryJobService.GetCompletedJob(_deliveryJob, image)
-                    , isCustomMix: false);
+                    , isLocked: false);
             }
 
             // Reached only when neither Initialize overload has stored a job.
@@ -186,7 +186,7 @@ namespace Apply.Jobs.ViewModels
                 _loggingService.Log(exception);
                 _displayService.ShowToastMessage(
                     ErrorMessageHelper.ConvertToUserFriendlyMessage(exception),
-                    NotificationType.ERROR);
+                    NotificationType.Error);
             }
             finally
             {
@@ -209,7 +209,7 @@ namespace Apply.Jobs.ViewModels
                 _loggingService.Log(exception);
                 _displayService.ShowToastMessage(
                     ErrorMessageHelper.ConvertToUserFriendlyMessage(exception),
-                    NotificationType.ERROR);
+                    NotificationType.Error);
             }
             finally
             {

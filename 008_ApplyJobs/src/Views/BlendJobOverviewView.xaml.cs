@@ -1,7 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using Apply.Core.Resources;
 using Apply.Jobs.Views.PartialViews;
-using Xamarin.CommunityToolkit.Converters;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Apply.Jobs.ViewModels.Interfaces;

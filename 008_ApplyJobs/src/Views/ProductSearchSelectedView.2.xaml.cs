@@ -7,8 +7,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Apply.Jobs.Views
 {
-    [ExcludeFromCodeCoverage]
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ProductSearchSelectedView : ContentPage
     {
         /// <summary>

@@ -5,6 +5,7 @@ using Apply.Base.Helpers;
 using Apply.Base.Helpers.Mapping;
 using Apply.Base.Services.Interfaces;
 using Apply.Core.Entities;
+using Apply.Core.Models;
 using Apply.Map.ApiWrappers.Interfaces;
 using Apply.Map.Services.Interfaces;
 
@@ -35,7 +36,7 @@ namespace Apply.Map.Services
 
             // The ids are sent as one page sized to the id count, so page number 1 is always
             // requested.
-            return ApiServiceHelper.GetPagedServiceResponse(1, response, _loggingService, ApplicatorMappingHelper.Convert);
+            return ApiServiceHelper.GetPagedServiceResponse<ApplicatorEntity, ApplicatorModel>(1, response, _loggingService, ApplicatorMappingHelper.Convert);
         }
     }
 }

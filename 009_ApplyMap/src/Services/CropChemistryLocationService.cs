@@ -28,7 +28,7 @@ namespace Apply.Map.Services
         private async Task<PagedServiceResponseEntity<IList<CropChemistryLocationEntity>>> GetAsync(int pageNumber)
         {
             var apiResponseEntity = await _cropChemistryWrapper.GetAsync(pageNumber, DefaultPageSize);
-            return ApiServiceHelper.GetPagedServiceResponse(pageNumber, apiResponseEntity, _loggingService, CropChemistryMapping.Convert);
+            return ApiServiceHelper.GetPagedServiceResponse<CropChemistryLocationEntity, CropChemistryLocationModel>(pageNumber, apiResponseEntity, _loggingService, CropChemistryMapping.Convert);
         }
 
         /// <summary>

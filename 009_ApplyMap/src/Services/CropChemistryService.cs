@@ -5,6 +5,7 @@ using Apply.Base.Helpers;
 using Apply.Base.Helpers.Mapping;
 using Apply.Base.Services.Interfaces;
 using Apply.Core.Entities;
+using Apply.Core.Models;
 using Apply.Map.ApiWrappers.Interfaces;
 using Apply.Map.Services.Interfaces;
 
@@ -36,7 +37,7 @@ namespace Apply.Map.Services
             var response = await _cropChemistryWrapper.GetAsync((IReadOnlyList<int>)uniqueIds);
 
             // All ids are fetched as one page, so page number 1 is always used.
-            return ApiServiceHelper.GetPagedServiceResponse(1, response, _loggingService, CropChemistryMapping.Convert);
+            return ApiServiceHelper.GetPagedServiceResponse<CropChemistryEntity, CropChemistryModel>(1, response, _loggingService, CropChemistryMapping.Convert);
         }
     }
 }

@@ -6,7 +6,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Apply.Base.CustomRenderer.Enumerations;
 using Apply.Base.CustomRenderer.Models;
-using Apply.Base.Extensions;
 using Apply.Base.Helpers;
 using Apply.Base.Helpers.Extensions;
 using Apply.Base.Helpers.Mapping;
@@ -70,6 +69,11 @@ namespace Apply.Map.ViewModels
         private IList<DriftWatchEntity> _driftWatchPins;
         private bool _showFieldEntrances;
         private bool _isInitialized;
+        private DraggableMapPin _meetingPoint;
+        private List<PinEntity> _pins;
+        private List<DraggableMapPin> _draggableMapPins;
+        private IEnumerable<PinEntity> _applicatorLocations;
+        private List<DraggableMapPin> _cropChemistryPins;
         #endregion
 
         #region Constructors
@@ -417,7 +421,7 @@ namespace Apply.Map.ViewModels
                     Center = new MapPoint(position.Latitude, position.Longitude),
                     Color = Color.DodgerBlue,
                     IsDraggable = false,
-                    MarkerType = MapMarkerType.Circle,
+                    MarkerType = MapMarkerType.Round,
                     Rotation = 0,
                     ShowCallOut = false,
                     Title = LabelsAndPlaceHolders.MeetingPoint
@@ -821,7 +825,7 @@ namespace Apply.Map.ViewModels
                     var response = await _applicatorLocationService.GetAsync(applicators);
                     if (IsServiceResponseValid(response))
                         if (response?.ResponseEntity?.Count > 0)
-                            return response.ResponseEntity.Convert();    
+                            return ApplicatorLocationMappingHelper.Convert(response.ResponseEntity);    
                 }
 
                 return null;
@@ -850,7 +854,7 @@ namespace Apply.Map.ViewModels
                 // empty list.
                 return IsServiceResponseValid(response)
                        && response?.ResponseEntity?.Count > 0
-                    ? response.ResponseEntity.Convert(_displayService)
+                    ? CropChemistryMapping.Convert(response.ResponseEntity, _displayService)
                     : null;
             }
             catch (Exception e)

@@ -78,7 +78,7 @@ namespace Apply.Map.ViewModels
                 Center = GetMapPoint(job.JobLocation),
                 Title = job.JobNumber.ToString(),
                 Color = Color.Red,
-                MarkerType = MapMarkerType.Marker
+                MarkerType = MapMarkerType.Default
             };
 
             // The handler captures this job, so each pin opens its own job.
@@ -97,7 +97,7 @@ namespace Apply.Map.ViewModels
                 Center = GetMapPoint(jobs[0].JobLocation),
                 Title = "+",
                 Color = Color.Red,
-                MarkerType = MapMarkerType.Marker
+                MarkerType = MapMarkerType.Default
             };
 
             pin.Clicked += async (sender, clickedPin) => await NavigateToJobsAsync(jobs);

@@ -33,7 +33,7 @@ namespace Apply.Map.Views {
             greenFrame.Setters.Add(new Setter { Property = VisualElement.WidthRequestProperty, Value = 25d });
             greenFrame.Setters.Add(new Setter { Property = VisualElement.HeightRequestProperty, Value = 25d });
             greenFrame.Setters.Add(new Setter { Property = Frame.CornerRadiusProperty, Value = 5f });
-            greenFrame.Setters.Add(new Setter { Property = Layout.PaddingProperty, Value = new Thickness(5d) });
+            greenFrame.Setters.Add(new Setter { Property = Xamarin.Forms.Layout.PaddingProperty, Value = new Thickness(5d) });
             greenFrame.Setters.Add(new Setter { Property = View.HorizontalOptionsProperty, Value = LayoutOptions.Start });
             greenFrame.Setters.Add(new Setter { Property = View.VerticalOptionsProperty, Value = LayoutOptions.Start });
             greenFrame.Setters.Add(new Setter { Property = VisualElement.BackgroundColorProperty, Value = Color.LimeGreen });
@@ -144,7 +144,7 @@ namespace Apply.Map.Views {
                 Margin = new Thickness(-14d),
                 Source = new FontImageSource {
                     Glyph = "\uE5C5",
-                    FontFamily = (string)FindResource("MaterialFontFamily"),
+                    FontFamily = (OnPlatform<string>)FindResource("MaterialFontFamily"),
                     Color = Color.White,
                     Size = 35d
                 }
@@ -247,7 +247,7 @@ namespace Apply.Map.Views {
                     VerticalOptions = LayoutOptions.Center,
                     Source = new FontImageSource {
                         Glyph = "\uE0CB",
-                        FontFamily = (string)FindResource("MaterialFontFamily"),
+                        FontFamily = (OnPlatform<string>)FindResource("MaterialFontFamily"),
                         Color = Color.White,
                         Size = Device.GetNamedSize(NamedSize.Medium, typeof(Label))
                     }

@@ -6,6 +6,9 @@ using Xamarin.Forms.Xaml;
 
 namespace Apply.Map.Views
 {
+    /// <summary>
+    /// This class defines the map view class.
+    /// </summary>
     [ ExcludeFromCodeCoverage ]
     [ XamlCompilation( XamlCompilationOptions.Compile ) ]
     public partial class MapView : MasterDetailPage

@@ -192,6 +192,12 @@ namespace Apply.Droid.NativeImplementations.ForegroundServices
             unityContainer.RegisterSingleton<IPageUtilityService, PageUtilityService>();
             unityContainer.RegisterSingleton<ILocationTrackingService, LocationTrackingService>();
             unityContainer.RegisterSingleton<IBlendJobService, BlendJobService>();
+            unityContainer.RegisterSingleton<IRealTimeCommunicationService, RealTimeCommunicationService>();
+            unityContainer.RegisterSingleton<ICredentialService, CredentialService>();
+            unityContainer.RegisterSingleton<ICredentialWrapper, CredentialWrapper>();
+            unityContainer.RegisterSingleton<MQTTnet.MqttClientFactory>();
+            unityContainer.RegisterSingleton<MQTTnet.Diagnostics.Logger.IMqttNetLogger, MQTTnet.Diagnostics.Logger.MqttNetNullLogger>();
+            unityContainer.RegisterSingleton<MQTTnet.Adapter.IMqttClientAdapterFactory, MQTTnet.Implementations.MqttClientAdapterFactory>();
 
             unityContainer.RegisterInstance<IMapper>(new Mapper(new MapperConfiguration(c => c.AddMaps(typeof(Base.BaseModule)))));
             unityContainer.RegisterInstance(CrossSettings.Current);
@@ -246,13 +252,13 @@ namespace Apply.Droid.NativeImplementations.ForegroundServices
         {
             switch (applicatorType)
             {
-                case ApplicatorType.Ground:
+                case ApplicatorType.Legacy:
                     unityContainer.RegisterSingleton<IBlendJobWrapper, LegacyBlendJobWrapper>();
                     unityContainer.RegisterSingleton<IUserLocationWrapper, LegacyUserLocationWrapper>();
                     unityContainer.RegisterSingleton<IUserLocationService, LegacyUserLocationService>();
                     unityContainer.RegisterSingleton<IDispatchPriorityService, LegacyDispatchPriorityService>();
                     break;
-                case ApplicatorType.Air:
+                case ApplicatorType.Sky:
                     unityContainer.RegisterSingleton<IBlendJobWrapper, SolroRiaJobWrapper>();
                     unityContainer.RegisterSingleton<IUserLocationWrapper, SkyUserLocationWrapper>();
                     unityContainer.RegisterSingleton<ISkyDispatchPriorityWrapper, SkyDispatchPriorityWrapper>();

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Apply.Jobs.Views.PartialViews
 {
-    [XamlFilePath("Views/PartialViews/ConditionsiOSView.xaml")]
     [XamlCompilation(XamlCompilationOptions.Compile)]
     [ExcludeFromCodeCoverage]
     public partial class ConditionsiOSView : ScrollView

@@ -9,6 +9,10 @@ namespace Apply.Jobs.Views.PartialViews
     {
         private sealed partial class ConditionsTemplate
         {
+            private readonly ConditionsAndroidView root;
+
+            internal ConditionsTemplate(ConditionsAndroidView root) => this.root = root;
+
             /// <summary>
             /// Builds the conditions form in code: a two-column grid of label and editor pairs, one
             /// row per condition, with the wind meter block filling the last rows. Every editor

@@ -11,6 +11,7 @@ namespace Apply.Jobs.Views.PartialViews
     /// </summary>
     [ExcludeFromCodeCoverage]
     [XamlCompilation(XamlCompilationOptions.Compile)]
+    [SuppressMessage("Minor Code Smell", "S4487:Unread \"private\" fields should be removed", Justification = "Parameters used when return is null")]
     public partial class ConditionsAndroidView : ScrollView
     {
         /// <summary>

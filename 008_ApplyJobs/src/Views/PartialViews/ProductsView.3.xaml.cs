@@ -7,6 +7,10 @@ namespace Apply.Jobs.Views.PartialViews {
 
         private sealed partial class ab {
 
+            private readonly object[] parentValues;
+
+            internal ab (params object[] parentValues) => this.parentValues = parentValues;
+
             /// <summary>
             /// Builds one list row. It has a 10-unit coloured bar on the left and a grid with two
             /// equal-width columns, holding a title row and three caption/value rows.
