@@ -20,7 +20,9 @@ case "${1:-test}" in
     native
     dotnet build Apply.slnx -nologo -v q
     status=0
-    dotnet test tests/Apply.Tests/Apply.Tests.csproj --no-build -nologo | tee "$log/apply" || status=1
+    # The app's tests keep their device storage (settings, cache, databases) in this run's own folder.
+    mkdir -p "$log/device"
+    XDG_DATA_HOME="$log/device" dotnet test tests/Apply.Tests/Apply.Tests.csproj --no-build -nologo --blame-hang-timeout 5m | tee "$log/apply" || status=1
     emr=tests/Com.Obvivio.OutpatientEMR.Apply.Tests/bin/Debug/net48/Com.Obvivio.OutpatientEMR.Apply.Tests.dll
     xvfb-run -a mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
       "$emr" -noshadow | tee "$log/emr" || status=1

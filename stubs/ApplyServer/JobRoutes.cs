@@ -18,7 +18,7 @@ namespace ApplyServer
             {
                 var id = Applicator(c)?["id"];
                 return Paged(c.Request, BlendFields().Where(x => x.F["dispatchJobStatus"]?.ToString() != "Completed")
-                    .Select(x => Job(x.T, x.F)).Where(j => j["assignment"] is JObject a && (Same(a["primary"]?["id"], id) || a["secondary"].Any(s => Same(s["id"], id)))));
+                    .Select(x => Job(x.T, x.F)).Where(j => j["assignment"] is JObject a && (Same((a["primary"] as JObject)?["id"], id) || a["secondary"].Any(s => Same(s["id"], id)))));
             });
 
             // Legacy: the blend fields assigned to the caller's device (user id), in the asked statuses.
