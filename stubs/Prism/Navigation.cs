@@ -185,6 +185,7 @@ namespace Prism.Navigation
                 var fromPage = absolute || !own ? CurrentPage(_application) : PageUtilities.Leaf(Page);
                 var from = absolute ? null : own ? Page : fromPage;
                 var created = new List<(Page Page, INavigationParameters Parameters)>();
+                var initializeLater = new List<(Page Page, INavigationParameters Parameters)>();
                 var removed = new List<Page>();
                 MasterDetailPage presenting = null;
                 foreach (var segment in segments)
@@ -205,7 +206,14 @@ namespace Prism.Navigation
                         }
                     }
                     var page = CreatePage(query >= 0 ? segment.Substring(0, query) : segment);
-                    Notify(page, (IInitialize target) => target.Initialize(pageParameters));
+                    if (ReferenceEquals(segment, segments[^1]))
+                    {
+                        Notify(page, (IInitialize target) => target.Initialize(pageParameters));
+                    }
+                    else
+                    {
+                        initializeLater.Insert(0, (page, pageParameters));
+                    }
                     if (page is PopupPage popup)
                     {
                         await PopupNavigation.PushAsync(popup, animated);
@@ -230,6 +238,11 @@ namespace Prism.Navigation
                     }
                     created.Add((page, pageParameters));
                     from = page;
+                }
+                // A page that holds the next ones is initialized once they are in it, innermost first.
+                foreach (var (page, pageParameters) in initializeLater)
+                {
+                    Notify(page, (IInitialize target) => target.Initialize(pageParameters));
                 }
                 if (absolute && created.Count > 0)
                 {

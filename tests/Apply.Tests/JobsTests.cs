@@ -129,25 +129,35 @@ namespace Apply.Tests
         public async Task LocationTrackingSendsOnlySignificantChanges()
         {
             await SignInAsSkyAsync();
-            var http = _server.Resolve<IHttpService>();
             var tracking = _server.Resolve<ILocationTrackingService>();
             await tracking.InitializeAsync();
 
-            async Task<int> SentAsync() => Newtonsoft.Json.Linq.JArray.Parse((await http.GetRequestResultAsync(
-                $"skyapplicatorlocation/applicators?ids[0]={SkyApplicatorId}", HttpRequestContentType.Json, HttpRequestType.Get, null, http.GetRequestHeaders())).ApiResponseContent).Count;
+            // The latitudes the server got on this test's meridian (each running app's tracking sends by the same rule).
+            double[] Sent()
+            {
+                ApplyServer.Store.Gate.Wait();
+                try
+                {
+                    return ApplyServer.Store.All("applicatorLocations").Where(l => (double)l["longitude"] == 31.7)
+                        .Select(l => (double)l["latitude"]).Distinct().OrderBy(l => l).ToArray();
+                }
+                finally
+                {
+                    ApplyServer.Store.Gate.Release();
+                }
+            }
 
             var start = DateTimeOffset.UtcNow;
-            var before = await SentAsync();
-            CrossGeolocator.SetPosition(new Position { Latitude = 39.1, Longitude = 29.2, Timestamp = start });
-            CrossGeolocator.SetPosition(new Position { Latitude = 39.1001, Longitude = 29.2, Timestamp = start.AddSeconds(10) });
-            CrossGeolocator.SetPosition(new Position { Latitude = 39.101, Longitude = 29.2, Timestamp = start.AddSeconds(20) });
-            for (var i = 0; i < 50 && await SentAsync() < before + 2; i++)
+            CrossGeolocator.SetPosition(new Position { Latitude = 39.1, Longitude = 31.7, Timestamp = start });
+            CrossGeolocator.SetPosition(new Position { Latitude = 39.1001, Longitude = 31.7, Timestamp = start.AddSeconds(10) });
+            CrossGeolocator.SetPosition(new Position { Latitude = 39.101, Longitude = 31.7, Timestamp = start.AddSeconds(20) });
+            for (var i = 0; i < 50 && Sent().Length < 2; i++)
             {
                 await Task.Delay(100);
             }
 
             await Task.Delay(300);
-            Assert.Equal(before + 2, await SentAsync());
+            Assert.Equal(new[] { 39.1, 39.101 }, Sent());
         }
 
         [Fact]

@@ -1,5 +1,4 @@
-// Stand-in for the Android-only members of Xamarin.Essentials (its MonoAndroid build) that the Android head (002)
-// calls; the served Xamarin.Essentials 1.8.1 package gives the rest, and its netstandard build lacks these.
+// Stand-in for Xamarin.Essentials' Android start (its MonoAndroid build) that the Android head (002) calls.
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
@@ -12,7 +11,7 @@ namespace Xamarin.Essentials
 
         public static void Init(Activity activity, Bundle bundle) => CurrentActivity = activity;
 
-        /// <summary>The served netstandard build asks no Android permissions, so no request waits on a result.</summary>
+        /// <summary>This stand-in asks no Android permissions, so no request waits on a result.</summary>
         public static void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults)
         {
         }

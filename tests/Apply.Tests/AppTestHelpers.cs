@@ -1,0 +1,144 @@
+// Shared by the app's job tests: the app started through the launcher against the fixture's stubs/ApplyServer, signed
+// in as a seed applicator, pages waited for, view models driven on the main thread, toasts read from the dialogs' lines.
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Input;
+using Acr.UserDialogs;
+using AndroidLauncher;
+using Apply.Authentication.Services.Interfaces;
+using Apply.Authentication.ViewModels;
+using Apply.Base.Services.Interfaces;
+using Prism;
+using Prism.Ioc;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Apply.Tests
+{
+    public static class AppTestHelpers
+    {
+        public const string Sky = "sky@applyserver.test", SkyPassword = "sky-pass";
+        public const string Legacy = "legacy@applyserver.test", LegacyPassword = "legacy-pass";
+
+        private const string Toast = "[UserDialogs] Toast: ";
+        private static readonly ConcurrentQueue<string> Lines = new ConcurrentQueue<string>();
+
+        // The stand-ins write what the user would see (toasts, dialogs, opened maps) to the console: each line is kept, and
+        // none goes on to the terminal, whose writes lock Console.Out (a forwarding writer would deadlock with the server's log).
+        static AppTestHelpers() => Console.SetOut(new LineRecorder());
+
+        /// <summary>Starts the app as tapping its icon does, without a session (the login page comes).</summary>
+        public static Launcher StartApp(this ApplyServerFixture server)
+        {
+            server.Resolve<IApplicationContextService>().Login = null;
+            server.Resolve<IApplicationContextService>().UserPreference = null;
+            return Start();
+        }
+
+        /// <summary>Starts the app with the stored session of that seed user and no saved screen (the blend jobs come).</summary>
+        public static async Task<Launcher> StartSignedInAsync(this ApplyServerFixture server, string user = Sky, string password = SkyPassword)
+        {
+            await server.LoginAsync(user, password);
+            server.Resolve<IApplicationContextService>().UserPreference = null;
+            server.Resolve<IApplicationContextService>().ApplicatorPermission = await server.Resolve<IApplicatorPermissionService>().GetAsync();
+            return Start();
+        }
+
+        /// <summary>Types the credentials on the login page on screen and taps Log in.</summary>
+        public static void LogIn(this Launcher launcher, string user, string password)
+        {
+            var login = launcher.ViewModel<LoginViewModel>("LoginView");
+            launcher.OnMain(() =>
+            {
+                login.UserName = user;
+                login.Password = password;
+                login.LoginCommand.Execute(null);
+            });
+        }
+
+        /// <summary>The app's container (the Prism application's).</summary>
+        public static IContainerProvider App() => ((PrismApplicationBase)Application.Current).Container;
+
+        /// <summary>The page of that type on top of the screen, waited for.</summary>
+        public static Page WaitFor(this Launcher launcher, string view)
+        {
+            for (var started = DateTime.Now; ; Thread.Sleep(100))
+            {
+                var top = launcher.Screen.LastOrDefault();
+                if (top?.GetType().Name == view)
+                {
+                    return top;
+                }
+                Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(30), $"{view} was not shown; on top: {top?.GetType().Name}");
+            }
+        }
+
+        /// <summary>The view model of the page of that type, waited for on top of the screen.</summary>
+        public static T ViewModel<T>(this Launcher launcher, string view) => (T)launcher.WaitFor(view).BindingContext;
+
+        /// <summary>Waits until the condition, read on the main thread, holds.</summary>
+        public static void WaitUntil(this Launcher launcher, Func<bool> condition, string what)
+        {
+            for (var started = DateTime.Now; !launcher.OnMain(condition); Thread.Sleep(50))
+            {
+                Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(30), $"not so: {what}; last toast: {LastToast}");
+            }
+        }
+
+        /// <summary>Taps: runs the command on the main thread.</summary>
+        public static void Tap(this Launcher launcher, ICommand command, object parameter = null) => launcher.OnMain(() => command.Execute(parameter));
+
+        /// <summary>The last toast shown since the app's start or ClearToasts, or null.</summary>
+        public static string LastToast => Lines.LastOrDefault(l => l.StartsWith(Toast))?.Substring(Toast.Length);
+
+        /// <summary>Forgets the console lines (and so the toasts) written so far.</summary>
+        public static void ClearToasts() => Lines.Clear();
+
+        /// <summary>Waits for a toast with that text since the app's start or ClearToasts.</summary>
+        public static void WaitForToast(string text) => WaitForLine(Toast + text);
+
+        /// <summary>Waits for a console line starting so since the app's start or ClearToasts, and returns it.</summary>
+        public static string WaitForLine(string startsWith)
+        {
+            for (var started = DateTime.Now; ; Thread.Sleep(50))
+            {
+                var line = Lines.FirstOrDefault(l => l.StartsWith(startsWith));
+                if (line != null)
+                {
+                    return line;
+                }
+                Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(30), $"no line '{startsWith}'; last toast: {LastToast}");
+            }
+        }
+
+        /// <summary>Starts the app again with what the device kept.</summary>
+        public static Launcher Start()
+        {
+            UserDialogs.Answers.Clear();
+            ClearToasts();
+            return Launcher.Start(output: TextWriter.Null);
+        }
+
+        private sealed class LineRecorder : TextWriter
+        {
+            public override Encoding Encoding => Encoding.UTF8;
+
+            public override void Write(char value)
+            {
+            }
+
+            public override void WriteLine(string value)
+            {
+                if (value != null)
+                {
+                    Lines.Enqueue(value);
+                }
+            }
+        }
+    }
+}

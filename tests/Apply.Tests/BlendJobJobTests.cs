@@ -1,0 +1,210 @@
+// The blend jobs' screens (008) as a user works them in the app the launcher starts, against the fixture's stubs/ApplyServer:
+// the list and the overview (start, postpone, complete through review conditions and signature), for the Sky and the Legacy applicator.
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Views;
+using Android.Widget;
+using AndroidLauncher;
+using Apply.Base.Services.Interfaces;
+using Apply.Core.Resources;
+using Apply.Jobs.ViewModels;
+using Newtonsoft.Json.Linq;
+using Plugin.Geolocator;
+using Plugin.Geolocator.Abstractions;
+using Xunit;
+using static Apply.Tests.AppTestHelpers;
+
+namespace Apply.Tests
+{
+    [Collection("ApplyServer")]
+    public class BlendJobJobTests
+    {
+        private readonly ApplyServerFixture _server;
+
+        public BlendJobJobTests(ApplyServerFixture server) => _server = server;
+
+        [Fact]
+        public async Task TheSkyListLoadsAndRefreshes()
+        {
+            using var launcher = await _server.StartSignedInAsync();
+            var list = launcher.ViewModel<BlendJobsViewModel>("BlendJobsView");
+            var loaded = Until(() => launcher.OnMain(() => list.Jobs));
+            Assert.Equal(new[] { 501, 511, 512, 531 }, loaded.Select(j => j.UniqueId).OrderBy(x => x));
+
+            launcher.Tap(list.RefreshJobsCommand);
+
+            Until(() => launcher.OnMain(() => list.Jobs != loaded && !list.IsRefreshing));
+            Assert.Equal(loaded.Count, list.Jobs.Count);
+        }
+
+        [Fact]
+        public async Task SkyHandsAJobToItsSecondaryApplicator()
+        {
+            using var _ = Keep("jobAssignments", "jobAssignmentId", "a5500000-0000-4000-8000-000000000501");
+            using var launcher = await _server.StartSignedInAsync();
+            var list = launcher.ViewModel<BlendJobsViewModel>("BlendJobsView");
+
+            launcher.Tap(list.ReassignJobCommand, Until(() => launcher.OnMain(() => list.Jobs?.FirstOrDefault(j => j.UniqueId == 501))));
+
+            AppTestHelpers.WaitForToast(Messages.PrimaryApplicatorReassignedSucessfully);
+            Assert.Equal("aaaaaaaa-0000-4000-8000-000000000002", ApplyServer.Store.Find("jobAssignments", "jobId", "501")["primaryId"].ToString());
+        }
+
+        [Fact]
+        public async Task LegacyDeletesAJobFromItsList()
+        {
+            using var _ = Keep("blendTickets", "ticketNumber", 6001);
+            using var launcher = await _server.StartSignedInAsync(Legacy, LegacyPassword);
+            var list = launcher.ViewModel<BlendJobsViewModel>("BlendJobsView");
+
+            launcher.Tap(list.DeleteJobCommand, Until(() => launcher.OnMain(() => list.Jobs?.FirstOrDefault(j => j.UniqueId == 602))));
+
+            AppTestHelpers.WaitForToast(Messages.DeleteSuccess);
+            Assert.Null((string)Field(6001, 602)["assignedDeviceGuid"]);
+            Until(() => launcher.OnMain(() => list.Jobs.All(j => j.UniqueId != 602)));
+        }
+
+        [Fact]
+        public async Task LegacyStartsAJobWithoutWeatherAndPostponesIt()
+        {
+            using var _ = Keep("blendTickets", "ticketNumber", 6001);
+            using var launcher = await _server.StartSignedInAsync(Legacy, LegacyPassword);
+            var overview = OpenBlendJob(launcher, 601);
+
+            launcher.Tap(overview.StartJobCommand);
+            Answer(launcher, ButtonTexts.StartJob);
+            Until(() => Field(6001, 601)["dispatchJobStatus"]?.ToString() == "In Process");
+            launcher.Tap(overview.PostponeJobCommand);
+            Until(() => Field(6001, 601)["dispatchJobStatus"]?.ToString() == "On Hold");
+        }
+
+        [Fact]
+        public async Task LegacyStartsAJobCapturingTheWeather()
+        {
+            using var _ = Keep("blendTickets", "ticketNumber", 6001);
+            CrossGeolocator.SetPosition(new Position { Latitude = 39.1, Longitude = 29.2, Timestamp = DateTimeOffset.UtcNow });
+            using var launcher = await _server.StartSignedInAsync(Legacy, LegacyPassword);
+            var overview = OpenBlendJob(launcher, 602);
+
+            launcher.Tap(overview.StartJobCommand);
+            Answer(launcher, ButtonTexts.StartJobAndCaptureConditions);
+
+            Until(() => Field(6001, 602)["dispatchJobStatus"]?.ToString() == "In Process");
+            Assert.False(string.IsNullOrEmpty(launcher.OnMain(() => overview.StartTemperature)));
+        }
+
+        [Fact]
+        public async Task LegacyCompletesAJobWithASignature()
+        {
+            using var _ = Keep("blendTickets", "ticketNumber", 6001);
+            using var __ = RequireSignature(_server);
+            using var launcher = await _server.StartSignedInAsync(Legacy, LegacyPassword);
+            var overview = OpenBlendJob(launcher, 601);
+
+            launcher.Tap(overview.StartJobCommand);
+            Answer(launcher, ButtonTexts.StartJob);
+            Until(() => launcher.OnMain(() => overview.IsCompleteEnabled));
+            launcher.Tap(overview.CompleteJobCommand);
+            Answer(launcher, ButtonTexts.ReviewConditions);
+            launcher.Tap(launcher.ViewModel<ReviewConditionsViewModel>("ReviewConditionsView").CompleteJobCommand);
+            launcher.Tap(launcher.ViewModel<SignatureCaptureViewModel>("SignatureCaptureView").SubmitSignatureCommand, new byte[] { 1, 2, 3 });
+
+            Until(() => Field(6001, 601)["dispatchJobStatus"]?.ToString() == "Completed");
+            launcher.WaitFor("BlendJobsView");
+        }
+
+        // --- shared steps ---
+
+        /// <summary>Taps the job's card on the loaded list: its overview, loaded.</summary>
+        private static BlendJobOverviewViewModel OpenBlendJob(Launcher launcher, int uniqueId)
+        {
+            var list = launcher.ViewModel<BlendJobsViewModel>("BlendJobsView");
+            launcher.Tap(list.JobSelectedCommand, Until(() => launcher.OnMain(() => list.Jobs?.FirstOrDefault(j => j.UniqueId == uniqueId))));
+            var overview = launcher.ViewModel<BlendJobOverviewViewModel>("BlendJobOverviewView");
+            Until(() => launcher.OnMain(() => !overview.IsBusy && overview.IsPrimaryApplicator));
+            return overview;
+        }
+
+        public static JObject Field(int ticketNumber, int uniqueId) =>
+            (JObject)ApplyServer.Store.Find("blendTickets", "ticketNumber", ticketNumber)["blendFields"].First(f => (int)f["uniqueId"] == uniqueId);
+
+        /// <summary>The job defaults' Capture signature switched on until the test ends.</summary>
+        public static IDisposable RequireSignature(ApplyServerFixture server)
+        {
+            var context = server.Resolve<IApplicationContextService>();
+            void Set(bool required)
+            {
+                var setting = context.UserSetting;
+                setting.IsCaptureSignatureRequired = required;
+                context.UserSetting = setting;
+            }
+            Set(true);
+            return new Restore(() => Set(false));
+        }
+
+        /// <summary>Puts the server's record back as it was when the test ends.</summary>
+        public static IDisposable Keep(string table, string key, object value)
+        {
+            var kept = ApplyServer.Store.Find(table, key, value).DeepClone();
+            return new Restore(() => ApplyServer.Store.Find(table, key, value).Replace(kept));
+        }
+
+        private sealed class Restore : IDisposable
+        {
+            private readonly Action _restore;
+
+            public Restore(Action restore) => _restore = restore;
+
+            public void Dispose() => _restore();
+        }
+
+        /// <summary>Taps the button or row with that text on the app's open native dialog (typing the entry first), waited for.</summary>
+        public static void Answer(Launcher launcher, string text, string entry = null) => Until(() => launcher.OnMain(() =>
+        {
+            foreach (var dialog in Dialog.Showing.OfType<AlertDialog>().Reverse())
+            {
+                if (entry != null && Views(dialog.View).OfType<EditText>().FirstOrDefault() is { } editText)
+                {
+                    editText.Text = entry;
+                }
+                if (new[] { -1, -2, -3 }.Select(dialog.GetButton).FirstOrDefault(b => b?.Text == text) is { } button)
+                {
+                    return button.PerformClick();
+                }
+                foreach (var rows in Views(dialog.ListView).Concat(Views(dialog.View)).OfType<ListView>())
+                {
+                    for (var i = 0; i < rows.ChildCount; i++)
+                    {
+                        if (Views(rows.GetChildAt(i)).OfType<TextView>().Any(t => t.Text == text))
+                        {
+                            return rows.PerformItemClick(rows.GetChildAt(i), i, i);
+                        }
+                    }
+                }
+            }
+            return false;
+        }));
+
+        private static System.Collections.Generic.IEnumerable<View> Views(View view) => view == null
+            ? Enumerable.Empty<View>()
+            : new[] { view }.Concat(view is ViewGroup group ? Enumerable.Range(0, group.ChildCount).SelectMany(i => Views(group.GetChildAt(i))) : Enumerable.Empty<View>());
+
+        /// <summary>The value once it is there (not null, not false), waited for.</summary>
+        public static T Until<T>(Func<T> value)
+        {
+            for (var started = DateTime.Now; ; Thread.Sleep(100))
+            {
+                var result = value();
+                if (result != null && !(result is bool done && !done))
+                {
+                    return result;
+                }
+                Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(30), "not reached in 30 s");
+            }
+        }
+    }
+}
