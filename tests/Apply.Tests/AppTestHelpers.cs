@@ -13,6 +13,7 @@ using AndroidLauncher;
 using Apply.Authentication.Services.Interfaces;
 using Apply.Authentication.ViewModels;
 using Apply.Base.Services.Interfaces;
+using Apply.Base.ViewModels;
 using Prism;
 using Prism.Ioc;
 using Xamarin.Forms;
@@ -90,8 +91,13 @@ namespace Apply.Tests
             }
         }
 
-        /// <summary>Taps: runs the command on the main thread.</summary>
-        public static void Tap(this Launcher launcher, ICommand command, object parameter = null) => launcher.OnMain(() => command.Execute(parameter));
+        /// <summary>Taps once the loading overlay is gone (the app's commands ignore taps while any view model is busy):
+        /// runs the command on the main thread.</summary>
+        public static void Tap(this Launcher launcher, ICommand command, object parameter = null)
+        {
+            launcher.WaitUntil(() => !launcher.Screen.Select(p => p.BindingContext).OfType<BaseViewModel>().Any(m => m.IsBusy), "the loading is over");
+            launcher.OnMain(() => command.Execute(parameter));
+        }
 
         /// <summary>The last toast shown since the app's start or ClearToasts, or null.</summary>
         public static string LastToast => Lines.LastOrDefault(l => l.StartsWith(Toast))?.Substring(Toast.Length);
