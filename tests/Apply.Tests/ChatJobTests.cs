@@ -6,13 +6,10 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Acr.UserDialogs;
-using Apply.Base.Services.Interfaces;
 using Apply.Chat.ViewModels;
-using Apply.Core.Entities;
 using Apply.Core.Resources;
 using Apply.Jobs.ViewModels;
 using Plugin.Media;
-using Prism.Ioc;
 using Newtonsoft.Json.Linq;
 using Xunit;
 using static ApplyServer.Store;
@@ -47,7 +44,6 @@ namespace Apply.Tests
             var jobs = launcher.ViewModel<BlendJobsViewModel>("BlendJobsView");
             var picked = Path.Combine(Path.GetTempPath(), $"field-notes-{Guid.NewGuid():N}.txt");
             File.WriteAllText(picked, "tower 3 is slow");
-            ((IContainerRegistry)AppTestHelpers.App()).RegisterInstance<IFileService>(new PickedFile(picked));
             var job = Until(() => jobs.Jobs?.FirstOrDefault(j => j.UniqueId == 501));
             launcher.Tap(jobs.JobSelectedCommand, job);
             var overview = launcher.ViewModel<BlendJobOverviewViewModel>("BlendJobOverviewView");
@@ -68,6 +64,7 @@ namespace Apply.Tests
             CrossMedia.GivePhotos(photo);
             UserDialogs.Answers.Enqueue(LabelsAndPlaceHolders.Photos);
             await launcher.OnMain(() => thread.AddAttachmentCommand.ExecuteAsync(null));
+            Xamarin.Essentials.FilePicker.GiveFiles(picked);
             UserDialogs.Answers.Enqueue(LabelsAndPlaceHolders.Storage);
             await launcher.OnMain(() => thread.AddAttachmentCommand.ExecuteAsync(null));
             Assert.Equal(2, thread.AttachmentCount);
@@ -102,19 +99,5 @@ namespace Apply.Tests
                 Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(30), "timed out");
             }
         }
-    }
-
-    /// <summary>The file picker's answer: the file the user picks.</summary>
-    public class PickedFile : IFileService
-    {
-        private readonly string _path;
-
-        public PickedFile(string path) => _path = path;
-
-        public Task<FileEntity> PickFileAsync(Xamarin.Essentials.PickOptions options = null) =>
-            Task.FromResult(new FileEntity(() => Task.FromResult<Stream>(File.OpenRead(_path))) { FileName = Path.GetFileName(_path), FullPath = _path });
-
-        public Task<System.Collections.Generic.IEnumerable<FileEntity>> PickMultipleAsync(Xamarin.Essentials.PickOptions options = null) =>
-            throw new NotSupportedException();
     }
 }

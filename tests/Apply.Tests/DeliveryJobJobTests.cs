@@ -7,6 +7,7 @@ using AndroidLauncher;
 using Apply.Base.Services.Interfaces;
 using Apply.Base.ViewModels;
 using Apply.Core.Enumerations;
+using Apply.Core.Models;
 using Apply.Core.Resources;
 using Apply.Jobs.ViewModels;
 using Xunit;
@@ -47,12 +48,28 @@ namespace Apply.Tests
         }
 
         [Fact]
-        public async Task StartingAReadyJobLocksItAndPutsItInProcess()
+        public async Task AReadyJobTakesASearchedProductAndStartingLocksItInProcess()
         {
             using var _ = Keep("deliveryTickets", "number", 7001);
             using var launcher = await StartAsync();
             var overview = OpenDeliveryJob(launcher, 7001);
 
+            launcher.Tap(overview.AddProductCommand);
+            var search = launcher.ViewModel<ProductSearchViewModel>("ProductSearchPhoneView");
+            launcher.OnMain(() => search.SearchText = "Glyphosate");
+            launcher.Tap(search.SearchCommand);
+            var found = Until(() => launcher.OnMain(() => search.Products.FirstOrDefault()));
+            launcher.OnMain(() => search.SelectedProduct = found);
+            launcher.Tap(search.ProductSelectedCommand);
+            var selected = launcher.ViewModel<ProductSearchSelectedViewModel>("ProductSearchSelectedView");
+            launcher.Tap(selected.SetQuantityCommand);
+            Answer(launcher, LabelsAndPlaceHolders.SubmitText, "12");
+            Until(() => launcher.OnMain(() => selected.AddProductButtonEnabled));
+            launcher.Tap(selected.AddCommand);
+
+            launcher.WaitFor("DeliveryJobOverviewView");
+            var line = (DeliveryLineItemModel)launcher.OnMain(() => overview.JobDetails.Single(d => d.Product?.Id == "GLY-41")).ParentLineItem;
+            Assert.Equal((2, 12d, "L1"), (line.LineItem, line.Quantity, line.ShipFromLocationId));
             launcher.Tap(overview.StartJobCommand);
 
             Until(() => Ticket(7001)["jobStatus"]?.ToString() == "In Process");
@@ -72,8 +89,10 @@ namespace Apply.Tests
             Assert.Equal("Completed", Ticket(7002)["jobStatus"]?.ToString());
         }
 
-        [Fact]
-        public async Task CompletingWithASignature()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public async Task CompletingWithTheSignatureSettingSignedOrSkipped(bool signed)
         {
             using var _ = Keep("deliveryTickets", "number", 7002);
             using var __ = RequireSignature(_server);
@@ -81,10 +100,11 @@ namespace Apply.Tests
             var overview = OpenDeliveryJob(launcher, 7002);
 
             launcher.Tap(overview.CompleteJobCommand);
-            launcher.Tap(launcher.ViewModel<SignatureCaptureViewModel>("SignatureCaptureView").SubmitSignatureCommand, new byte[] { 1, 2, 3 });
+            var signature = launcher.ViewModel<SignatureCaptureViewModel>("SignatureCaptureView");
+            launcher.Tap(signed ? signature.SubmitSignatureCommand : signature.SkipSignatureCommand, new byte[] { 1, 2, 3 });
 
             Until(() => Ticket(7002)["jobStatus"]?.ToString() == "Completed");
-            Assert.Equal(Convert.ToBase64String(new byte[] { 1, 2, 3 }), Ticket(7002)["signature"]?.ToString());
+            Assert.Equal(signed ? Convert.ToBase64String(new byte[] { 1, 2, 3 }) : null, (string)Ticket(7002)["signature"]);
             launcher.WaitFor("DeliveryJobsView");
         }
 

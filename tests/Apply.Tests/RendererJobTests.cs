@@ -1,5 +1,6 @@
 // The Android head's (002) renderers on the pages the jobs show, in the app the launcher starts: each element of an
 // exported type gets its renderer on the device stand-in (Platform.GetRenderer), which sets up its native control.
+using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Android.Gms.Maps;
@@ -37,7 +38,7 @@ namespace Apply.Tests
         }
 
         [Fact]
-        public async Task TheTabStripTakesTheTabsAndItsTapShowsTheConditionsWithTheirPickersAndEntries()
+        public async Task TheTabStripTakesTheTabsAndItsTapShowsTheConditionsWithTheirPickersDatesAndEntries()
         {
             using var launcher = await StartSkyAsync(_server);
             var page = OpenByPush(launcher, 5001, Field501);
@@ -52,6 +53,25 @@ namespace Apply.Tests
             var entry = Renderer<DrameniaTextEntryRenderer>(page);
             Assert.Equal(picker.Element.Title, picker.Control.Hint);
             Assert.Equal(entry.Element.Placeholder, entry.Control.Hint);
+            var applied = Renderer<DrameniaDatePickerRenderer>(page);
+            launcher.OnMain(() => applied.Element.Date = new DateTime(2026, 12, 14));
+            Assert.Equal((new DateTime(2026, 12, 14), new DateTime(2026, 12, 14).ToString(applied.Element.Format)), launcher.OnMain(() => (overview.DateApplied, applied.Control.Text)));
+        }
+
+        [Fact]
+        public async Task TheNavigationPagesToolbarButtonGoesBackFromAJobAndOpensTheMenuOnTheList()
+        {
+            using var launcher = await StartSkyAsync(_server);
+            var list = (BlendJobsViewModel)launcher.Screen.Last().BindingContext;
+            launcher.Tap(list.JobSelectedCommand, Until(() => launcher.OnMain(() => list.Jobs?.FirstOrDefault(j => j.UniqueId == 501))));
+            WaitFor(launcher, "BlendJobOverviewView");
+            var toolbar = Renderer<NavigationPageRendererEx>(launcher.Screen[0]).GetChildAt(0) as AndroidX.AppCompat.Widget.Toolbar;
+
+            launcher.OnMain(() => toolbar.PerformNavigationClick());
+            WaitFor(launcher, "BlendJobsView");
+            launcher.OnMain(() => toolbar.PerformNavigationClick());
+
+            Assert.True(launcher.OnMain(() => ((FlyoutPage)launcher.Screen[0]).IsPresented));
         }
 
         [Fact]

@@ -12,6 +12,8 @@ using DatePicker = Xamarin.Forms.DatePicker;
 using Color = Xamarin.Forms.Color;
 using TextAlignment = Xamarin.Forms.TextAlignment;
 
+[assembly: ExportRenderer(typeof(DrameniaDatePicker), typeof(Apply.Droid.CustomRenderers.DrameniaDatePickerRenderer))]
+
 namespace Apply.Droid.CustomRenderers
 {
     /// <summary>

@@ -6,6 +6,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android.AppCompat;
 using NavigationPage = Xamarin.Forms.NavigationPage;
 
+[assembly: ExportRenderer(typeof(NavigationPage), typeof(Apply.Droid.CustomRenderers.NavigationPageRendererEx))]
+
 namespace Apply.Droid.CustomRenderers
 {
     /// <summary>
