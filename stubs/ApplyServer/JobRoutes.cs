@@ -64,7 +64,7 @@ namespace ApplyServer
                     ? Json(new JArray((f["attachments"] ?? new JArray()).Select(a => new JObject { ["name"] = a["name"], ["url"] = SignedUrl(a["key"].ToString()) })))
                     : Results.NotFound());
 
-            // Quantity = rate x acres, or rate = quantity / acres when the quantity was given.
+            // Quantity = rate x acres, or rate = quantity / acres when the quantity (the app's blended amount) was given.
             app.MapPatch("/blendlineitemcalculations", async (HttpRequest r) =>
             {
                 var acres = Number(r.Query["jobAcres"]);
@@ -72,9 +72,10 @@ namespace ApplyServer
                 var items = (JArray)await Body(r);
                 foreach (var item in items)
                 {
-                    double rate = (double?)item["ratePerQuantityUnit"] ?? 0, quantity = (double?)item["quantity"] ?? 0;
+                    double rate = (double?)item["ratePerQuantityUnit"] ?? 0, quantity = (double?)item["quantity"] ?? 0, blended = (double?)item["blendedAmount"] ?? 0;
                     if (byQuantity)
                     {
+                        quantity = blended > 0 ? blended : quantity;
                         rate = acres > 0 ? quantity / acres : 0;
                     }
                     else

@@ -1,10 +1,12 @@
 // The blend jobs' screens (008) as a user works them in the app the launcher starts, against the fixture's stubs/ApplyServer:
-// the list and the overview (start, postpone, complete through review conditions and signature), for the Sky and the Legacy applicator.
+// the list (refresh, reassign, directions, delete) and the overview (start, postpone, complete through review conditions and signature,
+// products added through the search and edited, conditions, attachments), for the Sky and the Legacy applicator.
 using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using Acr.UserDialogs;
 using Android.App;
 using Android.Views;
 using Android.Widget;
@@ -55,6 +57,97 @@ namespace Apply.Tests
         }
 
         [Fact]
+        public async Task SkyNavigatesToAJobsLocation()
+        {
+            using var launcher = await _server.StartSignedInAsync();
+            var list = launcher.ViewModel<BlendJobsViewModel>("BlendJobsView");
+            var job = Until(() => launcher.OnMain(() => list.Jobs?.FirstOrDefault(j => j.UniqueId == 501)));
+
+            UserDialogs.Answers.Enqueue(LabelsAndPlaceHolders.JobLocation);
+            launcher.Tap(list.NavigateToLocationCommand, job);
+
+            Assert.Equal($"[ExternalMaps] Walking directions to {job.JobLocation.Name} at {job.JobLocation.Latitude}, {job.JobLocation.Longitude}", WaitForLine("[ExternalMaps]"));
+        }
+
+        [Fact]
+        public async Task SkyDeletesAJobFromItsList()
+        {
+            using var _ = Keep("jobAssignments", "jobAssignmentId", "a5500000-0000-4000-8000-000000000531");
+            using var launcher = await _server.StartSignedInAsync();
+            var list = launcher.ViewModel<BlendJobsViewModel>("BlendJobsView");
+
+            launcher.Tap(list.DeleteJobCommand, Until(() => launcher.OnMain(() => list.Jobs?.FirstOrDefault(j => j.UniqueId == 531))));
+
+            AppTestHelpers.WaitForToast(Messages.DeleteSuccess);
+            Assert.Null((string)ApplyServer.Store.Find("jobAssignments", "jobId", "531")["primaryId"]);
+            Until(() => launcher.OnMain(() => list.Jobs.All(j => j.UniqueId != 531)));
+        }
+
+        [Fact]
+        public async Task SkyAddsAProductSavesTheEditsAndRefreshes()
+        {
+            using var launcher = await _server.StartSignedInAsync();
+            var list = launcher.ViewModel<BlendJobsViewModel>("BlendJobsView");
+            var overview = OpenBlendJob(launcher, 531);
+            var (lines, jobs) = launcher.OnMain(() => (overview.JobDetails.Count, list.Jobs));
+
+            launcher.Tap(overview.AddProductCommand);
+            var search = launcher.ViewModel<ProductSearchViewModel>("ProductSearchPhoneView");
+            launcher.OnMain(() => search.SearchText = "glyphosate");
+            launcher.Tap(search.SearchCommand);
+            var product = Until(() => launcher.OnMain(() => search.Products.FirstOrDefault()));
+            launcher.OnMain(() => search.SelectedProduct = product);
+            launcher.Tap(search.ProductSelectedCommand);
+            var selected = launcher.ViewModel<ProductSearchSelectedViewModel>("ProductSearchSelectedView");
+            launcher.Tap(selected.ShipFromLocationCommand);
+            var locations = launcher.ViewModel<ShipFromLocationsViewModel>("ShipFromLocationsView");
+            launcher.Tap(locations.LocationSelectedCommand, Until(() => launcher.OnMain(() => locations.ShipFromLocationsGrouped.SelectMany(g => g).FirstOrDefault(l => l.Id == "L2"))));
+            launcher.WaitFor("ProductSearchSelectedView");
+            launcher.Tap(selected.SetQuantityCommand);
+            Answer(launcher, LabelsAndPlaceHolders.SubmitText, "30");
+            Until(() => launcher.OnMain(() => selected.AddProductButtonEnabled));
+            launcher.Tap(selected.AddCommand);
+
+            launcher.WaitFor("BlendJobOverviewView");
+            var added = Until(() => launcher.OnMain(() => overview.JobDetails.FirstOrDefault(d => d.Product.Id == "GLY-41")));
+            Assert.Equal((lines + 1, 30d, "L2"), (launcher.OnMain(() => overview.JobDetails.Count), added.Quantity, added.ShipFromLocationId));
+            UserDialogs.Answers.Enqueue(true); // Save edits
+            launcher.OnMain(() => overview.ConfirmGoBackAsync());
+            Until(() => launcher.OnMain(() => list.Jobs != jobs && !list.IsBusy));
+
+            overview = OpenBlendJob(launcher, 531);
+            Assert.Contains(launcher.OnMain(() => overview.JobDetails), d => d.Product.Id == "GLY-41");
+            UserDialogs.Answers.Enqueue(true);
+            launcher.Tap(overview.RefreshCommand);
+            Until(() => launcher.OnMain(() => !overview.IsBusy && overview.JobDetails.Count == lines));
+        }
+
+        [Fact]
+        public async Task SkyEditsAJobsAcresShipFromInventoryAndConditions()
+        {
+            using var launcher = await _server.StartSignedInAsync();
+            var overview = OpenBlendJob(launcher, 531);
+
+            launcher.Tap(overview.AcresAppliedCommand);
+            Answer(launcher, LabelsAndPlaceHolders.SubmitText, "50");
+            var line = Until(() => launcher.OnMain(() => overview.JobDetails.FirstOrDefault(d => d.Quantity == 500))); // 10 gal/acre
+            launcher.OnMain(() => overview.SelectedJobDetail = line);
+            launcher.Tap(overview.EditShipFromLocationCommand);
+            var locations = launcher.ViewModel<ShipFromLocationsViewModel>("ShipFromLocationsView");
+            launcher.Tap(locations.LocationSelectedCommand, Until(() => launcher.OnMain(() => locations.ShipFromLocationsGrouped.SelectMany(g => g).FirstOrDefault(l => l.Id == "L1"))));
+            launcher.WaitFor("BlendJobOverviewView");
+            Assert.Equal("L1", line.ShipFromLocationId);
+
+            var inventory = launcher.OnMain(() => overview.IsUpdateInventoryDefaultOn);
+            UserDialogs.Answers.Enqueue(true);
+            launcher.Tap(overview.UpdateInventoryCommand);
+            Until(() => launcher.OnMain(() => overview.IsUpdateInventoryDefaultOn != inventory));
+            launcher.Tap(overview.ShowStartTemperatureDialogCommand);
+            Answer(launcher, LabelsAndPlaceHolders.SubmitText, "68");
+            Until(() => launcher.OnMain(() => overview.StartTemperature == "68 °F"));
+        }
+
+        [Fact]
         public async Task LegacyDeletesAJobFromItsList()
         {
             using var _ = Keep("blendTickets", "ticketNumber", 6001);
@@ -77,7 +170,7 @@ namespace Apply.Tests
 
             launcher.Tap(overview.StartJobCommand);
             Answer(launcher, ButtonTexts.StartJob);
-            Until(() => Field(6001, 601)["dispatchJobStatus"]?.ToString() == "In Process");
+            Until(() => Field(6001, 601)["dispatchJobStatus"]?.ToString() == "In Process" && launcher.OnMain(() => overview.IsPostponedEnabled && !overview.IsBusy));
             launcher.Tap(overview.PostponeJobCommand);
             Until(() => Field(6001, 601)["dispatchJobStatus"]?.ToString() == "On Hold");
         }
@@ -115,6 +208,20 @@ namespace Apply.Tests
 
             Until(() => Field(6001, 601)["dispatchJobStatus"]?.ToString() == "Completed");
             launcher.WaitFor("BlendJobsView");
+        }
+
+        [Fact]
+        public async Task LegacyDownloadsAJobsAttachmentFromTheMessagesTab()
+        {
+            using var launcher = await _server.StartSignedInAsync(Legacy, LegacyPassword);
+            var overview = OpenBlendJob(launcher, 601);
+            var download = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Download", "field-notes.txt");
+            if (File.Exists(download)) File.Delete(download);
+
+            launcher.Tap(overview.MessagingTabSelectedCommand);
+            launcher.Tap(overview.AttachmentSelectedCommand, Until(() => launcher.OnMain(() => overview.Attachments.SingleOrDefault(a => a.FileName == "field-notes.txt"))));
+
+            Until(() => File.Exists(download) && File.ReadAllText(download) == "East Pivot: tower 3 is slow, keep 30 ft from the creek.");
         }
 
         // --- shared steps ---
