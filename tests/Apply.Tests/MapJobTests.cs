@@ -32,14 +32,22 @@ namespace Apply.Tests
 
             launcher.Tap(((MainMasterDetailViewModel)launcher.Screen[0].BindingContext).OptionSelectedCommand, MasterOption.RouteOverview);
 
+            // Open jobs 501 on field f1, 511 and 531 on field f2, 512 on field f3: one pin a field, "+" for several jobs.
             var overview = launcher.ViewModel<RouteOverviewViewModel>("RouteOverviewView");
             var several = Until(() => overview.Pins?.FirstOrDefault(p => p.Title == "+"));
+            Assert.Equal(3, launcher.OnMain(() => overview.Polygons.Count));
+            Assert.Equal(new[] { "+", "1", "3" }, launcher.OnMain(() => overview.Pins.Select(p => p.Title).OrderBy(t => t).ToArray()));
             launcher.OnMain(() => several.InvokeClicked(several));
             var selection = launcher.ViewModel<JobsSelectionViewModel>("JobsSelectionView");
+            Assert.Equal(new[] { 511, 531 }, selection.Jobs.Select(j => j.UniqueId).OrderBy(id => id));
             launcher.Tap(selection.JobSelectedCommand, selection.Jobs.Single(j => j.UniqueId == 531));
             Assert.Equal(531, launcher.ViewModel<JobDetailViewModel>("JobDetailView").Job.UniqueId);
             launcher.Execute("back");
             launcher.WaitFor("RouteOverviewView");
+
+            var single = launcher.OnMain(() => overview.Pins.Single(p => p.Title == "1"));
+            launcher.OnMain(() => single.InvokeClicked(single));
+            Assert.Equal(501, launcher.ViewModel<JobDetailViewModel>("JobDetailView").Job.UniqueId);
         }
 
         [Fact]
