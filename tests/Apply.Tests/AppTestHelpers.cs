@@ -47,7 +47,9 @@ namespace Apply.Tests
             await server.LoginAsync(user, password);
             server.Resolve<IApplicationContextService>().UserPreference = null;
             server.Resolve<IApplicationContextService>().ApplicatorPermission = await server.Resolve<IApplicatorPermissionService>().GetAsync();
-            return Start();
+            var launcher = Start();
+            launcher.WaitFor("BlendJobsView");
+            return launcher;
         }
 
         /// <summary>Types the credentials on the login page on screen and taps Log in.</summary>
@@ -88,6 +90,20 @@ namespace Apply.Tests
             for (var started = DateTime.Now; !launcher.OnMain(condition); Thread.Sleep(50))
             {
                 Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(30), $"not so: {what}; last toast: {LastToast}");
+            }
+        }
+
+        /// <summary>The value once it is there (not null, not false), waited for.</summary>
+        public static T Until<T>(Func<T> value)
+        {
+            for (var started = DateTime.Now; ; Thread.Sleep(100))
+            {
+                var result = value();
+                if (result is not null && !Equals(result, false))
+                {
+                    return result;
+                }
+                Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(30), "not reached in 30 s");
             }
         }
 

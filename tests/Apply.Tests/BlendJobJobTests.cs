@@ -299,19 +299,5 @@ namespace Apply.Tests
         private static System.Collections.Generic.IEnumerable<View> Views(View view) => view == null
             ? Enumerable.Empty<View>()
             : new[] { view }.Concat(view is ViewGroup group ? Enumerable.Range(0, group.ChildCount).SelectMany(i => Views(group.GetChildAt(i))) : Enumerable.Empty<View>());
-
-        /// <summary>The value once it is there (not null, not false), waited for.</summary>
-        public static T Until<T>(Func<T> value)
-        {
-            for (var started = DateTime.Now; ; Thread.Sleep(100))
-            {
-                var result = value();
-                if (result != null && !(result is bool done && !done))
-                {
-                    return result;
-                }
-                Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(30), "not reached in 30 s");
-            }
-        }
     }
 }

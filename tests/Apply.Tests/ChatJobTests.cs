@@ -12,6 +12,7 @@ using Apply.Jobs.ViewModels;
 using Plugin.Media;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static Apply.Tests.AppTestHelpers;
 using static ApplyServer.Store;
 
 namespace Apply.Tests
@@ -86,18 +87,5 @@ namespace Apply.Tests
 
         private static JToken Participant(string id) =>
             All("chatThreads").SelectMany(t => t["participants"]).First(p => p["id"].ToString() == id);
-
-        private static T Until<T>(Func<T> value)
-        {
-            for (var started = DateTime.Now; ; Thread.Sleep(100))
-            {
-                var result = value();
-                if (!Equals(result, default(T)))
-                {
-                    return result;
-                }
-                Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(30), "timed out");
-            }
-        }
     }
 }

@@ -13,6 +13,7 @@ using Apply.Map.ViewModels;
 using Plugin.Geolocator;
 using Plugin.Geolocator.Abstractions;
 using Xunit;
+using static Apply.Tests.AppTestHelpers;
 using static ApplyServer.Store;
 
 namespace Apply.Tests
@@ -127,19 +128,6 @@ namespace Apply.Tests
             var map = (MapViewModel)Until(() => launcher.Screen.FirstOrDefault(p => p.GetType().Name == "MapView")).BindingContext;
             Until(() => map.IsInitialized);
             return map;
-        }
-
-        private static T Until<T>(Func<T> value)
-        {
-            for (var started = DateTime.Now; ; Thread.Sleep(100))
-            {
-                var result = value();
-                if (!Equals(result, default(T)))
-                {
-                    return result;
-                }
-                Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(30), "timed out");
-            }
         }
     }
 }

@@ -11,6 +11,7 @@ using Apply.Jobs.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xunit;
+using static Apply.Tests.AppTestHelpers;
 using static Apply.Tests.PlatformJobTests;
 using Platform = Xamarin.Forms.Platform.Android.Platform;
 
@@ -29,7 +30,7 @@ namespace Apply.Tests
         [Fact]
         public async Task TheMapRendererPutsTheJobsPinsBoundaryAndClusterItemOnTheMap()
         {
-            using var launcher = await StartSkyAsync(_server);
+            using var launcher = await _server.StartSignedInAsync();
             var page = OpenByPush(launcher, 5001, Field501);
 
             var map = Renderer<FormsMapRenderer>(page).Control.Map;
@@ -40,7 +41,7 @@ namespace Apply.Tests
         [Fact]
         public async Task TheTabStripTakesTheTabsAndItsTapShowsTheConditionsWithTheirPickersDatesAndEntries()
         {
-            using var launcher = await StartSkyAsync(_server);
+            using var launcher = await _server.StartSignedInAsync();
             var page = OpenByPush(launcher, 5001, Field501);
             var overview = (BlendJobOverviewViewModel)page.BindingContext;
             var tabs = Renderer<DrameniaTabStripRenderer>(page).Control.FindViewById<TabHost>(Apply.Droid.Resource.Id.tabHost);
@@ -61,14 +62,14 @@ namespace Apply.Tests
         [Fact]
         public async Task TheNavigationPagesToolbarButtonGoesBackFromAJobAndOpensTheMenuOnTheList()
         {
-            using var launcher = await StartSkyAsync(_server);
+            using var launcher = await _server.StartSignedInAsync();
             var list = (BlendJobsViewModel)launcher.Screen.Last().BindingContext;
             launcher.Tap(list.JobSelectedCommand, Until(() => launcher.OnMain(() => list.Jobs?.FirstOrDefault(j => j.UniqueId == 501))));
-            WaitFor(launcher, "BlendJobOverviewView");
+            launcher.WaitFor("BlendJobOverviewView");
             var toolbar = Renderer<NavigationPageRendererEx>(launcher.Screen[0]).GetChildAt(0) as AndroidX.AppCompat.Widget.Toolbar;
 
             launcher.OnMain(() => toolbar.PerformNavigationClick());
-            WaitFor(launcher, "BlendJobsView");
+            launcher.WaitFor("BlendJobsView");
             launcher.OnMain(() => toolbar.PerformNavigationClick());
 
             Assert.True(launcher.OnMain(() => ((FlyoutPage)launcher.Screen[0]).IsPresented));
@@ -77,7 +78,7 @@ namespace Apply.Tests
         [Fact]
         public async Task TheFlyoutTableGetsARowPerCellWithoutLongClicks()
         {
-            using var launcher = await StartSkyAsync(_server);
+            using var launcher = await _server.StartSignedInAsync();
 
             var table = Renderer<CustomTableViewRenderer>(launcher.Screen[0]);
 
