@@ -191,6 +191,25 @@ namespace Apply.Tests
         }
 
         [Fact]
+        public async Task SkyCompletesAJobInProcessConfirmedOverTheRealTimeConnection()
+        {
+            using var _ = Keep("blendTickets", "ticketNumber", 5002);
+            using var launcher = await _server.StartSignedInAsync();
+            var overview = OpenBlendJob(launcher, 511);
+
+            launcher.Tap(overview.CompleteJobCommand);
+            Answer(launcher, ButtonTexts.ReviewConditions);
+            var review = launcher.ViewModel<ReviewConditionsViewModel>("ReviewConditionsView");
+            var started = DateTime.Now;
+            launcher.Tap(review.CompleteJobCommand);
+
+            launcher.WaitFor("BlendJobsView");
+            Assert.Equal("Completed", Field(5002, 511)["dispatchJobStatus"]?.ToString());
+            // The server answers 202 and confirms on the ticket's MQTT topic: the app stops after its first 10 s wait, not polling.
+            Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(20));
+        }
+
+        [Fact]
         public async Task LegacyCompletesAJobWithASignature()
         {
             using var _ = Keep("blendTickets", "ticketNumber", 6001);

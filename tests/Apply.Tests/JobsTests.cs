@@ -100,7 +100,7 @@ namespace Apply.Tests
         }
 
         [Fact]
-        public async Task AnUpdateAnswered202FinishesByPollingOrOnTheMqttConfirmation()
+        public async Task AnUpdateAnswered202WithoutTheRealTimeConnectionFinishesByPolling()
         {
             await SignInAsSkyAsync();
             var service = _server.Resolve<IBlendJobService>();
@@ -118,11 +118,7 @@ namespace Apply.Tests
             var started = DateTime.Now;
             Assert.True(await CompleteAsync());
             Assert.True(DateTime.Now - started >= TimeSpan.FromSeconds(20));
-
             Assert.True(await realTime.ConnectAsync());
-            started = DateTime.Now;
-            Assert.True(await CompleteAsync());
-            Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(20));
         }
 
         [Fact]
