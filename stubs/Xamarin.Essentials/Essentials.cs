@@ -46,7 +46,7 @@ namespace Xamarin.Essentials
         public static DevicePlatform Platform => DevicePlatform.Android;
     }
 
-    public readonly struct DevicePlatform : IEquatable<DevicePlatform>
+    public readonly record struct DevicePlatform
     {
         private readonly string _name;
 
@@ -55,16 +55,6 @@ namespace Xamarin.Essentials
         public static DevicePlatform Android { get; } = new DevicePlatform(nameof(Android));
 
         public static DevicePlatform Unknown { get; } = new DevicePlatform(nameof(Unknown));
-
-        public static bool operator ==(DevicePlatform left, DevicePlatform right) => left.Equals(right);
-
-        public static bool operator !=(DevicePlatform left, DevicePlatform right) => !left.Equals(right);
-
-        public bool Equals(DevicePlatform other) => _name == other._name;
-
-        public override bool Equals(object obj) => obj is DevicePlatform other && Equals(other);
-
-        public override int GetHashCode() => _name?.GetHashCode() ?? 0;
 
         public override string ToString() => _name ?? string.Empty;
     }
@@ -97,13 +87,6 @@ namespace Xamarin.Essentials
         public Task<Stream> OpenReadAsync() => Task.FromResult<Stream>(File.OpenRead(FullPath));
     }
 
-    public class FileResult : FileBase
-    {
-        public FileResult(string fullPath) : base(fullPath)
-        {
-        }
-    }
-
     public static class FilePicker
     {
         private static List<string> _given;
@@ -112,13 +95,13 @@ namespace Xamarin.Essentials
         public static void GiveFiles(params string[] paths) => _given = paths.ToList();
 
         /// <summary>The first file given, once; with none given the pick is cancelled (null).</summary>
-        public static async Task<FileResult> PickAsync(PickOptions options = null) => (await PickMultipleAsync(options))?.FirstOrDefault();
+        public static async Task<FileBase> PickAsync(PickOptions options = null) => (await PickMultipleAsync(options))?.FirstOrDefault();
 
-        public static Task<IEnumerable<FileResult>> PickMultipleAsync(PickOptions options = null)
+        public static Task<IEnumerable<FileBase>> PickMultipleAsync(PickOptions options = null)
         {
             var given = Interlocked.Exchange(ref _given, null);
             Console.WriteLine($"[FilePicker] picked: {(given == null ? "cancelled" : string.Join(", ", given))}");
-            return Task.FromResult(given?.Select(p => new FileResult(p)));
+            return Task.FromResult(given?.Select(p => new FileBase(p)));
         }
     }
 }

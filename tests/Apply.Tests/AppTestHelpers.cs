@@ -68,33 +68,19 @@ namespace Apply.Tests
         public static IContainerProvider App() => ((PrismApplicationBase)Application.Current).Container;
 
         /// <summary>The page of that type on top of the screen, waited for.</summary>
-        public static Page WaitFor(this Launcher launcher, string view)
-        {
-            for (var started = DateTime.Now; ; Thread.Sleep(100))
-            {
-                var top = launcher.Screen.LastOrDefault();
-                if (top?.GetType().Name == view)
-                {
-                    return top;
-                }
-                Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(30), $"{view} was not shown; on top: {top?.GetType().Name}");
-            }
-        }
+        public static Page WaitFor(this Launcher launcher, string view) =>
+            Until(() => launcher.Screen.LastOrDefault() is { } top && top.GetType().Name == view ? top : null,
+                () => $"{view} was not shown; on top: {launcher.Screen.LastOrDefault()?.GetType().Name}");
 
         /// <summary>The view model of the page of that type, waited for on top of the screen.</summary>
         public static T ViewModel<T>(this Launcher launcher, string view) => (T)launcher.WaitFor(view).BindingContext;
 
         /// <summary>Waits until the condition, read on the main thread, holds.</summary>
-        public static void WaitUntil(this Launcher launcher, Func<bool> condition, string what)
-        {
-            for (var started = DateTime.Now; !launcher.OnMain(condition); Thread.Sleep(50))
-            {
-                Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(30), $"not so: {what}; last toast: {LastToast}");
-            }
-        }
+        public static void WaitUntil(this Launcher launcher, Func<bool> condition, string what) =>
+            Until(() => launcher.OnMain(condition), () => $"not so: {what}; last toast: {LastToast}");
 
         /// <summary>The value once it is there (not null, not false), waited for.</summary>
-        public static T Until<T>(Func<T> value)
+        public static T Until<T>(Func<T> value, Func<string> failure = null)
         {
             for (var started = DateTime.Now; ; Thread.Sleep(100))
             {
@@ -103,7 +89,21 @@ namespace Apply.Tests
                 {
                     return result;
                 }
-                Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(30), "not reached in 30 s");
+                Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(30), failure?.Invoke() ?? "not reached in 30 s");
+            }
+        }
+
+        /// <summary>Reads the server's state under its gate, as its routes change it.</summary>
+        public static T ReadStore<T>(Func<T> read)
+        {
+            ApplyServer.Store.Gate.Wait();
+            try
+            {
+                return read();
+            }
+            finally
+            {
+                ApplyServer.Store.Gate.Release();
             }
         }
 
@@ -125,18 +125,8 @@ namespace Apply.Tests
         public static void WaitForToast(string text) => WaitForLine(Toast + text);
 
         /// <summary>Waits for a console line starting so since the app's start or ClearToasts, and returns it.</summary>
-        public static string WaitForLine(string startsWith)
-        {
-            for (var started = DateTime.Now; ; Thread.Sleep(50))
-            {
-                var line = Lines.FirstOrDefault(l => l.StartsWith(startsWith));
-                if (line != null)
-                {
-                    return line;
-                }
-                Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(30), $"no line '{startsWith}'; last toast: {LastToast}");
-            }
-        }
+        public static string WaitForLine(string startsWith) =>
+            Until(() => Lines.FirstOrDefault(l => l.StartsWith(startsWith)), () => $"no line '{startsWith}'; last toast: {LastToast}");
 
         /// <summary>Starts the app again with what the device kept.</summary>
         public static Launcher Start()

@@ -91,14 +91,7 @@ namespace Apply.Tests
             var overview = OpenBlendJob(launcher, 531);
             var (lines, jobs) = launcher.OnMain(() => (overview.JobDetails.Count, list.Jobs));
 
-            launcher.Tap(overview.AddProductCommand);
-            var search = launcher.ViewModel<ProductSearchViewModel>("ProductSearchPhoneView");
-            launcher.OnMain(() => search.SearchText = "glyphosate");
-            launcher.Tap(search.SearchCommand);
-            var product = Until(() => launcher.OnMain(() => search.Products.FirstOrDefault()));
-            launcher.OnMain(() => search.SelectedProduct = product);
-            launcher.Tap(search.ProductSelectedCommand);
-            var selected = launcher.ViewModel<ProductSearchSelectedViewModel>("ProductSearchSelectedView");
+            var selected = SearchProduct(launcher, overview.AddProductCommand, "glyphosate");
             launcher.Tap(selected.ShipFromLocationCommand);
             var locations = launcher.ViewModel<ShipFromLocationsViewModel>("ShipFromLocationsView");
             launcher.Tap(locations.LocationSelectedCommand, Until(() => launcher.OnMain(() => locations.ShipFromLocationsGrouped.SelectMany(g => g).FirstOrDefault(l => l.Id == "L2"))));
@@ -253,6 +246,19 @@ namespace Apply.Tests
             var overview = launcher.ViewModel<BlendJobOverviewViewModel>("BlendJobOverviewView");
             Until(() => launcher.OnMain(() => !overview.IsBusy && overview.IsPrimaryApplicator));
             return overview;
+        }
+
+        /// <summary>Taps Add product, searches for the text and opens the first product found.</summary>
+        public static ProductSearchSelectedViewModel SearchProduct(Launcher launcher, System.Windows.Input.ICommand addProduct, string text)
+        {
+            launcher.Tap(addProduct);
+            var search = launcher.ViewModel<ProductSearchViewModel>("ProductSearchPhoneView");
+            launcher.OnMain(() => search.SearchText = text);
+            launcher.Tap(search.SearchCommand);
+            var product = Until(() => launcher.OnMain(() => search.Products.FirstOrDefault()));
+            launcher.OnMain(() => search.SelectedProduct = product);
+            launcher.Tap(search.ProductSelectedCommand);
+            return launcher.ViewModel<ProductSearchSelectedViewModel>("ProductSearchSelectedView");
         }
 
         public static JObject Field(int ticketNumber, int uniqueId) =>

@@ -4,7 +4,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using AndroidLauncher;
-using Apply.Base.Services.Interfaces;
 using Apply.Base.ViewModels;
 using Apply.Core.Enumerations;
 using Apply.Core.Models;
@@ -17,20 +16,11 @@ using static Apply.Tests.BlendJobJobTests;
 namespace Apply.Tests
 {
     [Collection("ApplyServer")]
-    public class DeliveryJobJobTests : IDisposable
+    public class DeliveryJobJobTests
     {
         private readonly ApplyServerFixture _server;
 
         public DeliveryJobJobTests(ApplyServerFixture server) => _server = server;
-
-        /// <summary>The menu remembers the list last chosen: the next start opens on the blend jobs again.</summary>
-        public void Dispose()
-        {
-            var context = _server.Resolve<IApplicationContextService>();
-            var preference = context.UserPreference;
-            preference.MasterOption = MasterOption.BlendJobs;
-            context.UserPreference = preference;
-        }
 
         [Fact]
         public async Task TheListLoadsAndDeletesAJob()
@@ -54,14 +44,7 @@ namespace Apply.Tests
             using var launcher = await StartAsync();
             var overview = OpenDeliveryJob(launcher, 7001);
 
-            launcher.Tap(overview.AddProductCommand);
-            var search = launcher.ViewModel<ProductSearchViewModel>("ProductSearchPhoneView");
-            launcher.OnMain(() => search.SearchText = "Glyphosate");
-            launcher.Tap(search.SearchCommand);
-            var found = Until(() => launcher.OnMain(() => search.Products.FirstOrDefault()));
-            launcher.OnMain(() => search.SelectedProduct = found);
-            launcher.Tap(search.ProductSelectedCommand);
-            var selected = launcher.ViewModel<ProductSearchSelectedViewModel>("ProductSearchSelectedView");
+            var selected = SearchProduct(launcher, overview.AddProductCommand, "Glyphosate");
             launcher.Tap(selected.SetQuantityCommand);
             Answer(launcher, LabelsAndPlaceHolders.SubmitText, "12");
             Until(() => launcher.OnMain(() => selected.AddProductButtonEnabled));

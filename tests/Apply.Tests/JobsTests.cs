@@ -129,19 +129,8 @@ namespace Apply.Tests
             await tracking.InitializeAsync();
 
             // The latitudes the server got on this test's meridian (each running app's tracking sends by the same rule).
-            double[] Sent()
-            {
-                ApplyServer.Store.Gate.Wait();
-                try
-                {
-                    return ApplyServer.Store.All("applicatorLocations").Where(l => (double)l["longitude"] == 31.7)
-                        .Select(l => (double)l["latitude"]).Distinct().OrderBy(l => l).ToArray();
-                }
-                finally
-                {
-                    ApplyServer.Store.Gate.Release();
-                }
-            }
+            double[] Sent() => AppTestHelpers.ReadStore(() => ApplyServer.Store.All("applicatorLocations").Where(l => (double)l["longitude"] == 31.7)
+                .Select(l => (double)l["latitude"]).Distinct().OrderBy(l => l).ToArray());
 
             var start = DateTimeOffset.UtcNow;
             CrossGeolocator.SetPosition(new Position { Latitude = 39.1, Longitude = 31.7, Timestamp = start });

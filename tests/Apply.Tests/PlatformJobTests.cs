@@ -168,18 +168,7 @@ namespace Apply.Tests
         {
             latitude += new Random().NextDouble() / 100;
             CrossGeolocator.SetPosition(new Position { Latitude = latitude, Longitude = 29.2, Timestamp = DateTimeOffset.UtcNow });
-            Until(() =>
-            {
-                ApplyServer.Store.Gate.Wait();
-                try
-                {
-                    return ApplyServer.Store.All("applicatorLocations").Any(l => Math.Abs((double)l["latitude"] - latitude) < 1e-9);
-                }
-                finally
-                {
-                    ApplyServer.Store.Gate.Release();
-                }
-            });
+            Until(() => ReadStore(() => ApplyServer.Store.All("applicatorLocations").Any(l => Math.Abs((double)l["latitude"] - latitude) < 1e-9)));
         }
 
         // --- shared steps ---
