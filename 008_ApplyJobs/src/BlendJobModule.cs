@@ -34,7 +34,7 @@ namespace Apply.Jobs
             EnsureIndex(containerProvider.Resolve<IRepository<SolroRiaJobEntity>>());
         }
 
-        internal static void EnsureIndex(IRepository<SolroRiaJobEntity> repository)
+        private static void EnsureIndex(IRepository<SolroRiaJobEntity> repository)
         {
             // Lookups by ticket number and unique id are the ones indexed; adding a new query key
             // means adding an index here.

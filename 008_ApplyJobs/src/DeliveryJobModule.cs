@@ -28,7 +28,7 @@ namespace Apply.Jobs
             EnsureIndex(containerProvider.Resolve<IRepository<DeliveryJobEntity>>());
         }
 
-        internal static void EnsureIndex(IRepository<DeliveryJobEntity> repository)
+        private static void EnsureIndex(IRepository<DeliveryJobEntity> repository)
         {
             // Delivery jobs are looked up by Id only, so that is the one index made.
             repository.EnsureIndex(x => x.Id);

@@ -50,7 +50,7 @@ namespace Apply.Tests
         {
             int port = FreePort();
             // The server's certificate bundle, trusted by this process alone: .NET reads SSL_CERT_FILE natively, at its first TLS use.
-            string bundle = System.IO.Path.Combine(System.IO.Path.GetTempPath(), $"applyserver-{port}.pem");
+            string bundle = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), $"applyserver-{port}.pem");
             setenv("SSL_CERT_FILE", bundle, 1);
             Exception failure = null;
             var main = typeof(ApplyServer.Store).Assembly.EntryPoint;
@@ -142,7 +142,7 @@ namespace Apply.Tests
         }
 
         [Fact]
-        public async Task WrongPasswordGivesTheUnauthorizedAnswer()
+        public async Task WrongPasswordGivesTheBadRequestAnswer()
         {
             var response = await _server.LoginAsync(password: "wrong");
 
@@ -310,7 +310,7 @@ namespace Apply.Tests
 
     public class TestDatabasePlatform : IDatabasePlatformService
     {
-        public string GetPath() => System.IO.Path.Combine(System.IO.Path.GetTempPath(), "apply-tests.db");
+        public string GetPath() => System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "apply-tests.db");
     }
 
     public class TestApp : Application, IApp

@@ -43,7 +43,7 @@ namespace Apply.Tests
             Gate.Release();
             using var launcher = await _server.StartSignedInAsync();
             var jobs = launcher.ViewModel<BlendJobsViewModel>("BlendJobsView");
-            var picked = Path.Combine(Path.GetTempPath(), $"field-notes-{Guid.NewGuid():N}.txt");
+            var picked = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), $"field-notes-{Guid.NewGuid():N}.txt");
             File.WriteAllText(picked, "tower 3 is slow");
             var job = Until(() => jobs.Jobs?.FirstOrDefault(j => j.UniqueId == 501));
             launcher.Tap(jobs.JobSelectedCommand, job);
@@ -60,7 +60,7 @@ namespace Apply.Tests
             launcher.Tap(thread.MessageTappedCommand, thread.ChatMessages.Single(m => m.Id == Guid.Parse(incoming)));
             Until(() => File.Exists(download) && File.ReadAllText(download) == "Take the south gate.");
 
-            var photo = Path.Combine(Path.GetTempPath(), $"chat-{Guid.NewGuid():N}.jpg");
+            var photo = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), $"chat-{Guid.NewGuid():N}.jpg");
             File.WriteAllText(photo, "photo bytes");
             CrossMedia.GivePhotos(photo);
             UserDialogs.Answers.Enqueue(LabelsAndPlaceHolders.Photos);

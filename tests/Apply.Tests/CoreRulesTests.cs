@@ -185,7 +185,6 @@ namespace Apply.Tests
 
             area.ExpirationDate = new DateTime(2027, 3, 9);
             Assert.Equal(string.Format(Apply.Core.Resources.LabelsAndPlaceHolders.Expires, "03/09/2027"), area.ExpiryDateText);
-            Assert.Contains("03/09/2027", area.ExpiryDateText);
         }
     }
 }

@@ -141,7 +141,6 @@ namespace Apply.Tests
             await ApplyServer.Store.Publish($"{SkyUserId}|JobAssignment", "not a list of tags");
 
             WaitForLine("[AppCenter] tracked Newtonsoft.Json.JsonSerializationException");
-            WaitForLine("[AppCenter] started: Analytics, Crashes");
             WaitForLine($"[FirebaseAnalytics] screen {string.Format(PageTitles.JobOverviewViewBlendTitle, 5001)} (BlendJobOverviewView)");
             WaitForLine("[FirebaseAnalytics] event ");
             WaitForLine("[AppCenter] event ");

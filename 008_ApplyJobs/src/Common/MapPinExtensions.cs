@@ -5,6 +5,7 @@ using System.Linq;
 using Apply.Base.CustomRenderer.Models;
 using Apply.Base.Helpers;
 using Apply.Core.Entities;
+using Apply.Core.Entities.Interfaces;
 
 namespace Apply.Jobs.Common
 {
@@ -17,12 +18,16 @@ namespace Apply.Jobs.Common
         /// The job's location, or no pin while it has none.
         /// </summary>
         public static IReadOnlyCollection<MapPin> ToMapPins(this JobBaseEntity job) =>
-            job.JobLocation == null ? Array.Empty<MapPin>() : new[] { ToMapPin(job.JobLocation) };
+            job.JobLocation == null ? Array.Empty<MapPin>() : new[] { job.ToMapPin() };
 
         public static IReadOnlyCollection<MapPin> ToMapPins(this IList<LocationEntity> locations) =>
             locations.Select(ToMapPin).ToArray();
 
-        private static MapPin ToMapPin(LocationEntity location) =>
-            MapPinHelper.Convert(new PinEntity { Position = location, Title = location.Name, ShowCallout = true, DefaultPinColor = Color.Red });
+        public static MapPin ToMapPin(this IJobBaseEntity job) => ToMapPin(job.JobLocation);
+
+        public static PinEntity ToPinEntity(this LocationEntity location) =>
+            new PinEntity { Position = location, Title = location.Name, ShowCallout = true, DefaultPinColor = Color.Red };
+
+        private static MapPin ToMapPin(LocationEntity location) => MapPinHelper.Convert(location.ToPinEntity());
     }
 }

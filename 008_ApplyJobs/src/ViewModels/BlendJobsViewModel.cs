@@ -46,8 +46,7 @@ namespace Apply.Jobs.ViewModels
             IRepository<SolroRiaJobEntity> repository,
             ILocationTrackingService locationTrackingService,
             IAnalyticsService analyticsService,
-            IJobAssignmentService jobAssignmentService,
-            IBlendJobNotificationHandlerService blendJobNotificationHandlerService
+            IJobAssignmentService jobAssignmentService
         ) :
             base(
                 navigationService,
@@ -67,9 +66,6 @@ namespace Apply.Jobs.ViewModels
             _repository = repository;
             _locationTrackingService = locationTrackingService;
             _jobAssignmentService = jobAssignmentService;
-            // A module loaded through App.ForceLoadModule skips OnInitialized: taking the
-            // notification handler creates it, and the indexes are made here too.
-            BlendJobModule.EnsureIndex(repository);
             JobSelectedCommand = new DelegateCommand<SolroRiaJobEntity>(JobSelectedCommandHandler);
             DeleteJobCommand = new DelegateCommand<SolroRiaJobEntity>(DeleteJobCommandHandler);
             RefreshJobsCommand = new DelegateCommand(RefreshJobsCommandHandler);

@@ -55,8 +55,6 @@ namespace Apply.Jobs.ViewModels
             _locationService = locationService;
             _geoLocationService = geoLocationService;
             _repository = repository;
-            // The index OnInitialized makes, also when the module was loaded through App.ForceLoadModule.
-            DeliveryJobModule.EnsureIndex(repository);
 
             JobSelectedCommand = new DelegateCommand<DeliveryJobEntity>(JobSelectedCommandHandler);
             DeleteJobCommand = new DelegateCommand<DeliveryJobEntity>(DeleteJobCommandHandler);

@@ -17,6 +17,7 @@ using Apply.Core.Enumerations;
 using Apply.Core.Exceptions;
 using Apply.Core.Resources;
 using Apply.Core.Utils;
+using Apply.Jobs.Common;
 using Apply.Jobs.Services.Interfaces;
 using Apply.Map.Services.Interfaces;
 using AutoMapper;

@@ -6,7 +6,6 @@ namespace Apply.Base.CustomRenderer.Enumerations
     public enum FormsMapType
     {
         Street,
-        Satellite,
-        Hybrid
+        Satellite
     }
 }

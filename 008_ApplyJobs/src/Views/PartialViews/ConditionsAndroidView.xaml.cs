@@ -20,6 +20,9 @@ namespace Apply.Jobs.Views.PartialViews
         public ConditionsAndroidView()
         {
             InitializeComponent();
+            // The start-of-job block goes first and the end-of-job block last.
+            ConditionsLayout.Children.Insert(0, (View)new ConditionsTemplate(this).LoadDataTemplate());
+            ConditionsLayout.Children.Add((View)LoadDataTemplate());
         }
 
         private void Grid_OnSizeChanged(object sender, EventArgs e)
