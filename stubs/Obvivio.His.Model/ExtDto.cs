@@ -51,6 +51,7 @@ namespace com.obvivio.his.model.extdto
         public string Sqysxm { get; set; }
         public string Tsqksm { get; set; }
         public string Sqztmc { get; set; }
+        public string Xb0000 { get; set; }
     }
 
     public class Xk_brxx00ExtDTO

@@ -34,7 +34,7 @@ namespace Com.Obvivio.PubSystem.Common.Sevicetransfer
             switch (serviceCode)
             {
                 case "OE_BACK_SXSQ_00001": return HisTables.Save("XK_SXSQ00", dto);
-                case "OE_BACK_SXSQ_00002": return HisTables.List("XK_SXSQ00", dto, AuditCondition((Xk_sxsq00ExtDTO)dto));
+                case "OE_BACK_SXSQ_00002": return HisTables.List("VW_XK_SXSQ00", dto, AuditCondition((Xk_sxsq00ExtDTO)dto));
                 case "OE_BACK_SXSQ_00003": return HisTables.Save("XK_BRXX00", dto);
                 case "OE_BACK_SXSQ_00004": return HisTables.List("XK_BRXX00", dto, null);
                 case "OE_BACK_SXSQ_00005": return HisTables.Save("XK_SQDJG0", dto);

@@ -50,12 +50,14 @@ namespace Com.Obvivio.OutpatientEMR.Apply.Tests
             }
         }
 
-        private static bool Listed(string host, string sqdh00)
+        /// <summary>The request's status and sex as the role's list shows them, or null when it is not listed.</summary>
+        private static string Listed(string host, string sqdh00)
         {
             using (Form form = Emr.Open(host))
             {
                 CtrlBloodQuery query = form.Controls[0].Controls.OfType<CtrlBloodQuery>().Single();
-                return Emr.Get<DataGridView>(query, "dg_BloodView").Rows.Cast<DataGridViewRow>().Any(r => Convert.ToString(r.Cells["SQDH00"].Value) == sqdh00);
+                DataGridViewRow row = Emr.Get<DataGridView>(query, "dg_BloodView").Rows.Cast<DataGridViewRow>().SingleOrDefault(r => Convert.ToString(r.Cells["SQDH00"].Value) == sqdh00);
+                return row == null ? null : row.Cells["SQZTMC"].Value + " " + row.Cells["XB0000"].Value;
             }
         }
 
@@ -120,8 +122,8 @@ namespace Com.Obvivio.OutpatientEMR.Apply.Tests
         {
             string sqdh00 = NewRequest("2", true);
 
-            Assert.True(Listed("CtrlBloodQuery_Sjys", sqdh00));
-            Assert.False(Listed("CtrlBloodQuery_Kzr", sqdh00));
+            Assert.Equal("暂存 女", Listed("CtrlBloodQuery_Sjys", sqdh00));
+            Assert.Null(Listed("CtrlBloodQuery_Kzr", sqdh00));
         }
     }
 }
