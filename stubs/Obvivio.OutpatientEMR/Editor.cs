@@ -1,9 +1,15 @@
 // Stand-in for the EMR's other modules (Com.Obvivio.OutpatientEMR.*, MedicalRecordCommon; not served here): written from the request forms' callers.
+using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Windows.Forms;
 using AxNsoOfficeLib;
+using com.obvivio.his.model.emr.ext;
 using com.obvivio.his.mzbl.model.emr.ext;
+using Com.Obvivio.OutpatientEMR.Common.Handler;
 using Com.Obvivio.OutpatientEMR.NsOfficeEditor.Entity;
+using Com.Obvivio.PubSystem.Common.sqlite;
+using Com.Obvivio.PubSystem.Common.Util;
 
 namespace Com.Obvivio.OutpatientEMR.NsOfficeEditor.Entity
 {
@@ -22,7 +28,10 @@ namespace Com.Obvivio.OutpatientEMR.NsOfficeEditor.Entity
 
 namespace Com.Obvivio.OutpatientEMR.NsOfficeEditor
 {
-    /// <summary>The document editor's helper: quality rules and data groups/elements. No rules here, so no flaws.</summary>
+    /// <summary>
+    /// The document editor's helper: quality rules and data groups/elements. No rules here, so no flaws; data elements
+    /// are filled from the current patient and visit.
+    /// </summary>
     public class EditorNsOfficeHandler
     {
         public AxNsoControl axNsoControl1;
@@ -34,8 +43,37 @@ namespace Com.Obvivio.OutpatientEMR.NsOfficeEditor
             return new List<MedicalRecordFlawEntity>();
         }
 
+        /// <summary>
+        /// Fills the document's data elements by their names (Reserve2, colon aside) from the host's session, the
+        /// visit's diagnoses and its first exam order no request has taken yet; other elements keep their text.
+        /// </summary>
         public void InitEditorElement(string editorState, string text)
         {
+            Vw_ys_brxxb0ExtDTO patient = SystemUtil.patient;
+            long? ghid00 = SystemUtil.dqghxx00.Ghid00;
+            List<string> diagnoses = new List<string>();
+            foreach (PatientDiagnosisExtDto diagnosis in new DiagnosesHandler().GetDiagnosesList_xy(ghid00))
+            {
+                diagnoses.Add(diagnosis.Zdmc00);
+            }
+            DataTable orders = SqliteQueryMgr.getInstance().queryDataServiceOracle(
+                "SELECT Zlxmjc, Bwmc00 FROM YJ_YW0000 WHERE Zyghid = @p0 AND Mzzybz = '0' AND Sqid00 IS NULL ORDER BY Yjdjh0 LIMIT 1", ghid00);
+            DataRow order = orders.Rows.Count > 0 ? orders.Rows[0] : orders.NewRow();
+            Dictionary<string, string> values = new Dictionary<string, string>
+            {
+                { "姓名", patient.Brxm00 }, { "性别", patient.Brxb00 }, { "年龄", patient.Brnl00 }, { "科别", SystemUtil.deptName },
+                { "住院号", patient.Ghh000 }, { "挂号号", patient.Ghh000 }, { "床号", "" }, { "主诉", "" },
+                { "检查项目", Convert.ToString(order["Zlxmjc"]) }, { "检查部位", Convert.ToString(order["Bwmc00"]) },
+                { "临床诊断", string.Join("，", diagnoses) }, { "申请日期", SystemUtil.Now.ToString("yyyy-MM-dd") }, { "申请医师", SystemUtil.userName },
+            };
+            foreach (string name in axNsoControl1.GetAllControlNameByCurrentDoc().Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string value;
+                if (values.TryGetValue(axNsoControl1.GetNewControlProp(name, "Reserve2").Replace(":", "").Replace("：", ""), out value))
+                {
+                    axNsoControl1.SetNewControlText(name, value);
+                }
+            }
         }
 
         public void insertSelect()

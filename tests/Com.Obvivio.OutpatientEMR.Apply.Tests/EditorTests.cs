@@ -127,6 +127,11 @@ namespace Com.Obvivio.OutpatientEMR.Apply.Tests
             string document = Encoding.UTF8.GetString(saved.Sqdnr0);
             Assert.Contains("左侧腮腺", document);
             Assert.Equal(2001, saved.Sqdid0);
+            // The other data elements hold the patient's name, the visit's exam order and its diagnoses: no field is left.
+            Assert.Contains("王丽", document);
+            Assert.Contains("腮腺B超", document);
+            Assert.Contains("涎腺炎，贫血", document);
+            Assert.DoesNotContain("{", document);
         }
 
         [Fact]
