@@ -18,7 +18,9 @@ namespace EmrShell
         {
             Application.EnableVisualStyles();
             Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "shell.ini"));
-            Application.Run(Show(args.Length > 0 ? args[0] : "FrmBloodApply"));
+            Form form = Show(args.Length > 0 ? args[0] : "FrmBloodApply");
+            // ApplicationForm is a dialog of the EMR: shown modally, its 保存并退出 closes it.
+            if (form is ApplicationForm) form.ShowDialog(); else Application.Run(form);
         }
 
         /// <summary>
@@ -57,9 +59,18 @@ namespace EmrShell
             SystemUtil.frmDiagnoses_Category = new FrmDiagnosesCategory();
         }
 
-        /// <summary>The named form, or the named control inside a plain window, as the shell docks it.</summary>
+        /// <summary>
+        /// The named form, or the named control inside a plain window, as the shell docks it. The document editors
+        /// hold a document only as the forms that create them bind it: they are shown in ApplicationForm, which makes
+        /// the one YS_SQDKJ names.
+        /// </summary>
         public static Form Show(string name)
         {
+            if (name == "CtrlNsOfficeEditorApply" || name == "CtrlStartReportApply")
+            {
+                SystemUtil.SystemParameters["YS_SQDKJ"] = name == "CtrlStartReportApply" ? "1" : "0";
+                name = "ApplicationForm";
+            }
             object shown = Create(typeof(FrmBloodApply).Assembly.GetType("Com.Obvivio.OutpatientEMR.Apply." + name, true));
             Form form = shown as Form;
             if (form != null)

@@ -25,6 +25,8 @@ namespace Com.Obvivio.OutpatientEMR.Apply.Tests
         public void Dispose()
         {
             Emr.Close(form);
+            // Opening the report editor has the example choose it (YS_SQDKJ=1) for the forms that make the editor.
+            SystemUtil.SystemParameters["YS_SQDKJ"] = "0";
         }
 
         private static string Document(AxNsoControl editor)
