@@ -25,6 +25,8 @@ namespace Com.Obvivio.OutpatientEMR.Apply.Tests
         public void Dispose()
         {
             Emr.Close(form);
+            // Opening the report editor has the example choose it (YS_SQDKJ=1) for the forms that make the editor.
+            SystemUtil.SystemParameters["YS_SQDKJ"] = "0";
         }
 
         private static string Document(AxNsoControl editor)
@@ -127,6 +129,11 @@ namespace Com.Obvivio.OutpatientEMR.Apply.Tests
             string document = Encoding.UTF8.GetString(saved.Sqdnr0);
             Assert.Contains("左侧腮腺", document);
             Assert.Equal(2001, saved.Sqdid0);
+            // The other data elements hold the patient's name, the visit's exam order and its diagnoses: no field is left.
+            Assert.Contains("王丽", document);
+            Assert.Contains("腮腺B超", document);
+            Assert.Contains("涎腺炎，贫血", document);
+            Assert.DoesNotContain("{", document);
         }
 
         [Fact]
