@@ -43,8 +43,8 @@ namespace Prism
             ConfigureModuleCatalog(container.Resolve<IModuleCatalog>());
             ((ModuleManager)container.Resolve<IModuleManager>()).Run();
             NavigationService = container.Resolve<INavigationService>();
-            PopupNavigation.Popped -= PageNavigationService.OnPopupClosed;
-            PopupNavigation.Popped += PageNavigationService.OnPopupClosed;
+            PopupNavigation.Popped -= PageNavigationService.OnPageClosed;
+            PopupNavigation.Popped += PageNavigationService.OnPageClosed;
             OnInitialized();
         }
 

@@ -151,7 +151,8 @@ namespace Prism.Navigation
         private static readonly ConditionalWeakTable<Page, PageNavigationService> Services =
             new ConditionalWeakTable<Page, PageNavigationService>();
 
-        private static readonly HashSet<Page> ClosingPopups = new HashSet<Page>();
+        /// <summary>Pages this service is taking off a popup stack or navigation page (their lifecycle is its own).</summary>
+        private static readonly HashSet<Page> Closing = new HashSet<Page>();
 
         private readonly IContainerProvider _container;
         private readonly IApplicationProvider _application;
@@ -249,7 +250,7 @@ namespace Prism.Navigation
                     var main = _application.MainPage;
                     while (PopupNavigation.PopupStack.LastOrDefault() is PopupPage popup)
                     {
-                        ClosingPopups.Add(popup);
+                        Closing.Add(popup);
                         await PopupNavigation.RemovePageAsync(popup, false);
                         removed.Add(popup);
                     }
@@ -336,16 +337,19 @@ namespace Prism.Navigation
             }
         }
 
-        /// <summary>A popup closed outside navigation (Back key, background tap) goes through the same lifecycle.</summary>
-        internal static void OnPopupClosed(object sender, PopupPage popup)
+        /// <summary>
+        /// A popup closed or a page its navigation page popped outside navigation (Back key, toolbar arrow, background
+        /// tap) goes through the same lifecycle.
+        /// </summary>
+        internal static void OnPageClosed(object sender, Page closed)
         {
-            if (ClosingPopups.Remove(popup))
+            if (Closing.Remove(closed))
             {
                 return;
             }
             var back = Parameters(null, NavigationMode.Back);
-            Notify(popup, (INavigatedAware target) => target.OnNavigatedFrom(back));
-            Remove(popup);
+            Notify(closed, (INavigatedAware target) => target.OnNavigatedFrom(back));
+            Remove(closed);
             var page = CurrentPage(null);
             if (page != null)
             {
@@ -382,6 +386,10 @@ namespace Prism.Navigation
             }
             page.Appearing += (sender, args) => Notify(page, (IPageLifecycleAware target) => target.OnAppearing());
             page.Disappearing += (sender, args) => Notify(page, (IPageLifecycleAware target) => target.OnDisappearing());
+            if (page is NavigationPage navigationPage)
+            {
+                navigationPage.Popped += (sender, args) => OnPageClosed(sender, args.Page);
+            }
             return page;
         }
 
@@ -396,13 +404,14 @@ namespace Prism.Navigation
             if (page is PopupPage popup && PopupNavigation.PopupStack.Contains(popup))
             {
                 removed = popup;
-                ClosingPopups.Add(popup);
+                Closing.Add(popup);
                 await PopupNavigation.RemovePageAsync(popup, animated);
             }
             else if (page?.Parent is NavigationPage navigationPage && navigationPage.Navigation.NavigationStack.Count > 1
                 && useModalNavigation != true)
             {
                 removed = navigationPage.CurrentPage;
+                Closing.Add(removed);
                 await navigationPage.PopAsync(animated);
             }
             else if (main != null && page != null && main.Navigation.ModalStack.Contains(Root(page)))

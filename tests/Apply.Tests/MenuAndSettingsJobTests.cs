@@ -42,7 +42,7 @@ namespace Apply.Tests
         }
 
         [Fact]
-        public async Task SettingsSaveTheJobDefaultsAndTheConditionsLocationAndOpenCustomizeConditions()
+        public async Task SettingsSaveTheJobDefaultsTheConditionsLocationAndTheCustomizedConditionsOnBack()
         {
             using var launcher = await OpenSettingsAsync();
             var settings = launcher.ViewModel<SettingsViewModel>("SettingsPhoneView");
@@ -63,7 +63,12 @@ namespace Apply.Tests
             launcher.OnMain(() => conditions.UseFieldLocation = false);
 
             launcher.Tap(conditions.ViewCustomizeConditionsCommand);
-            launcher.WaitFor("CustomizeConditionsView");
+            var customize = launcher.ViewModel<CustomizeConditionsViewModel>("CustomizeConditionsView");
+            var boomHeight = context.UserConditions.IsBoomHeightVisible;
+            launcher.Tap(customize.BoomHeightCommand);
+            launcher.Execute("back");
+            launcher.WaitFor("ConditionsView");
+            Assert.Equal(!boomHeight, context.UserConditions.IsBoomHeightVisible);
         }
 
         [Fact]
