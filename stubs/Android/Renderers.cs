@@ -418,7 +418,8 @@ namespace Xamarin.Forms.Platform.Android.AppCompat
 {
     /// <summary>
     /// A navigation page's toolbar (inflated from FormsAppCompatActivity.ToolbarResource when the app has that layout):
-    /// its title is the current page's, its navigation icon shows when there is a page to go back to or a flyout.
+    /// its title is the current page's, its navigation icon shows when there is a page to go back to or a flyout. As on a
+    /// device, a push or pop on the shown page completes once its transition is over: on a later turn of the main loop.
     /// </summary>
     public class NavigationPageRenderer : VisualElementRenderer<NavigationPage>
     {
@@ -442,9 +443,18 @@ namespace Xamarin.Forms.Platform.Android.AppCompat
             }
             if (e.NewElement != null)
             {
+                ((INavigationPageController)e.NewElement).PushRequested += OnNavigationRequested;
+                ((INavigationPageController)e.NewElement).PopRequested += OnNavigationRequested;
                 UpdateToolbar();
             }
             base.OnElementChanged(e);
+        }
+
+        private static void OnNavigationRequested(object sender, NavigationRequestedEventArgs e)
+        {
+            var done = new TaskCompletionSource<bool>();
+            global::Android.OS.Looper.MainLooper.Post(() => done.SetResult(true));
+            e.Task = done.Task;
         }
 
         protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -465,6 +475,16 @@ namespace Xamarin.Forms.Platform.Android.AppCompat
             }
             _toolbar.Title = Element.CurrentPage?.Title;
             _toolbar.NavigationIcon = Element.StackDepth > 1 || _flyoutPage != null ? _toolbar.NavigationIcon ?? new ColorDrawable(AColor.White) : null;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Element is INavigationPageController controller)
+            {
+                controller.PushRequested -= OnNavigationRequested;
+                controller.PopRequested -= OnNavigationRequested;
+            }
+            base.Dispose(disposing);
         }
     }
 }

@@ -6,13 +6,16 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Acr.UserDialogs;
+using Android.Widget;
 using Apply.Chat.ViewModels;
 using Apply.Core.Resources;
+using Apply.Droid.CustomRenderers;
 using Apply.Jobs.ViewModels;
 using Plugin.Media;
 using Newtonsoft.Json.Linq;
 using Xunit;
 using static Apply.Tests.AppTestHelpers;
+using static Apply.Tests.RendererJobTests;
 using static ApplyServer.Store;
 
 namespace Apply.Tests
@@ -47,13 +50,16 @@ namespace Apply.Tests
             File.WriteAllText(picked, "tower 3 is slow");
             var job = Until(() => jobs.Jobs?.FirstOrDefault(j => j.UniqueId == 501));
             launcher.Tap(jobs.JobSelectedCommand, job);
-            var overview = launcher.ViewModel<BlendJobOverviewViewModel>("BlendJobOverviewView");
+            var page = launcher.WaitFor("BlendJobOverviewView");
+            var overview = (BlendJobOverviewViewModel)page.BindingContext;
             Until(() => !overview.IsBusy);
+            var tabs = Renderer<DrameniaTabStripRenderer>(page).Control.FindViewById<TabHost>(Apply.Droid.Resource.Id.tabHost);
 
-            launcher.Tap(overview.Tabs[2].Command);
+            launcher.OnMain(() => tabs.TabWidget.GetChildTabViewAt(2).PerformClick());
 
             // Dana is the thread's only other participant: the selection goes straight to the thread, which marks her message read.
             var thread = launcher.ViewModel<MessageThreadViewModel>("MessageThreadView");
+            launcher.WaitUntil(() => tabs.CurrentTab == 0 && overview.SelectedTabIndex == 0, "the strip is back on Overview");
             Until(() => Participant("c4a70000-0000-4000-8000-000000000202")["lastReadMessageId"]?.ToString() == incoming);
 
             var download = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Download", title);

@@ -24,7 +24,7 @@ namespace Apply.Tests
 
         public RendererJobTests(ApplyServerFixture server) => _server = server;
 
-        private static T Renderer<T>(Element page) where T : class =>
+        internal static T Renderer<T>(Element page) where T : class =>
             Until(() => ((IElementController)page).Descendants().OfType<VisualElement>().Select(Platform.GetRenderer).OfType<T>().FirstOrDefault());
 
         [Fact]
