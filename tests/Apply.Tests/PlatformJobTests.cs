@@ -160,7 +160,7 @@ namespace Apply.Tests
             launcher.OnMain(() => vehicle.ContinueCommand.Execute(null));
             launcher.WaitFor("BlendJobsView");
 
-            Until(() => widget.EvaluatedScripts.Any(s => s.Contains("sky@applyserver.test")));
+            Until(() => widget.EvaluatedScripts.Any(s => s.Contains("sky@applyserver.test") && s.Contains("\"Features\":\"Apply\"")));
             Until(() => widget.EvaluatedScripts.Any(s => s.Contains(PageTitles.BlendJobsView)));
         }
 
