@@ -418,7 +418,8 @@ namespace Xamarin.Forms.Platform.Android.AppCompat
 {
     /// <summary>
     /// A navigation page's toolbar (inflated from FormsAppCompatActivity.ToolbarResource when the app has that layout):
-    /// its title is the current page's, its navigation icon shows when there is a page to go back to or a flyout.
+    /// its title is the current page's, its navigation icon shows when there is a page to go back to or a flyout, and on
+    /// a flyout's root page it toggles the flyout.
     /// </summary>
     public class NavigationPageRenderer : VisualElementRenderer<NavigationPage>
     {
@@ -465,6 +466,8 @@ namespace Xamarin.Forms.Platform.Android.AppCompat
             }
             _toolbar.Title = Element.CurrentPage?.Title;
             _toolbar.NavigationIcon = Element.StackDepth > 1 || _flyoutPage != null ? _toolbar.NavigationIcon ?? new ColorDrawable(AColor.White) : null;
+            // The flyout's drawer toggle: on the root page the icon opens or closes the flyout.
+            _toolbar.NavigationListener = _flyoutPage != null && Element.StackDepth == 1 ? () => _flyoutPage.IsPresented = !_flyoutPage.IsPresented : null;
         }
     }
 }

@@ -927,8 +927,21 @@ namespace AndroidX.AppCompat.Widget
 
         public event EventHandler<NavigationClickEventArgs> NavigationClick;
 
+        /// <summary>The listener the toolbar's renderer set; a NavigationClick handler replaces it, as on Android.</summary>
+        internal Action NavigationListener { get; set; }
+
         /// <summary>A tap on the navigation icon.</summary>
-        public void PerformNavigationClick() => NavigationClick?.Invoke(this, new NavigationClickEventArgs(this));
+        public void PerformNavigationClick()
+        {
+            if (NavigationClick != null)
+            {
+                NavigationClick(this, new NavigationClickEventArgs(this));
+            }
+            else
+            {
+                NavigationListener?.Invoke();
+            }
+        }
 
         public class NavigationClickEventArgs : EventArgs
         {

@@ -263,10 +263,10 @@ namespace Prism.Navigation
                     }
                     _application.MainPage = created[0].Page;
                 }
+                // The master-detail page (or its view model) tells whether its master stays open; by default it closes.
                 if (presenting != null && ((IMasterDetailPageController)presenting).CanChangeIsPresented)
                 {
-                    var detail = presenting.Detail is NavigationPage n ? n.CurrentPage : presenting.Detail;
-                    presenting.IsPresented = Targets(detail).OfType<IMasterDetailPageOptions>().Any(o => o.IsPresentedAfterNavigation);
+                    presenting.IsPresented = Targets(presenting).OfType<IMasterDetailPageOptions>().Any(o => o.IsPresentedAfterNavigation);
                 }
                 // A master-detail page is left through its detail, never itself.
                 if (fromPage != null && !(fromPage is MasterDetailPage) && (created.Count > 0 || removed.Count > 0))
