@@ -33,10 +33,14 @@ namespace Acr.UserDialogs
     {
         /// <summary>
         /// Answers the host program queues for the next dialogs, taken in order: a bool for a confirm, a
-        /// PromptResult for a prompt, a LoginResult for a login, a button's text for an action sheet. A dialog
+        /// PromptResult for a prompt, a LoginResult for a login, a button's text for an action sheet; or, for any of
+        /// them, the text a person answers (a confirm's button, a prompt's text, "user password" for a login). A dialog
         /// whose answer is not at the head of the queue gets the default button (OK, an empty entry, the first option).
         /// </summary>
         public static readonly ConcurrentQueue<object> Answers = new ConcurrentQueue<object>();
+
+        /// <summary>The title of the loading mask on screen, or null when none shows.</summary>
+        public static string Loading { get; internal set; }
 
         public static IUserDialogs Instance { get; } = new ConsoleUserDialogs();
 
@@ -45,9 +49,11 @@ namespace Acr.UserDialogs
         {
         }
 
-        internal static T Answer<T>(T defaultAnswer)
+        internal static T Answer<T>(T defaultAnswer, Func<string, T> fromText = null)
         {
-            return Answers.TryPeek(out object answer) && answer is T typed && Answers.TryDequeue(out _) ? typed : defaultAnswer;
+            return !Answers.TryPeek(out object answer) ? defaultAnswer
+                : answer is T typed && Answers.TryDequeue(out _) ? typed
+                : answer is string text && fromText != null && Answers.TryDequeue(out _) ? fromText(text) : defaultAnswer;
         }
     }
 
@@ -79,11 +85,13 @@ namespace Acr.UserDialogs
 
         public void ShowLoading(string title, MaskType? maskType = null)
         {
+            UserDialogs.Loading = title ?? string.Empty;
             Write("Loading", title);
         }
 
         public void HideLoading()
         {
+            UserDialogs.Loading = null;
             Write("Loading", "hidden");
         }
 
@@ -95,7 +103,7 @@ namespace Acr.UserDialogs
 
         public Task<bool> ConfirmAsync(string message, string title = null, string okText = null, string cancelText = null)
         {
-            bool ok = UserDialogs.Answer(true);
+            bool ok = UserDialogs.Answer(true, text => string.Equals(text, okText ?? "OK", StringComparison.OrdinalIgnoreCase));
             Write("Confirm", $"{title} - {message} [{okText ?? "OK"}|{cancelText ?? "Cancel"}] -> {(ok ? okText ?? "OK" : cancelText ?? "Cancel")}");
             return Task.FromResult(ok);
         }
@@ -107,29 +115,30 @@ namespace Acr.UserDialogs
 
         public Task<PromptResult> PromptAsync(PromptConfig config)
         {
-            PromptResult result = UserDialogs.Answer(new PromptResult { Ok = true, Text = string.Empty });
-            Write("Prompt", $"{config.Title} - {config.Message} -> {(result.Ok ? "'" + result.Text + "'" : config.CancelText)}");
+            PromptResult result = UserDialogs.Answer(new PromptResult { Ok = true, Text = string.Empty }, text => new PromptResult { Ok = true, Text = text });
+            Write("Prompt", $"{config.Title} - {config.Message} [{config.OkText}|{config.CancelText}] -> {(result.Ok ? "'" + result.Text + "'" : config.CancelText)}");
             return Task.FromResult(result);
         }
 
         public Task<LoginResult> LoginAsync(LoginConfig config)
         {
-            LoginResult result = UserDialogs.Answer(new LoginResult { Ok = true, LoginText = string.Empty, Password = string.Empty });
-            Write("Login", $"{config.Title} - {config.Message} -> {(result.Ok ? result.LoginText : config.CancelText)}");
+            LoginResult result = UserDialogs.Answer(new LoginResult { Ok = true, LoginText = string.Empty, Password = string.Empty },
+                text => new LoginResult { Ok = true, LoginText = text.Split(' ', 2)[0], Password = text.Split(' ', 2).ElementAtOrDefault(1) ?? string.Empty });
+            Write("Login", $"{config.Title} - {config.Message} [{config.OkText}|{config.CancelText}] -> {(result.Ok ? result.LoginText : config.CancelText)}");
             return Task.FromResult(result);
         }
 
         public Task<string> ActionSheetAsync(string title, string cancel, string destructive, CancellationToken? cancelToken = null, params string[] buttons)
         {
             string choice = UserDialogs.Answer(buttons.FirstOrDefault() ?? cancel);
-            Write("ActionSheet", $"{title} [{string.Join("|", buttons)}] -> {choice}");
+            Write("ActionSheet", $"{title} [{string.Join("|", buttons.Append(cancel))}] -> {choice}");
             return Task.FromResult(choice);
         }
 
         public void ActionSheet(ActionSheetConfig config)
         {
             string choice = UserDialogs.Answer(config.Options.Count > 0 ? config.Options[0].Text : config.Destructive.Text);
-            Write("ActionSheet", $"{config.Title} [{string.Join("|", config.Options.Select(o => o.Text))}] -> {choice}");
+            Write("ActionSheet", $"{config.Title} [{string.Join("|", config.Options.Select(o => o.Text).Append(config.Destructive.Text))}] -> {choice}");
             (config.Options.FirstOrDefault(o => o.Text == choice).Action ?? config.Destructive.Action)?.Invoke();
         }
     }

@@ -2,6 +2,8 @@
 // screen): creates the app's Application and its main launcher activity from their attributes and runs their lifecycle
 // through the Android stand-in's Instrumentation on its main thread, delivers intents (a tapped notification), sends the
 // activity to the background and back, presses Back, turns the device, and writes each page as it comes on screen.
+// It is also the screen, the touch and the keyboard: it lists what the top page, the top popup or an open dialog shows and
+// taps, types and picks there through the elements' own events, as their renderers raise them (no pixels are drawn).
 // Dialogs are written by their own stand-ins. Program: `AndroidLauncher [app.dll]`, then one command a line on stdin.
 using System;
 using System.Collections.Generic;
@@ -14,11 +16,20 @@ using Android.Content;
 using Android.Content.Res;
 using Android.OS;
 using Android.Runtime;
+using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using AApplication = Android.App.Application;
-using FormsApplication = Xamarin.Forms.Application;
+using AListView = Android.Widget.ListView;
+using EditText = Android.Widget.EditText;
+using AView = Android.Views.View;
 using Environment = System.Environment;
+using FormsApplication = Xamarin.Forms.Application;
+using Platform = Xamarin.Forms.Platform.Android.Platform;
+using TabWidget = Android.Widget.TabWidget;
+using TextView = Android.Widget.TextView;
+using ViewGroup = Android.Views.ViewGroup;
+using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 
 namespace AndroidLauncher
 {
@@ -75,20 +86,24 @@ namespace AndroidLauncher
         {
             using var launcher = Start(args.Length > 0 ? Assembly.LoadFrom(args[0]) : null);
             string line;
-            while ((line = Console.In.ReadLine()) != null)
+            while (!launcher.Activity.IsFinishing && (line = Console.In.ReadLine()) != null)
             {
+                launcher.Settle();
                 launcher.Execute(line);
             }
+            launcher.Settle();
             return 0;
         }
 
         /// <summary>
         /// One command: intent key=value... (a tapped notification with these data), pause (to the background),
-        /// resume (back to the foreground), back, rotate landscape|portrait, screen.
+        /// resume (back to the foreground), back, rotate landscape|portrait, screen (the pages, then what is shown, numbered),
+        /// tap N|text, type N text, pick N value, answer text (queued for the next dialog of the dialogs stand-in).
         /// </summary>
         public void Execute(string line)
         {
             var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            var rest = line.Trim().Substring(words.FirstOrDefault()?.Length ?? 0).Trim();
             switch (words.FirstOrDefault())
             {
                 case null:
@@ -112,6 +127,7 @@ namespace AndroidLauncher
                     OnMain(() => Activity.OnBackPressed());
                     if (Activity.IsFinishing)
                     {
+                        Pause();
                         _output.WriteLine($"[Activity] {ActivityType.Name} finished");
                     }
                     break;
@@ -120,9 +136,22 @@ namespace AndroidLauncher
                     break;
                 case "screen":
                     _output.WriteLine($"[Screen] {OnMain(Describe)}");
+                    foreach (var (shown, number) in OnMain(OnScreen).Select((s, i) => (s, i + 1)))
+                    {
+                        _output.WriteLine($"  {number}. {(shown.Kind == null ? null : $"[{shown.Kind}] ")}{shown.Text}{(shown.Enabled ? null : " (disabled)")}");
+                    }
+                    break;
+                case "tap" when words.Length > 1:
+                    OnMain(() => Touch(rest, s => s.Tap));
+                    break;
+                case "type" or "pick" when words.Length > 2:
+                    OnMain(() => Touch(words[1], s => s.Input == null ? null : () => s.Input(rest.Substring(words[1].Length).Trim())));
+                    break;
+                case "answer" when words.Length > 1:
+                    Acr.UserDialogs.UserDialogs.Answers.Enqueue(rest);
                     break;
                 default:
-                    _output.WriteLine("commands: intent key=value... | pause | resume | back | rotate landscape|portrait | screen");
+                    _output.WriteLine("commands: intent key=value... | pause | resume | back | rotate landscape|portrait | screen | tap N|text | type N text | pick N value | answer text");
                     break;
             }
         }
@@ -206,6 +235,199 @@ namespace AndroidLauncher
 
         public void Dispose() => _screen.Dispose();
 
+        /// <summary>Waits as a person watching does: until the screen has stayed the same for half a second with no loading
+        /// shown (at most 30 s).</summary>
+        private void Settle()
+        {
+            string last = null;
+            for (int still = 0, polls = 0; still < 5 && polls < 300; polls++)
+            {
+                Thread.Sleep(100);
+                var now = OnMain(() => Acr.UserDialogs.UserDialogs.Loading == null ? Describe() + string.Join("\n", OnScreen().Select(s => s.Text)) : null);
+                still = now != null && now == last ? still + 1 : 0;
+                last = now;
+            }
+        }
+
+        /// <summary>What the screen shows, in order: an open dialog alone, else the navigation icon and the toolbar items, the
+        /// open flyout or else the top page, then the top popup.</summary>
+        private List<Shown> OnScreen()
+        {
+            if (Dialog.Showing.LastOrDefault() is AlertDialog dialog)
+            {
+                return new[] { new Shown("dialog", dialog.Title, true, null), new Shown(null, dialog.Message, true, null) }
+                    .Concat(ShowNative(dialog.View)).Concat(ShowNative(dialog.ListView))
+                    .Concat(new[] { -1, -3, -2 }.Select(dialog.GetButton).Where(b => b != null).Select(b => new Shown("button", b.Text, true, () => b.PerformClick())))
+                    .Where(s => !string.IsNullOrEmpty(s.Text) || s.Input != null).ToList();
+            }
+            var pages = Visible().Where(p => !(p is PopupPage)).ToList();
+            var shown = new List<Shown>();
+            if (pages.OfType<NavigationPage>().LastOrDefault() is { } navigation
+                && Native(Platform.GetRenderer(navigation)?.View).OfType<Toolbar>().FirstOrDefault(t => t.NavigationIcon != null) is { } toolbar)
+            {
+                shown.Add(new Shown("toolbar", navigation.StackDepth > 1 ? "← back" : "☰ menu", true, toolbar.PerformNavigationClick));
+            }
+            shown.AddRange(pages.SelectMany(p => p.ToolbarItems).Where(t => t.Order != ToolbarItemOrder.Secondary)
+                .Select(t => new Shown("toolbar", t.Text, t.IsEnabled, t.IsEnabled ? ((IMenuItemController)t).Activate : null)));
+            Show(pages.OfType<FlyoutPage>().FirstOrDefault(f => f.IsPresented)?.Flyout ?? pages.LastOrDefault(), shown);
+            Show(PopupNavigation.PopupStack.LastOrDefault(), shown);
+            return shown;
+        }
+
+        /// <summary>The visible elements under this one: text, entries, buttons, switches, pickers, tappable images, list rows,
+        /// native tab strips.</summary>
+        private static void Show(Element element, List<Shown> shown)
+        {
+            Shown Item(VisualElement e, string kind, string text, Action<string> input = null) =>
+                new Shown(kind, text, e.IsEnabled, e.IsEnabled ? TapAt(e) : null, e.IsEnabled ? input : null);
+            switch (element)
+            {
+                case null:
+                case VisualElement { IsVisible: false }:
+                    break;
+                case Label label when !string.IsNullOrEmpty(label.Text ?? label.FormattedText?.ToString()):
+                    shown.Add(Item(label, null, label.Text ?? label.FormattedText.ToString()));
+                    break;
+                case Button button:
+                    shown.Add(Item(button, "button", button.Text));
+                    break;
+                case Entry entry:
+                    shown.Add(Item(entry, $"entry: {entry.Placeholder}", entry.IsPassword ? new string('•', entry.Text?.Length ?? 0) : entry.Text, text =>
+                    {
+                        entry.Text = text;
+                        entry.SendCompleted();
+                    }));
+                    break;
+                case Editor editor:
+                    shown.Add(Item(editor, $"editor: {editor.Placeholder}", editor.Text, text =>
+                    {
+                        editor.Text = text;
+                        editor.SendCompleted();
+                    }));
+                    break;
+                case SearchBar search:
+                    shown.Add(Item(search, $"search: {search.Placeholder}", search.Text, text =>
+                    {
+                        search.Text = text;
+                        ((ISearchBarController)search).OnSearchButtonPressed();
+                    }));
+                    break;
+                case Switch toggle:
+                    shown.Add(Item(toggle, "switch", toggle.IsToggled ? "on" : "off"));
+                    break;
+                case Picker picker:
+                    shown.Add(Item(picker, $"picker: {picker.Title}", picker.SelectedIndex >= 0 ? picker.Items[picker.SelectedIndex] : null,
+                        value => picker.SelectedIndex = picker.Items.IndexOf(value)));
+                    break;
+                case DatePicker date:
+                    shown.Add(Item(date, "date", date.Date.ToString(date.Format), value => date.Date = DateTime.Parse(value)));
+                    break;
+                case TimePicker time:
+                    shown.Add(Item(time, "time", DateTime.Today.Add(time.Time).ToString(time.Format), value => time.Time = TimeSpan.Parse(value)));
+                    break;
+                case Image image when image.GestureRecognizers.Count > 0:
+                    shown.Add(Item(image, "image", (image.Source as FileImageSource)?.File ?? image.AutomationId));
+                    break;
+                case ListView list:
+                    var items = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+                    for (var group = 0; group < (list.IsGroupingEnabled ? items.Count : 1); group++)
+                    {
+                        var rows = list.IsGroupingEnabled ? items.GetGroup(group) : items;
+                        if (list.IsGroupingEnabled)
+                        {
+                            shown.Add(new Shown("group", Row(items[group]), true, null));
+                        }
+                        for (var row = 0; row < rows.Count; row++)
+                        {
+                            var (g, r, cell) = (group, row, rows[row]);
+                            shown.Add(new Shown("row", Row(cell), list.IsEnabled, list.IsEnabled ? () => list.NotifyRowTapped(g, r, cell) : null));
+                        }
+                    }
+                    break;
+                case View view when Native(Platform.GetRenderer(view)?.View).OfType<TabWidget>().FirstOrDefault() is { } tabs:
+                    shown.AddRange(Enumerable.Range(0, tabs.TabCount).Select(tabs.GetChildTabViewAt).Select(tab =>
+                        new Shown("tab", string.Join(" ", ShowNative(tab).Select(s => s.Text)) + (tab.Selected ? " (selected)" : null), view.IsEnabled, () => tab.PerformClick())));
+                    break;
+                case TableView table:
+                    foreach (var cell in table.Root.SelectMany(section => section))
+                    {
+                        Show(cell, shown);
+                    }
+                    break;
+                case ViewCell cell:
+                    Show(cell.View, shown);
+                    break;
+                default:
+                    // A grid's children as it lays them out: row by row.
+                    foreach (var child in ((IElementController)element).LogicalChildren.OrderBy(c => element is Grid ? (Grid.GetRow(c), Grid.GetColumn(c)) : default))
+                    {
+                        Show(child, shown);
+                    }
+                    break;
+            }
+        }
+
+        /// <summary>A row's texts: a text cell's text and detail, or what its view shows.</summary>
+        private static string Row(Cell cell)
+        {
+            var shown = new List<Shown>();
+            Show(cell, shown);
+            return string.Join(" | ", (cell is TextCell text ? new[] { text.Text, text.Detail } : shown.Select(s => s.Text)).Where(t => !string.IsNullOrEmpty(t)));
+        }
+
+        /// <summary>What a finger there sets off: the first button, switch, tap gesture or list row from the element up; a
+        /// disabled one takes the touch and does nothing.</summary>
+        private static Action TapAt(Element element)
+        {
+            for (; element != null; element = element.Parent)
+            {
+                Action tap = element switch
+                {
+                    Button button => ((IButtonController)button).SendClicked,
+                    Switch toggle => () => toggle.IsToggled = !toggle.IsToggled,
+                    View view when view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList() is { Count: > 0 } taps => () => taps.ForEach(t => t.SendTapped(view)),
+                    _ => null,
+                };
+                if (tap != null)
+                {
+                    return ((VisualElement)element).IsEnabled ? tap : null;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>What a native view shows: texts, entries (typed as the keyboard does) and list rows (tapped).</summary>
+        private static IEnumerable<Shown> ShowNative(AView view) => view switch
+        {
+            null or { Visibility: not Android.Views.ViewStates.Visible } => Enumerable.Empty<Shown>(),
+            EditText entry => new[] { new Shown($"entry: {entry.Hint}", entry.Text, true, null, text => entry.Text = text) },
+            AListView rows => Enumerable.Range(0, rows.ChildCount).Select(i => new Shown("row", string.Join(" | ", ShowNative(rows.GetChildAt(i)).Select(s => s.Text)), true,
+                () => rows.PerformItemClick(rows.GetChildAt(i), i, i))),
+            TextView text => new[] { new Shown(null, text.Text, true, null) },
+            ViewGroup group => Enumerable.Range(0, group.ChildCount).SelectMany(i => ShowNative(group.GetChildAt(i))),
+            _ => Enumerable.Empty<Shown>(),
+        };
+
+        private static IEnumerable<AView> Native(AView view) => view == null
+            ? Enumerable.Empty<AView>()
+            : new[] { view }.Concat(view is ViewGroup group ? Enumerable.Range(0, group.ChildCount).SelectMany(i => Native(group.GetChildAt(i))) : Enumerable.Empty<AView>());
+
+        /// <summary>Does what the element numbered so on the screen takes, or else the first that takes it showing that text (then
+        /// the first whose text has it).</summary>
+        private void Touch(string target, Func<Shown, Action> action)
+        {
+            var shown = OnScreen();
+            var takes = shown.Where(s => action(s) != null).ToList();
+            var found = int.TryParse(target, out var number) && number >= 1 && number <= shown.Count ? shown[number - 1]
+                : takes.FirstOrDefault(s => s.Text == target) ?? takes.FirstOrDefault(s => s.Text?.Contains(target, StringComparison.OrdinalIgnoreCase) == true);
+            if (found == null || action(found) == null)
+            {
+                _output.WriteLine($"[Screen] nothing happens at {target}");
+                return;
+            }
+            action(found)();
+        }
+
         private IEnumerable<Page> Visible()
         {
             var main = FormsApplication.Current?.MainPage;
@@ -239,5 +461,8 @@ namespace AndroidLauncher
                 _output.WriteLine($"[Screen] {shown}");
             }
         }
+
+        /// <summary>One thing on screen: its kind (null for text), its text, and what a tap and the keyboard or a pick do there.</summary>
+        private sealed record Shown(string Kind, string Text, bool Enabled, Action Tap, Action<string> Input = null);
     }
 }
