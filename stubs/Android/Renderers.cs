@@ -418,8 +418,9 @@ namespace Xamarin.Forms.Platform.Android.AppCompat
 {
     /// <summary>
     /// A navigation page's toolbar (inflated from FormsAppCompatActivity.ToolbarResource when the app has that layout):
-    /// its title is the current page's, its navigation icon shows when there is a page to go back to or a flyout. As on a
-    /// device, a push or pop on the shown page completes once its transition is over: on a later turn of the main loop.
+    /// its title is the current page's, its navigation icon shows when there is a page to go back to or a flyout, and on
+    /// a flyout's root page it toggles the flyout. As on a device, a push or pop on the shown page completes once its
+    /// transition is over: on a later turn of the main loop.
     /// </summary>
     public class NavigationPageRenderer : VisualElementRenderer<NavigationPage>
     {
@@ -475,6 +476,8 @@ namespace Xamarin.Forms.Platform.Android.AppCompat
             }
             _toolbar.Title = Element.CurrentPage?.Title;
             _toolbar.NavigationIcon = Element.StackDepth > 1 || _flyoutPage != null ? _toolbar.NavigationIcon ?? new ColorDrawable(AColor.White) : null;
+            // The flyout's drawer toggle: on the root page the icon opens or closes the flyout.
+            _toolbar.NavigationListener = _flyoutPage != null && Element.StackDepth == 1 ? () => _flyoutPage.IsPresented = !_flyoutPage.IsPresented : null;
         }
 
         protected override void Dispose(bool disposing)
