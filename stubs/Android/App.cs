@@ -306,8 +306,6 @@ namespace Android.Content.Res
 
         public int[] Colors { get; }
 
-        public int DefaultColor => Colors.Length > 0 ? Colors[Colors.Length - 1] : 0;
-
         public static ColorStateList ValueOf(Android.Graphics.Color color) => new ColorStateList(new[] { Array.Empty<int>() }, new int[] { color });
 
         /// <summary>The colour for a state set: the first entry whose required states (negative: absent) all hold.</summary>
@@ -372,9 +370,6 @@ namespace Android.App
         }
 
         public static Context Context => _context;
-
-        /// <summary>Posts to the main thread, as Android's main looper does.</summary>
-        public static SynchronizationContext SynchronizationContext => Looper.MainLooper.SynchronizationContext;
 
         public virtual void OnCreate()
         {
@@ -503,8 +498,6 @@ namespace Android.App
 
         public override Resources Resources => Application.Context?.Resources ?? base.Resources;
 
-        public bool IsForeground => _foregroundId.HasValue;
-
         public virtual void OnCreate()
         {
         }
@@ -551,105 +544,61 @@ namespace Android.App
     {
         public NotificationChannel(string id, string name, NotificationImportance importance)
         {
-            Id = id;
-            Name = name;
-            Importance = importance;
         }
-
-        public string Id { get; }
-
-        public string Name { get; }
-
-        public NotificationImportance Importance { get; }
     }
 
-    /// <summary>A built notification: the values its builder was given.</summary>
+    /// <summary>A built notification: the title and text the console shows; the rest of its builder's values it drops.</summary>
     public class Notification : Java.Lang.Object
     {
-        public string ChannelId { get; private set; }
-
         public string ContentTitle { get; private set; }
 
         public string ContentText { get; private set; }
-
-        public string SubText { get; private set; }
-
-        public int SmallIcon { get; private set; }
-
-        public PendingIntent ContentIntent { get; private set; }
-
-        public bool Ongoing { get; private set; }
-
-        public NotificationBadgeIconType BadgeIconType { get; private set; }
-
-        public bool Colorized { get; private set; }
-
-        public bool ShowWhen { get; private set; }
-
-        public long When { get; private set; }
-
-        public IReadOnlyList<Action> Actions { get; private set; } = Array.Empty<Action>();
 
         public override string ToString() => $"{ContentTitle} | {ContentText}";
 
         public class Action : Java.Lang.Object
         {
-            public int Icon { get; private set; }
-
-            public string Title { get; private set; }
-
-            public PendingIntent ActionIntent { get; private set; }
-
             public class Builder : Java.Lang.Object
             {
-                private readonly Action _action;
-
                 public Builder(int icon, string title, PendingIntent intent)
                 {
-                    _action = new Action { Icon = icon, Title = title, ActionIntent = intent };
                 }
 
-                public Action Build() => _action;
+                public Action Build() => new Action();
             }
         }
 
         public class Builder : Java.Lang.Object
         {
             private readonly Notification _n = new Notification();
-            private readonly List<Action> _actions = new List<Action>();
 
             public Builder(Context context, string channelId)
             {
-                _n.ChannelId = channelId;
             }
 
             public Builder SetContentTitle(string title) => Set(() => _n.ContentTitle = title);
 
             public Builder SetContentText(string text) => Set(() => _n.ContentText = text);
 
-            public Builder SetSubText(string text) => Set(() => _n.SubText = text);
+            public Builder SetSubText(string text) => this;
 
-            public Builder SetSmallIcon(int icon) => Set(() => _n.SmallIcon = icon);
+            public Builder SetSmallIcon(int icon) => this;
 
-            public Builder SetContentIntent(PendingIntent intent) => Set(() => _n.ContentIntent = intent);
+            public Builder SetContentIntent(PendingIntent intent) => this;
 
-            public Builder SetOngoing(bool ongoing) => Set(() => _n.Ongoing = ongoing);
+            public Builder SetOngoing(bool ongoing) => this;
 
-            public Builder SetBadgeIconType(NotificationBadgeIconType type) => Set(() => _n.BadgeIconType = type);
+            public Builder SetBadgeIconType(NotificationBadgeIconType type) => this;
 
-            public Builder SetColorized(bool colorized) => Set(() => _n.Colorized = colorized);
+            public Builder SetColorized(bool colorized) => this;
 
-            public Builder SetShowWhen(bool show) => Set(() => _n.ShowWhen = show);
+            public Builder SetShowWhen(bool show) => this;
 
-            public Builder SetWhen(long when) => Set(() => _n.When = when);
+            public Builder SetWhen(long when) => this;
 
-            public Builder AddAction(Action action) => Set(() => _actions.Add(action));
+            public Builder AddAction(Action action) => this;
 
-            public Notification Build()
-            {
-                _n.Actions = _actions.ToArray();
-                return _n;
-            }
+            public Notification Build() => _n;
 
             private Builder Set(System.Action set)
             {
@@ -659,29 +608,13 @@ namespace Android.App
         }
     }
 
-    /// <summary>The status bar: channels and the notifications shown, written to the console.</summary>
+    /// <summary>The status bar: the notifications shown, written to the console.</summary>
     public class NotificationManager : Java.Lang.Object
     {
         private readonly Dictionary<int, Notification> _active = new Dictionary<int, Notification>();
-        private readonly Dictionary<string, NotificationChannel> _channels = new Dictionary<string, NotificationChannel>();
-
-        public IReadOnlyDictionary<int, Notification> ActiveNotifications
-        {
-            get
-            {
-                lock (_active)
-                {
-                    return new Dictionary<int, Notification>(_active);
-                }
-            }
-        }
 
         public void CreateNotificationChannel(NotificationChannel channel)
         {
-            lock (_channels)
-            {
-                _channels[channel.Id] = channel;
-            }
         }
 
         public void Notify(int id, Notification notification)
@@ -713,32 +646,12 @@ namespace Android.App
         UpdateCurrent = 0x08000000,
     }
 
-    /// <summary>An intent to be sent later; Send starts the service it names.</summary>
+    /// <summary>An intent handed to a notification; nothing taps notifications here, so none is sent.</summary>
     public class PendingIntent : Java.Lang.Object
     {
-        private readonly Context _context;
-        private readonly bool _isService;
+        public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent();
 
-        private PendingIntent(Context context, Intent intent, bool isService)
-        {
-            _context = context;
-            Intent = intent;
-            _isService = isService;
-        }
-
-        public Intent Intent { get; }
-
-        public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(context, intent, false);
-
-        public static PendingIntent GetService(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(context, intent, true);
-
-        public void Send()
-        {
-            if (_isService)
-            {
-                _context.StartService(Intent);
-            }
-        }
+        public static PendingIntent GetService(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent();
     }
 
     /// <summary>A dialog; Show writes it to the console and keeps it open until dismissed.</summary>

@@ -24,19 +24,9 @@ namespace Android.Graphics
             _argb = (a << 24) | (r << 16) | (g << 8) | b;
         }
 
-        public byte A => (byte)(_argb >> 24);
-
-        public byte R => (byte)(_argb >> 16);
-
-        public byte G => (byte)(_argb >> 8);
-
-        public byte B => (byte)_argb;
-
         public static Color White => new Color(unchecked((int)0xFFFFFFFF));
 
         public static Color Red => new Color(unchecked((int)0xFFFF0000));
-
-        public static Color Transparent => new Color(0);
 
         public int ToArgb() => _argb;
 
@@ -126,8 +116,6 @@ namespace Android.Graphics
         internal int[] Pixels { get; }
 
         public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(width, height);
-
-        public int GetPixel(int x, int y) => Pixels[(y * Width) + x];
 
         public sealed class Config : Java.Lang.Object
         {
@@ -240,12 +228,8 @@ namespace Android.Graphics.Drawables
             Insets = new (int, int, int, int)[layers.Length];
         }
 
-        public int NumberOfLayers => _layers.Length;
-
         /// <summary>Left, top, right, bottom inset of each layer.</summary>
         public (int Left, int Top, int Right, int Bottom)[] Insets { get; }
-
-        public Drawable GetDrawable(int index) => _layers[index];
 
         public void SetLayerInset(int index, int l, int t, int r, int b) => Insets[index] = (l, t, r, b);
 

@@ -1,7 +1,7 @@
 // Stand-in for Google Play Services Maps (Android.Gms.Maps, Android.Gms.Maps.Model), the Gms Tasks awaiter and
 // Firebase Analytics, written from the calls of the Android head (002) and the maps binding (011). GoogleMap keeps
-// its markers, polygons, polylines, tile overlays and camera as objects to read back; the host raises marker clicks,
-// drags and camera idle (Perform*), and a camera move ends in camera idle as on a device. Analytics go to the console.
+// its markers, polygons and camera as objects to read back, takes polylines and tile overlays but draws none, and ends
+// a camera move in camera idle as on a device. Analytics go to the console.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -97,8 +97,9 @@ namespace Android.Gms.Maps
     }
 
     /// <summary>
-    /// A map in memory: what is added stays readable until removed. Each listener kind has one slot, as on Android:
-    /// adding an event handler replaces a listener set before, and setting a listener replaces the event handlers.
+    /// A map in memory: markers and polygons stay readable until removed. The camera-idle listener has one slot, as on
+    /// Android: adding an event handler replaces a listener set before, and setting a listener replaces the handlers.
+    /// Nothing taps the markers here, so marker clicks and drags are never raised.
     /// </summary>
     public class GoogleMap : Java.Lang.Object
     {
@@ -109,12 +110,8 @@ namespace Android.Gms.Maps
 
         private readonly List<Marker> _markers = new List<Marker>();
         private readonly List<Model.Polygon> _polygons = new List<Model.Polygon>();
-        private readonly List<Polyline> _polylines = new List<Polyline>();
-        private readonly List<TileOverlay> _tileOverlays = new List<TileOverlay>();
         private IOnCameraIdleListener _cameraIdleListener;
-        private IOnMarkerClickListener _markerClickListener;
         private EventHandler _cameraIdle;
-        private EventHandler<MarkerClickEventArgs> _markerClick;
         private int _nextId;
 
         public interface IOnCameraIdleListener : IJavaObject
@@ -124,7 +121,6 @@ namespace Android.Gms.Maps
 
         public interface IOnMarkerClickListener : IJavaObject
         {
-            bool OnMarkerClick(Marker marker);
         }
 
         public event EventHandler CameraIdle
@@ -137,19 +133,11 @@ namespace Android.Gms.Maps
             remove => _cameraIdle -= value;
         }
 
-        public event EventHandler<MarkerClickEventArgs> MarkerClick
-        {
-            add
-            {
-                _markerClickListener = null;
-                _markerClick += value;
-            }
-            remove => _markerClick -= value;
-        }
+        public event EventHandler<MarkerClickEventArgs> MarkerClick { add { } remove { } }
 
-        public event EventHandler<MarkerDragStartEventArgs> MarkerDragStart;
+        public event EventHandler<MarkerDragStartEventArgs> MarkerDragStart { add { } remove { } }
 
-        public event EventHandler<MarkerDragEndEventArgs> MarkerDragEnd;
+        public event EventHandler<MarkerDragEndEventArgs> MarkerDragEnd { add { } remove { } }
 
         public bool MyLocationEnabled { get; set; }
 
@@ -163,10 +151,6 @@ namespace Android.Gms.Maps
 
         public IReadOnlyList<Model.Polygon> Polygons => _polygons.ToArray();
 
-        public IReadOnlyList<Polyline> Polylines => _polylines.ToArray();
-
-        public IReadOnlyList<TileOverlay> TileOverlays => _tileOverlays.ToArray();
-
         public void SetOnCameraIdleListener(IOnCameraIdleListener listener)
         {
             _cameraIdle = null;
@@ -175,8 +159,6 @@ namespace Android.Gms.Maps
 
         public void SetOnMarkerClickListener(IOnMarkerClickListener listener)
         {
-            _markerClick = null;
-            _markerClickListener = listener;
         }
 
         public Marker AddMarker(MarkerOptions options)
@@ -193,19 +175,9 @@ namespace Android.Gms.Maps
             return polygon;
         }
 
-        public Polyline AddPolyline(PolylineOptions options)
-        {
-            var polyline = new Polyline(this, options);
-            _polylines.Add(polyline);
-            return polyline;
-        }
+        public Polyline AddPolyline(PolylineOptions options) => new Polyline();
 
-        public TileOverlay AddTileOverlay(TileOverlayOptions options)
-        {
-            var overlay = new TileOverlay(this, options);
-            _tileOverlays.Add(overlay);
-            return overlay;
-        }
+        public TileOverlay AddTileOverlay(TileOverlayOptions options) => new TileOverlay();
 
         /// <summary>Moves the camera at once; camera idle follows on the main thread.</summary>
         public void MoveCamera(CameraUpdate update)
@@ -224,54 +196,14 @@ namespace Android.Gms.Maps
             _cameraIdle?.Invoke(this, EventArgs.Empty);
         }
 
-        /// <summary>A tap on the marker: the listener or handlers decide; unhandled, the map centres it and shows its info window.</summary>
-        public bool PerformMarkerClick(Marker marker)
-        {
-            var handled = _markerClickListener?.OnMarkerClick(marker) ?? false;
-            if (_markerClick != null)
-            {
-                var args = new MarkerClickEventArgs(true, marker);
-                _markerClick(this, args);
-                handled = args.Handled;
-            }
-            if (!handled)
-            {
-                MoveCamera(NewLatLng(marker.Position));
-                marker.ShowInfoWindow();
-            }
-            return handled;
-        }
-
-        /// <summary>A long-press drag of a draggable marker to a new position.</summary>
-        public void PerformMarkerDrag(Marker marker, LatLng position)
-        {
-            if (!marker.Draggable)
-            {
-                return;
-            }
-            MarkerDragStart?.Invoke(this, new MarkerDragStartEventArgs(marker));
-            marker.Position = position;
-            MarkerDragEnd?.Invoke(this, new MarkerDragEndEventArgs(marker));
-        }
-
         internal void Remove(Java.Lang.Object item)
         {
             _markers.Remove(item as Marker);
             _polygons.Remove(item as Model.Polygon);
-            _polylines.Remove(item as Polyline);
-            _tileOverlays.Remove(item as TileOverlay);
         }
-
-        private static CameraUpdate NewLatLng(LatLng target) => new CameraUpdate(c => new CameraPosition(target, c.Zoom));
 
         public class MarkerClickEventArgs : EventArgs
         {
-            public MarkerClickEventArgs(bool handled, Marker marker)
-            {
-                Handled = handled;
-                Marker = marker;
-            }
-
             public bool Handled { get; set; }
 
             public Marker Marker { get; }
@@ -279,21 +211,11 @@ namespace Android.Gms.Maps
 
         public class MarkerDragStartEventArgs : EventArgs
         {
-            public MarkerDragStartEventArgs(Marker marker)
-            {
-                Marker = marker;
-            }
-
             public Marker Marker { get; }
         }
 
         public class MarkerDragEndEventArgs : EventArgs
         {
-            public MarkerDragEndEventArgs(Marker marker)
-            {
-                Marker = marker;
-            }
-
             public Marker Marker { get; }
         }
     }
@@ -534,20 +456,14 @@ namespace Android.Gms.Maps.Model
     {
         public Dash(float length)
         {
-            Length = length;
         }
-
-        public float Length { get; }
     }
 
     public sealed class Gap : PatternItem
     {
         public Gap(float length)
         {
-            Length = length;
         }
-
-        public float Length { get; }
     }
 
     public sealed class Dot : PatternItem
@@ -556,51 +472,20 @@ namespace Android.Gms.Maps.Model
 
     public sealed class PolylineOptions : Java.Lang.Object
     {
-        public List<LatLng> Points { get; } = new List<LatLng>();
+        public PolylineOptions Add(params LatLng[] points) => this;
 
-        public int Color { get; private set; } = unchecked((int)0xFF000000);
+        public PolylineOptions InvokeColor(int color) => this;
 
-        public IList<PatternItem> Pattern { get; private set; }
+        public PolylineOptions InvokePattern(IList<PatternItem> pattern) => this;
 
-        public bool IsClickable { get; private set; }
-
-        public PolylineOptions Add(params LatLng[] points) => Set(() => Points.AddRange(points));
-
-        public PolylineOptions InvokeColor(int color) => Set(() => Color = color);
-
-        public PolylineOptions InvokePattern(IList<PatternItem> pattern) => Set(() => Pattern = pattern);
-
-        public PolylineOptions Clickable(bool clickable) => Set(() => IsClickable = clickable);
-
-        private PolylineOptions Set(Action set)
-        {
-            set();
-            return this;
-        }
+        public PolylineOptions Clickable(bool clickable) => this;
     }
 
     public sealed class Polyline : Java.Lang.Object
     {
-        private readonly GoogleMap _map;
-
-        internal Polyline(GoogleMap map, PolylineOptions options)
+        public void Remove()
         {
-            _map = map;
-            Points = options.Points.ToList();
-            Color = options.Color;
-            Pattern = options.Pattern;
-            Clickable = options.IsClickable;
         }
-
-        public IList<LatLng> Points { get; set; }
-
-        public int Color { get; set; }
-
-        public IList<PatternItem> Pattern { get; set; }
-
-        public bool Clickable { get; set; }
-
-        public void Remove() => _map.Remove(this);
     }
 
     public sealed class Tile : Java.Lang.Object
@@ -648,41 +533,14 @@ namespace Android.Gms.Maps.Model
 
     public sealed class TileOverlayOptions : Java.Lang.Object
     {
-        public ITileProvider TileProvider { get; private set; }
+        public TileOverlayOptions InvokeTileProvider(ITileProvider tileProvider) => this;
 
-        public float Transparency { get; private set; }
-
-        public TileOverlayOptions InvokeTileProvider(ITileProvider tileProvider)
-        {
-            TileProvider = tileProvider;
-            return this;
-        }
-
-        public TileOverlayOptions InvokeTransparency(float transparency)
-        {
-            Transparency = transparency;
-            return this;
-        }
+        public TileOverlayOptions InvokeTransparency(float transparency) => this;
     }
 
     public sealed class TileOverlay : Java.Lang.Object
     {
-        private readonly GoogleMap _map;
-
-        internal TileOverlay(GoogleMap map, TileOverlayOptions options)
-        {
-            _map = map;
-            TileProvider = options.TileProvider;
-            Transparency = options.Transparency;
-        }
-
-        public ITileProvider TileProvider { get; }
-
-        public float Transparency { get; set; }
-
         public bool Visible { get; set; } = true;
-
-        public void Remove() => _map.Remove(this);
     }
 }
 

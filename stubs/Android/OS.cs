@@ -104,8 +104,6 @@ namespace Android.OS
 
         public static Looper MainLooper => Main.Value;
 
-        public Thread Thread => _thread;
-
         public bool IsCurrentThread => Thread.CurrentThread == _thread;
 
         internal SynchronizationContext SynchronizationContext { get; }
@@ -295,8 +293,6 @@ namespace Android.Util
         public float Density { get; set; } = 2.625f;
 
         public float ScaledDensity { get; set; } = 2.625f;
-
-        public int DensityDpi { get; set; } = 420;
 
         public int WidthPixels { get; set; } = 1080;
 

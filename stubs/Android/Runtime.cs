@@ -71,11 +71,7 @@ namespace Android.Runtime
 
         public JValue(IJavaObject value) => _value = (long)(value?.Handle ?? IntPtr.Zero);
 
-        public JValue(bool value) => _value = value ? 1 : 0;
-
         public JValue(int value) => _value = value;
-
-        public JValue(long value) => _value = value;
 
         public JValue(float value) => _value = BitConverter.SingleToInt32Bits(value);
 
@@ -161,23 +157,15 @@ namespace Android.Runtime
 
         public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
 
-        public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => IntPtr.Zero;
-
         public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => IntPtr.Zero;
 
         public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
-
-        public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => IntPtr.Zero;
 
         public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod)
         {
         }
 
         public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms)
-        {
-        }
-
-        public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms)
         {
         }
 
@@ -189,15 +177,7 @@ namespace Android.Runtime
         {
         }
 
-        public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms)
-        {
-        }
-
-        public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod) => false;
-
         public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => false;
-
-        public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => false;
 
         public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => false;
 

@@ -60,8 +60,6 @@ namespace Android.Views
 
         public SoftInput SoftInputMode { get; private set; }
 
-        public bool HasFeature(WindowFeatures feature) => _features.Contains(feature);
-
         public bool RequestFeature(WindowFeatures featureId) => _features.Add(featureId);
 
         public void SetSoftInputMode(SoftInput mode) => SoftInputMode = mode;
@@ -495,16 +493,13 @@ namespace Android.Widget
 
         public InputTypes InputType { get; set; } = InputTypes.ClassText;
 
-        public event EventHandler<EditorActionEventArgs> EditorAction;
+        public event EventHandler<EditorActionEventArgs> EditorAction { add { } remove { } }
 
         public void SetText(string text, BufferType type) => Text = text;
 
         public void SetTextColor(Color color) => CurrentTextColor = color;
 
         public void SetHintTextColor(ColorStateList colors) => HintTextColors = colors;
-
-        /// <summary>The keyboard's action key (Next, Done) pressed in this field.</summary>
-        public void OnEditorAction(ImeAction actionCode) => EditorAction?.Invoke(this, new EditorActionEventArgs(false, actionCode));
 
         /// <summary>Text measured plainly: 0.6 of the text size (dp) a character wide, 1.2 of it a line high.</summary>
         internal override (int Width, int Height) OnMeasureContent(int widthMeasureSpec, int heightMeasureSpec)
@@ -520,12 +515,6 @@ namespace Android.Widget
 
         public class EditorActionEventArgs : EventArgs
         {
-            public EditorActionEventArgs(bool handled, ImeAction actionId)
-            {
-                Handled = handled;
-                ActionId = actionId;
-            }
-
             public ImeAction ActionId { get; }
 
             public bool Handled { get; set; }
@@ -663,8 +652,6 @@ namespace Android.Widget
         public TabWidget TabWidget { get; private set; }
 
         public event EventHandler<TabChangeEventArgs> TabChanged;
-
-        public string CurrentTabTag => _currentTab >= 0 && _currentTab < _tabs.Count ? _tabs[_currentTab].Tag : null;
 
         public int CurrentTab
         {

@@ -25,8 +25,6 @@ namespace DevComponents.DotNetBar
         public int BorderLeftWidth { get; set; }
         public int BorderRightWidth { get; set; }
         public int BorderTopWidth { get; set; }
-        public Color BorderColor { get; set; }
-        public Color BorderColorLight { get; set; }
         public eColorSchemePart BorderColorSchemePart { get; set; }
         public eColorSchemePart BorderColor2SchemePart { get; set; }
         public eColorSchemePart BorderColorLightSchemePart { get; set; }
@@ -74,7 +72,6 @@ namespace DevComponents.DotNetBar
 
     public class ItemStyleColor
     {
-        public Color Color { get; set; }
         public eColorSchemePart ColorSchemePart { get; set; }
     }
 

@@ -58,9 +58,6 @@ namespace Rg.Plugins.Popup.Services
             return Task.CompletedTask;
         }
 
-        public static Task PopAsync(bool animate = true) =>
-            Stack.Count == 0 ? Task.CompletedTask : RemovePageAsync(Stack[Stack.Count - 1], animate);
-
         public static Task RemovePageAsync(PopupPage page, bool animate = true)
         {
             if (Stack.Remove(page))
@@ -83,15 +80,6 @@ namespace Rg.Plugins.Popup.Pages
         public bool HasSystemPadding { get; set; } = true;
 
         public Animations.IPopupAnimation Animation { get; set; } = new Animations.ScaleAnimation();
-
-        /// <summary>A tap outside the content (sent by the platform) closes the popup if it allows that.</summary>
-        public void SendBackgroundClick()
-        {
-            if (CloseWhenBackgroundIsClicked)
-            {
-                _ = PopupNavigation.RemovePageAsync(this);
-            }
-        }
 
         /// <summary>False lets Back close the popup.</summary>
         protected override bool OnBackButtonPressed() => false;

@@ -61,12 +61,6 @@ namespace Android.Gms.Maps.Utils.Clustering
 			Cluster ();
 		}
 
-		// The stand-in raises no cluster clicks: a marker click is left to the map's own listeners.
-		public bool OnMarkerClick (Marker marker)
-		{
-			return false;
-		}
-
 		// Listener types the renderer's setters take.
 		public interface IOnClusterClickListener : IJavaObject, IDisposable { }
 
