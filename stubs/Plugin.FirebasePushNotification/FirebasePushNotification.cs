@@ -62,6 +62,8 @@ namespace Plugin.FirebasePushNotification
 
         public static void Initialize(Android.Content.Context context, bool resetToken, bool createDefaultNotificationChannel = true, bool autoRegistration = true)
         {
+            // A new process of the app: the handlers of an earlier one that this host ran are gone with it.
+            ((HostPushNotification)CrossFirebasePushNotification.Current).Detach();
             if (autoRegistration)
             {
                 CrossFirebasePushNotification.Current.RegisterForPushNotifications();
@@ -97,6 +99,8 @@ namespace Plugin.FirebasePushNotification
                 OnTokenRefresh?.Invoke(this, new FirebasePushNotificationTokenEventArgs(Token));
             }
         }
+
+        public void Detach() => (OnTokenRefresh, OnNotificationOpened) = (null, null);
 
         public void ClearAllNotifications()
         {

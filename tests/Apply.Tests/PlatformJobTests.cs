@@ -58,8 +58,14 @@ namespace Apply.Tests
             var assignment = ApplyServer.Store.Find("jobAssignments", "jobAssignmentId", "a5500000-0000-4000-8000-000000000512");
             var kept = assignment.DeepClone();
             using var launcher = await _server.StartSignedInAsync();
-            var overview = (BlendJobOverviewViewModel)OpenByPush(launcher, 5002, "f3000000-0000-4000-8000-000000000003").BindingContext;
-            Until(() => launcher.OnMain(() => !overview.IsBusy));
+            // The overview subscribes to the topic as it opens, once the app's real-time connection is up.
+            Until(() => App().Resolve<IRealTimeCommunicationService>().ConnectAsync().Result);
+            var subscribed = new TaskCompletionSource();
+            ApplyServer.Store.Broker.ClientSubscribedTopicAsync += e => Task.FromResult(e.TopicFilter.Topic == $"{SkyUserId}|JobAssignment" && subscribed.TrySetResult());
+            var list = launcher.ViewModel<BlendJobsViewModel>("BlendJobsView");
+            launcher.Tap(list.JobSelectedCommand, Until(() => launcher.OnMain(() => list.Jobs?.FirstOrDefault(j => j.UniqueId == 512))));
+            var overview = launcher.ViewModel<BlendJobOverviewViewModel>("BlendJobOverviewView");
+            Until(() => launcher.OnMain(() => !overview.IsBusy) && subscribed.Task.IsCompleted);
             Assert.False(overview.IsPrimaryApplicator);
             try
             {
