@@ -1,14 +1,12 @@
 // Stand-in for the EMR's other modules (Com.Obvivio.OutpatientEMR.*, MedicalRecordCommon; not served here): written from the request forms' callers.
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Windows.Forms;
 using AxNsoOfficeLib;
 using com.obvivio.his.model.emr.ext;
 using com.obvivio.his.mzbl.model.emr.ext;
 using Com.Obvivio.OutpatientEMR.Common.Handler;
 using Com.Obvivio.OutpatientEMR.NsOfficeEditor.Entity;
-using Com.Obvivio.PubSystem.Common.sqlite;
 using Com.Obvivio.PubSystem.Common.Util;
 
 namespace Com.Obvivio.OutpatientEMR.NsOfficeEditor.Entity
@@ -44,8 +42,8 @@ namespace Com.Obvivio.OutpatientEMR.NsOfficeEditor
         }
 
         /// <summary>
-        /// Fills the document's data elements by their names (Reserve2, colon aside) from the host's session, the
-        /// visit's diagnoses and its first exam order no request has taken yet; other elements keep their text.
+        /// Fills the document's data elements by their names (Reserve2, colon aside) from the host's session and the
+        /// visit's diagnoses; other elements (the request's own 检查项目/检查部位 among them) keep their text.
         /// </summary>
         public void InitEditorElement(string editorState, string text)
         {
@@ -56,14 +54,10 @@ namespace Com.Obvivio.OutpatientEMR.NsOfficeEditor
             {
                 diagnoses.Add(diagnosis.Zdmc00);
             }
-            DataTable orders = SqliteQueryMgr.getInstance().queryDataServiceOracle(
-                "SELECT Zlxmjc, Bwmc00 FROM YJ_YW0000 WHERE Zyghid = @p0 AND Mzzybz = '0' AND Sqid00 IS NULL ORDER BY Yjdjh0 LIMIT 1", ghid00);
-            DataRow order = orders.Rows.Count > 0 ? orders.Rows[0] : orders.NewRow();
             Dictionary<string, string> values = new Dictionary<string, string>
             {
                 { "姓名", patient.Brxm00 }, { "性别", patient.Brxb00 }, { "年龄", patient.Brnl00 }, { "科别", SystemUtil.deptName },
                 { "住院号", patient.Ghh000 }, { "挂号号", patient.Ghh000 }, { "床号", "" }, { "主诉", "" },
-                { "检查项目", Convert.ToString(order["Zlxmjc"]) }, { "检查部位", Convert.ToString(order["Bwmc00"]) },
                 { "临床诊断", string.Join("，", diagnoses) }, { "申请日期", SystemUtil.Now.ToString("yyyy-MM-dd") }, { "申请医师", SystemUtil.userName },
             };
             foreach (string name in axNsoControl1.GetAllControlNameByCurrentDoc().Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))

@@ -109,29 +109,40 @@ namespace Com.Obvivio.OutpatientEMR.Apply.Tests
             Assert.DoesNotContain(templates.GetAllList().Cast<ApplyFormExtDto>(), t => t.Sqdid0 == 1080);
         }
 
-        /// <summary>A new request from template 2001 in the office-document editor, edited and saved.</summary>
-        private CtrlNsOfficeEditorApply EditAndSave(string site)
+        /// <summary>A new request from a template in the office-document editor, one element edited, saved.</summary>
+        private CtrlNsOfficeEditorApply EditAndSave(int sqdid0, string element, string text)
         {
             form = Emr.Open("CtrlNsOfficeEditorApply");
             CtrlNsOfficeEditorApply office = form.Controls.OfType<CtrlNsOfficeEditorApply>().Single();
-            office.Bind(null, templates.GetEntity(2001), null, "N");
-            Emr.Get<AxNsoControl>(office, "axNsoControl1").SetNewControlText("jcbw", site);
+            office.Bind(null, templates.GetEntity(sqdid0), null, "N");
+            Emr.Get<AxNsoControl>(office, "axNsoControl1").SetNewControlText(element, text);
             office.Save();
             return office;
+        }
+
+        private static string Document(long sqid00)
+        {
+            return Encoding.UTF8.GetString(ExamHandler.GetApply(sqid00, SystemUtil.dqghxx00.Ghid00 + "").Sqdnr0);
         }
 
         [Fact]
         public void OfficeEditor_SavesTheEditedRequest()
         {
-            CtrlNsOfficeEditorApply office = EditAndSave("左侧腮腺");
+            // Template 1020's item and part (下颌骨X线 / 下颌骨) are not those of the visit's first open order (腮腺B超 / 腮腺).
+            CtrlNsOfficeEditorApply office = EditAndSave(1020, "jcxm", "腮腺B超");
+            long sqid00 = office.ApplyForm.Sqid00.Value;
+            Assert.Contains(">腮腺B超<", Document(sqid00));
 
-            ApplyFormExtDto2 saved = ExamHandler.GetApply(office.ApplyForm.Sqid00.Value, SystemUtil.dqghxx00.Ghid00 + "");
-            string document = Encoding.UTF8.GetString(saved.Sqdnr0);
-            Assert.Contains("左侧腮腺", document);
-            Assert.Equal(2001, saved.Sqdid0);
-            // The other data elements hold the patient's name, the visit's exam order and its diagnoses: no field is left.
+            // 更新文书信息 fills the data elements again and saves.
+            Emr.Call(office, "btnUpdateWsxx_Click");
+
+            string document = Document(sqid00);
+            Assert.Equal(1020, ExamHandler.GetApply(sqid00, SystemUtil.dqghxx00.Ghid00 + "").Sqdid0);
+            Assert.Contains(">下颌骨X线<", document);
+            Assert.Contains(">下颌骨<", document);
+            Assert.DoesNotContain("腮腺", document);
+            // The other data elements hold the patient's name and the visit's diagnoses: no field is left.
             Assert.Contains("王丽", document);
-            Assert.Contains("腮腺B超", document);
             Assert.Contains("涎腺炎，贫血", document);
             Assert.DoesNotContain("{", document);
         }
@@ -139,7 +150,7 @@ namespace Com.Obvivio.OutpatientEMR.Apply.Tests
         [Fact]
         public void OfficeEditor_SignAndTakeBackTheSignatureFromTheMenu()
         {
-            CtrlNsOfficeEditorApply office = EditAndSave("右侧腮腺");
+            CtrlNsOfficeEditorApply office = EditAndSave(2001, "jcbw", "右侧腮腺");
             AxNsoControl editor = Emr.Get<AxNsoControl>(office, "axNsoControl1");
 
             Emr.Call(office, "tmsDeleteSign_Click");
@@ -152,7 +163,7 @@ namespace Com.Obvivio.OutpatientEMR.Apply.Tests
         [Fact]
         public void OfficeEditor_DeleteRemovesTheRequest()
         {
-            CtrlNsOfficeEditorApply office = EditAndSave("双侧腮腺");
+            CtrlNsOfficeEditorApply office = EditAndSave(2001, "jcbw", "双侧腮腺");
             long sqid00 = office.ApplyForm.Sqid00.Value;
 
             office.Delete();

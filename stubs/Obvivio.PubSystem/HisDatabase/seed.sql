@@ -27,11 +27,12 @@ INSERT INTO YJ_YW0000 VALUES
   (900003, 1, 800001, 'MZ800001', '0', NULL, '腮腺B超', '腮腺', NULL, 101, 1001, strftime('%Y%m%d', 'now', 'localtime'));
 
 -- templates: 2001 a plain exam request (charge-item form / document editors), 1020/1021/1080 the X-ray forms, 1039 the
--- exam form; Sqdnr0 is the office editor's XML, with {…} fields the report editor fills and the signature section
+-- exam form; Sqdnr0 is the office editor's XML, with {…} fields the report editor fills, 检查项目 marked (Reserve3 1) for
+-- the office editor's own fill, 检查部位 the template's own, and the signature section
 INSERT INTO YS_SQDGS0 (Sqdid0, Sqdh00, Sqdmc0, Sqdlx0, Sybz00, Zlxmjc, Bwmc00, Sqdnr0) SELECT Sqdid0, Sqdh00, Sqdmc0, '1', 'Y', Zlxmjc, Bwmc00,
   CAST('<DocObjContent><NewCtrl Id="brxm" Reserve2="姓名："><Content_Text>{姓名}</Content_Text></NewCtrl>'
-    || '<NewCtrl Id="jcxm" Reserve2="检查项目："><Content_Text>{检查项目}</Content_Text></NewCtrl>'
-    || '<NewCtrl Id="jcbw" Reserve2="检查部位："><Content_Text>{检查部位}</Content_Text></NewCtrl>'
+    || '<NewCtrl Id="jcxm" Reserve2="检查项目" Reserve3="1"><Content_Text>{检查项目}</Content_Text></NewCtrl>'
+    || '<NewCtrl Id="jcbw" Reserve2="检查部位："><Content_Text>' || Bwmc00 || '</Content_Text></NewCtrl>'
     || '<NewCtrl Id="lczd" Reserve2="临床诊断："><Content_Text>{临床诊断}</Content_Text></NewCtrl>'
     || '<Section Id="ysqm" Reserve2="医师签名："/></DocObjContent>' AS BLOB)
   FROM (SELECT 2001 AS Sqdid0, 1 AS Sqdh00, '超声检查申请单' AS Sqdmc0, '腮腺B超' AS Zlxmjc, '腮腺' AS Bwmc00
@@ -52,8 +53,8 @@ INSERT INTO BM_YYSFXM VALUES (2001, '1', 'F1001', '腮腺B超', 100, '3001', '�
 INSERT INTO YS_XMSQD0 (Sqid00, Sqdid0, Sqdmc0, Sqrq00, Sqsj00, Ghid00, Ghh000, Yjdjh0, Bs0000, Zs0000, Mzzybz, Zyghid, Brid00,
   Kdys00, Kdksbh, Wdwid0_yy, Sqdnr0)
   SELECT 1, 2001, Sqdmc0, strftime('%Y%m%d', 'now', 'localtime'), '083000', 800001, 'MZ800001', 900003, '', '', '0', 800001, 500001,
-  '1001', '101', '01', CAST(REPLACE(REPLACE(REPLACE(REPLACE(CAST(Sqdnr0 AS TEXT), '{姓名}', '王丽'), '{检查项目}', '腮腺B超'),
-  '{检查部位}', '腮腺'), '{临床诊断}', '涎腺炎') AS BLOB) FROM YS_SQDGS0 WHERE Sqdid0 = 2001;
+  '1001', '101', '01', CAST(REPLACE(REPLACE(REPLACE(CAST(Sqdnr0 AS TEXT), '{姓名}', '王丽'), '{检查项目}', '腮腺B超'),
+  '{临床诊断}', '涎腺炎') AS BLOB) FROM YS_SQDGS0 WHERE Sqdid0 = 2001;
 INSERT INTO YS_SQZCNR (Sqzcid, Sqid00, Sqdid0, Zcxmbh, Zcxmmc, Zcxmnr, Zyhghh, Brid00, Brxm00, Ghid00, Zyghid, Kdys00, Kdysxm, Kdksbh,
   Ysszks, Mzzybz, Wdwid0_yy) SELECT 1, 1, 2001, '1', '左侧腮腺', NULL, 'MZ800001', 500001, '王丽', 800001, 800001, '1001', '张明', '101', 101, '0', '01';
 
