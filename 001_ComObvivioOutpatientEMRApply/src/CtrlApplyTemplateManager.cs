@@ -169,6 +169,8 @@ namespace Com.Obvivio.OutpatientEMR.Apply
             // "CHANGE" afterwards leaves the loaded record in edit mode.
             txtTemplateName.Text = frmNsOfficeEditorApplyTemplate.ys_sqdgs0ExtDTO.Sqdmc0;
             txtXh.Text = frmNsOfficeEditorApplyTemplate.ys_sqdgs0ExtDTO.Sqdh00.ToString();
+            radState1.Checked = frmNsOfficeEditorApplyTemplate.ys_sqdgs0ExtDTO.Sybz00 == "Y";
+            radState2.Checked = !radState1.Checked;
 
             // editorState must be set before ShowFrm, because it decides whether the editor treats
             // the template as new or existing.
