@@ -790,6 +790,7 @@ namespace Com.Obvivio.OutpatientEMR.Apply
                     if (!string.IsNullOrEmpty(stampImagegif))
                     {
                         MessageBox.Show("已经审签过的文书不能取回");
+                        return true;
                     }
                     axNsoControl1.DeleteImage(stampImagebmp);
                     axNsoControl1.SetSectionProp(SectionId, "StampImage", "");
