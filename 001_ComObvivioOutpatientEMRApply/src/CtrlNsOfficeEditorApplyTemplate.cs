@@ -147,7 +147,7 @@ namespace Com.Obvivio.OutpatientEMR.Apply
         {
             if (axNsoControl1.IsDocModified())//判断是否修改过
             {
-                DialogResult dr = MessageBox.Show("是否保存模板“" + this.ys_sqdgs0ExtDTO.Sqdmc0 + "”的更改？", "申请单格式模板", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
+                DialogResult dr = MessageBox.Show("是否保存模板“" + (this.ys_sqdgs0ExtDTO == null ? "" : this.ys_sqdgs0ExtDTO.Sqdmc0) + "”的更改？", "申请单格式模板", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
                 if (dr == DialogResult.Yes)
                 {
                     this.axNsoControl1.Save();
