@@ -158,7 +158,7 @@ namespace Com.Obvivio.OutpatientEMR.Apply
         {
             try
             {
-                ArrayList coList = new ArrayList();
+                coList = new ArrayList();
 
                 ApplyContentExtDto zlxmjc = new ApplyContentExtDto();
                 zlxmjc.Zcxmbh = "zlxm";
@@ -251,8 +251,8 @@ namespace Com.Obvivio.OutpatientEMR.Apply
         {
             try
             {
-                // coList is only filled by the reload in Load, so printing needs entries saved
-                // earlier; entries built by Save go to a local list and do not reach this check.
+                // coList is filled by the reload in Load or by Save, so printing needs entries
+                // saved first.
                 if (coList != null && coList.Count > 0)
                 {
                     ApplyContentExtDto one = new ApplyContentExtDto();

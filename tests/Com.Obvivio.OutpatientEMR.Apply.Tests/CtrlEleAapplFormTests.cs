@@ -156,6 +156,11 @@ namespace Com.Obvivio.OutpatientEMR.Apply.Tests
                     ApplyContentExtDto symptom = Content(Newest(1039)).Cast<ApplyContentExtDto>().Single(c => c.Zcxmbh == "zz");
                     Assert.Equal("腮腺肿痛", symptom.Zcxmnr);
                     Assert.Equal("涎腺炎", Emr.Get<Control>(control, "txtLczd").Text);
+
+                    // Printing right after the save goes on to the report, without reopening the request
+                    // (the form looks for it beside the test runner, so its load is as far as it gets here).
+                    string printed = string.Join("|", Emr.Modal(() => Emr.Call(control, "btnPrint_Click")));
+                    Assert.Contains("检查申请单.frx", printed);
                 }
             }
             finally
