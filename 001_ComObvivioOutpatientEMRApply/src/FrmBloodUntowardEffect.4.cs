@@ -478,9 +478,11 @@ namespace Com.Obvivio.OutpatientEMR.Apply
                         // Non-digit content makes Convert.ToDateTime throw, and the catch below
                         // then skips every field after this line.
                         DateTime date1 = Convert.ToDateTime(patient.Brcsrq.Substring(0, 4) + "-" + patient.Brcsrq.Substring(4, 2) + "-" + patient.Brcsrq.Substring(6, 2) + " 00:00:00");
-                        // Age is the difference in calendar years only. For example, born 19901231
-                        // and opened on 2024-01-01 gives 34.
-                        this.txtNl.Text = (DateTime.Now.Year - date1.Year).ToString();
+                        // Age is in completed years. For example, born 19901231 and opened on
+                        // 2024-01-01 gives 33.
+                        int age = DateTime.Now.Year - date1.Year;
+                        if (DateTime.Now.Date < date1.AddYears(age)) age--;
+                        this.txtNl.Text = age.ToString();
                     }
                     this.txtGhh.Text = patient.Ghh000;
                     // Department and reporter come from the logged-in user, not from the patient.
@@ -489,7 +491,7 @@ namespace Com.Obvivio.OutpatientEMR.Apply
                     #endregion
 
                     // Only for "男" are both fields fixed to "/" (the last entry of their lists)
-                    // and locked. Nothing here re-enables them for other values. This branch runs
+                    // and locked. For other values they are cleared and unlocked. This branch runs
                     // only when no blood-patient record exists.
                     if (this.txtXb.Text == "男")
                     {
@@ -497,6 +499,13 @@ namespace Com.Obvivio.OutpatientEMR.Apply
                         this.cbRsys.Text = "/";
                         this.cbRscs.Enabled = false;
                         this.cbRsys.Enabled = false;
+                    }
+                    else
+                    {
+                        this.cbRscs.Text = "";
+                        this.cbRsys.Text = "";
+                        this.cbRscs.Enabled = true;
+                        this.cbRsys.Enabled = true;
                     }
                 }
             }

@@ -110,9 +110,10 @@ namespace Com.Obvivio.OutpatientEMR.Apply
             if (dto.Csrq00 != null && dto.Csrq00.Length == 8)
             {
                 DateTime birthday = Convert.ToDateTime(dto.Csrq00.Substring(0, 4) + "-" + dto.Csrq00.Substring(4, 2) + "-" + dto.Csrq00.Substring(6, 2));
-                // The age is the difference in calendar years only. Month and day of birth are
-                // ignored.
-                this.txtNl.Text = (DateTime.Now.Year - birthday.Year).ToString();
+                // The age is in completed years, as for a patient with no blood-patient record.
+                int age = DateTime.Now.Year - birthday.Year;
+                if (DateTime.Now.Date < birthday.AddYears(age)) age--;
+                this.txtNl.Text = age.ToString();
             }
             this.cbKs.Text = CommonUIUtil.GetCurUserContext().getLoginBmmc00();
             this.txtGhh.Text = _patient.Ghh000;
@@ -121,13 +122,18 @@ namespace Com.Obvivio.OutpatientEMR.Apply
             this.cbRscs.Text = Convert.ToString(dto.Scs000);
 
             // This runs after the two fields are filled from the patient record so that it
-            // overrides them.
+            // overrides them; for other values they are unlocked.
             if (txtXb.Text == "男")
             {
                 this.cbRscs.Text = "/";
                 this.cbRsys.Text = "/";
                 this.cbRscs.Enabled = false;
                 this.cbRsys.Enabled = false;
+            }
+            else
+            {
+                this.cbRscs.Enabled = true;
+                this.cbRsys.Enabled = true;
             }
 
             cbAbo.Text = dto.Zdxx00;//ABO血型
