@@ -331,9 +331,8 @@ namespace Com.Obvivio.OutpatientEMR.Apply
                 {
                     dto = GetInsertSxsq();
                     // A new id is drawn from the sequence only for a new record. _recordId is set
-                    // before the write, so later saves take the update path.
-                    _recordId = Convert.ToInt64((CommonHandler.getSeqValue("SQ_XK_SXBLFY_ID0000")));
-                    dto.Id0000 = _recordId;
+                    // after the write succeeds, so later saves take the update path.
+                    dto.Id0000 = Convert.ToInt64((CommonHandler.getSeqValue("SQ_XK_SXBLFY_ID0000")));
                     dto.Opflag = "1";
                 }
                 else
@@ -342,6 +341,7 @@ namespace Com.Obvivio.OutpatientEMR.Apply
                     dto.Opflag = "2";
                 }
                 _handler.SxblfyOperate(dto);
+                _recordId = dto.Id0000;
 
                 // The form is reloaded by id, the buttons are reset and the list is refreshed in
                 // that order, so the grid shows the row just written.
