@@ -460,6 +460,7 @@ namespace Com.Obvivio.OutpatientEMR.Apply
                     }                    
                 }
                
+                lblGj.Text = total.ToString();
                 // These are attached only after restoring, so filling in saved values does not
                 // mark the form as modified.
                 cmbSqmd.TextChanged += new EventHandler(cmbSqmd_TextChanged);

@@ -129,6 +129,7 @@ namespace Com.Obvivio.OutpatientEMR.Apply.Tests
             List.CurrentCell = List.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["Sqid00"].Value) == sqid00).Cells["Sqdmc0"];
             requests.ShowSqd(sqid00);
             Assert.IsType<XRayApplicationForm>(requests.CurrentApplyControl);
+            Assert.Equal("200", Emr.Get<Label>(requests.CurrentApplyControl, "lblGj").Text);
 
             requests.Delete();
 
