@@ -54,6 +54,7 @@ namespace Android.Graphics
         public enum Mode
         {
             Clear = 0,
+            Src = 1,
             SrcAtop = 9,
             SrcIn = 5,
         }

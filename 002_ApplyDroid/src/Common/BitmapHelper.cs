@@ -47,7 +47,7 @@ namespace Apply.Droid.Common
             using var canvas = new Canvas(returnedBitmap ?? throw new InvalidOperationException("returnedBitmap cannot be null"));
             // Background is filled with white first so transparent areas do not stay transparent
             // in the bitmap.
-            canvas.DrawColor(Color.White, PorterDuff.Mode.SrcIn);
+            canvas.DrawColor(Color.White, PorterDuff.Mode.Src);
             view.Background?.Draw(canvas);
             view.Draw(canvas);
             return returnedBitmap;
