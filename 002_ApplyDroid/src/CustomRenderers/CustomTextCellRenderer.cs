@@ -13,7 +13,7 @@ namespace Apply.Droid.CustomRenderers
     {
         protected override View GetCellCore(Cell item, View convertView, ViewGroup parent, Context context)
         {
-            var cell = base.GetCellCore(item, convertView, parent, context);
+            var cell = base.GetCellCore(item, convertView != null && convertView.Visibility == ViewStates.Gone ? null : convertView, parent, context);
 
             // A cell whose text and detail are both null or empty collapses to nothing; other
             // cells are returned unchanged.
