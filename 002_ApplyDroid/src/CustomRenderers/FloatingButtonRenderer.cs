@@ -35,6 +35,9 @@ namespace Apply.Droid.CustomRenderers
             else if (e?.OldElement != null)
                 Control.Click -= FloatingActionButton_OnClick;
 
+            if (e?.NewElement == null)
+                return;
+
             SetBackgroundColor();
 
             SetRippleColor();
