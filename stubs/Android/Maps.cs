@@ -40,6 +40,12 @@ namespace Android.Gms.Maps
 
         public void OnResume() => IsResumed = true;
 
+        public void OnPause() => IsResumed = false;
+
+        public void OnDestroy()
+        {
+        }
+
         public void GetMapAsync(IOnMapReadyCallback callback) => Looper.MainLooper.Post(() => callback.OnMapReady(Map));
     }
 

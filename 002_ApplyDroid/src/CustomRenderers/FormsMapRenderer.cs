@@ -533,10 +533,13 @@ namespace Apply.Droid.CustomRenderers
 					shouldZoom = true;
 				}
 
-				// With nothing to frame, the method returns before the draggable cluster items are
-				// reset.
+				// With nothing to frame, the draggable cluster items are reset and the method
+				// returns without moving the camera.
 				if (!shouldZoom)
+				{
+					ResetClusterPins(draggablePins, _draggablePinLabelClusterManager);
 					return;
+				}
 
 				// An explicit MapRegion takes priority over framing the pins, so the camera is
 				// left alone.
@@ -837,6 +840,9 @@ namespace Apply.Droid.CustomRenderers
 				_polylines?.Clear();
 				_markers?.Clear();
 
+				Control?.OnPause();
+				Control?.OnDestroy();
+
 				_googleMap?.Dispose();
 			}
 
@@ -857,6 +863,11 @@ namespace Apply.Droid.CustomRenderers
 			_clusterManager = GetClusterManager(_googleMap, _context, Resource.Layout.marker_cluster_marker);
 			_draggablePinLabelClusterManager = GetClusterManager(_googleMap, _context,
 				Resource.Layout.marker_cluster_marker);
+			_googleMap.CameraIdle += (s, args) =>
+			{
+				_clusterManager?.OnCameraIdle();
+				_draggablePinLabelClusterManager?.OnCameraIdle();
+			};
 
 			ResetPolygons(Element.Polygons?.ToArray(), Element.MultiPolygons?.ToArray());
 			ResetPins(Element.Pins?.ToArray(), Element.DraggablePins);
