@@ -95,9 +95,16 @@ namespace Apply.Droid.DependencyServiceImplementations
                 current = current.Substring(0, current.IndexOf("-US", StringComparison.Ordinal));
             }
 
-            // new CultureInfo throws for a name .NET does not recognise; only an empty result
-            // falls back to the UI culture.
-            return !string.IsNullOrWhiteSpace(current) ? new CultureInfo(current) : CultureInfo.CurrentUICulture;
+            // new CultureInfo throws for a name .NET does not recognise; such a name and an empty
+            // result fall back to the UI culture.
+            try
+            {
+                return !string.IsNullOrWhiteSpace(current) ? new CultureInfo(current) : CultureInfo.CurrentUICulture;
+            }
+            catch (CultureNotFoundException)
+            {
+                return CultureInfo.CurrentUICulture;
+            }
         }
 
         public DeviceOrientation GetOrientation()
