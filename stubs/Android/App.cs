@@ -675,6 +675,9 @@ namespace Android.App
 
         public event EventHandler DismissEvent;
 
+        /// <summary>Raised when Back or a tap outside cancels the dialog; nothing here does that.</summary>
+        public event EventHandler CancelEvent { add { } remove { } }
+
         public virtual void Show()
         {
             IsShowing = true;

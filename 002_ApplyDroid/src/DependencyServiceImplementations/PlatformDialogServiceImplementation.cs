@@ -195,6 +195,14 @@ namespace Apply.Droid.DependencyServiceImplementations
                 return tcs.Task;
             }
 
+            alertDialog.CancelEvent += (sender, args) =>
+            {
+                tcs.TrySetResult(new PromptResultEntity
+                {
+                    Value = txtEditText?.Text, Text = txtEditText?.Text, IsSuccess = false
+                });
+            };
+
             SafeRunOnUi(() =>
             {
                 alertDialog.Show();
@@ -265,6 +273,8 @@ namespace Apply.Droid.DependencyServiceImplementations
                 return tcs.Task;
             }
 
+            alertDialog.CancelEvent += (sender, args) => tcs.TrySetResult(new LoginResultEntity());
+
             SafeRunOnUi(() =>
             {
                 alertDialog.Show();
@@ -327,6 +337,7 @@ namespace Apply.Droid.DependencyServiceImplementations
 
             if (alertDialog != null)
             {
+                alertDialog.CancelEvent += (sender, args) => tcs.TrySetResult(cancelButtonText);
                 SafeRunOnUi(() => { alertDialog.Show(); });
             }
 
@@ -419,7 +430,7 @@ namespace Apply.Droid.DependencyServiceImplementations
 
         /// <summary>
         /// Maps app input types to Android flags, and unknown values throw. Password and Email set
-        /// only the variation flag, without ClassText.
+        /// the variation flag together with ClassText.
         /// </summary>
         private static Android.Text.InputTypes GetInputType(InputType inputType)
         {
@@ -427,8 +438,8 @@ namespace Apply.Droid.DependencyServiceImplementations
             {
                 InputType.Number => Android.Text.InputTypes.ClassNumber,
                 InputType.String => Android.Text.InputTypes.ClassText,
-                InputType.Password => Android.Text.InputTypes.TextVariationPassword,
-                InputType.Email => Android.Text.InputTypes.TextVariationEmailAddress,
+                InputType.Password => Android.Text.InputTypes.ClassText | Android.Text.InputTypes.TextVariationPassword,
+                InputType.Email => Android.Text.InputTypes.ClassText | Android.Text.InputTypes.TextVariationEmailAddress,
                 InputType.Decimal => Android.Text.InputTypes.ClassNumber | Android.Text.InputTypes.NumberFlagDecimal,
                 _ => throw new ArgumentOutOfRangeException(nameof(inputType), inputType, null)
             };
