@@ -572,6 +572,10 @@ namespace Android.App
         {
             private readonly Notification _n = new Notification();
 
+            public Builder(Context context)
+            {
+            }
+
             public Builder(Context context, string channelId)
             {
             }

@@ -105,9 +105,9 @@ namespace Apply.Droid.NativeImplementations.ForegroundServices
             base.OnStartCommand(intent, flags, startId);
             try
             {
-                // A sticky restart can deliver a null intent, which throws here and is only logged
-                // by the catch below.
-                switch (intent.Action)
+                // A sticky restart can deliver a null intent, which is treated as a start request
+                // so the service goes back to the foreground.
+                switch (intent?.Action ?? Constants.ActionStartService)
                 {
                     case Constants.ActionStartService:
                         if (!_isStarted)
@@ -270,8 +270,7 @@ namespace Apply.Droid.NativeImplementations.ForegroundServices
 
         private void StartForegroundService()
         {
-            // Channels exist only from Android O; below it the channel id passed to the builder is
-            // ignored.
+            // Channels exist only from Android O; below it no channel id is passed to the builder.
             if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
                 var channelId = nameof(LocationUpdateService);
@@ -285,19 +284,26 @@ namespace Apply.Droid.NativeImplementations.ForegroundServices
             var contentText = "Your location is required to send back to Dramenia Dispatch. This information will be used to potentially send you new jobs based on your location.";
 
             // The channel id here must match the one created above.
-            Notification notification = new Notification.Builder(this, nameof(LocationUpdateService))
+            var builder = Build.VERSION.SdkInt >= BuildVersionCodes.O
+                ? new Notification.Builder(this, nameof(LocationUpdateService))
+                : new Notification.Builder(this);
+            builder
                  .SetContentTitle(contentTitle)
                  .SetContentText(contentText)
                  .SetSubText(subText)
                  .SetSmallIcon(Resource.Drawable.cat_white_logo)
                  .SetContentIntent(BuildIntentToShowMainActivity())
                  .SetOngoing(true)
-                 .SetBadgeIconType(NotificationBadgeIconType.Small)
-                 .SetColorized(true)
                  .SetShowWhen(true)
                  .SetWhen(new Java.Util.Date().Time)
-                 .AddAction(BuildStopServiceAction())
-                 .Build();
+                 .AddAction(BuildStopServiceAction());
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
+            {
+                builder
+                     .SetBadgeIconType(NotificationBadgeIconType.Small)
+                     .SetColorized(true);
+            }
+            Notification notification = builder.Build();
 
             // Must be called soon after the service is started as a foreground service, or Android
             // stops the app.
