@@ -92,9 +92,9 @@ namespace Apply.Base.Helpers
 
         public static DateTime RoundToNearestTimeSpan(DateTime input, TimeSpan roundTo)
         {
-            // Rounds up to the next multiple and then steps one multiple back, e.g. 10:07 with 5
-            // minutes gives 10:10 - 0:05 = 10:05.
-            return new DateTime((input.Ticks + roundTo.Ticks - 1) / roundTo.Ticks * roundTo.Ticks - roundTo.Ticks, input.Kind); 
+            // Rounds to the nearest multiple, halves going up, e.g. 10:07 with 5 minutes gives
+            // 10:05 and 10:08 gives 10:10.
+            return new DateTime((input.Ticks + roundTo.Ticks / 2) / roundTo.Ticks * roundTo.Ticks, input.Kind); 
         }
 
         /// <summary>
