@@ -24,7 +24,7 @@ namespace Apply.Base.Helpers.Mapping
             var jobDetail = new JobDetailEntity
             {
                 JobType = JobType.Blend,
-                ShipFromLocationId = string.IsNullOrWhiteSpace(blendLineItem.ShipFromLocationId) ? blendLineItem.Product.Location.LocationId : blendLineItem.ShipFromLocationId,
+                ShipFromLocationId = string.IsNullOrWhiteSpace(blendLineItem.ShipFromLocationId) ? blendLineItem.Product?.Location.LocationId : blendLineItem.ShipFromLocationId,
                 OriginalLineItemShipFromLocationId = blendLineItem.ShipFromLocationId,
                 Quantity = blendLineItem.BlendedAmount,
                 RatePerQuantityUnit = blendLineItem.RatePerQuantityUnit,
