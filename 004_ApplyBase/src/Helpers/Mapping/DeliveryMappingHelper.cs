@@ -198,7 +198,7 @@ namespace Apply.Base.Helpers.Mapping
                                                              LineItem = deliveryTicket.DeliveryLineItems.Count + 1,
                                                              ProductDescription = jobDetail.Product.Product.ProductName,
                                                              Quantity = jobDetail.Quantity,
-                                                             ShipFromLocationId = deliveryLineItem.ShipFromLocationId,
+                                                             ShipFromLocationId = jobDetail.ShipFromLocationId,
                                                              ShipFromLocationDescription = deliveryLineItem.ShipFromLocationDescription,
                                                              UnitPrice =  deliveryLineItem.UnitPrice
                                                          });
