@@ -16,8 +16,8 @@ namespace Apply.Base.Helpers.Mapping
         {
             if (product == null) return null;
 
-            // Location is dereferenced without a null check here, unlike the ProductModel
-            // overload, so a base model with no Location throws.
+            // As in the ProductModel overload, a base model with no Location leaves
+            // LocationId and LocationName null.
             return new ProductEntity()
             {
                 Name = product.ProductName,
@@ -27,9 +27,9 @@ namespace Apply.Base.Helpers.Mapping
                 PackageUnit = product.PackageUnits,
                 Product = ConvertProductBaseToProduct(product),
                 Guid = product.Uuid,
-                LocationId = product.Location.LocationId,
+                LocationId = product.Location?.LocationId,
                 BlendingUnit = product.BlendingUnit,
-                LocationName = product.Location.Name,
+                LocationName = product.Location?.Name,
                 RatingUnit = product.RatingUnit,
                 DepartmentCategory = product.DepartmentCategory,
             };
@@ -65,7 +65,7 @@ namespace Apply.Base.Helpers.Mapping
                 product.DepartmentCategory })
             .Select(grp => new ProductGroupEntity { 
                 DepartmentIds = grp.Select(t => t?.DepartmentId),
-                LocationIds = grp.Select(t => t?.Product.Location.LocationId),
+                LocationIds = grp.Select(t => t?.LocationId),
                 Product = new ProductEntity {
                     Id = grp.Key.Id,
                     Name = grp.Key.Name,
