@@ -46,11 +46,11 @@ namespace Apply.Base.Helpers
         /// </summary>
         public static long RoundToInteger(long input, int roundTo)
         {
-            // Non-multiples go down to the lower multiple, e.g. 17 with 5 gives (17 - 2 + 1) / 5 *
+            // Non-multiples go down to the lower multiple, e.g. 17 with 5 gives 17 / 5 *
             // 5 = 15.
             return input % roundTo == 0 
                 ? input 
-                : (input - roundTo/2 + 1) / roundTo * roundTo;
+                : input / roundTo * roundTo;
         }
 
         /// <summary>
