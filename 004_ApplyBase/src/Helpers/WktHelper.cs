@@ -93,17 +93,17 @@ namespace Apply.Base.Helpers
             if (coordinates.Count <= 0) return mapRegion;
 
             // The region is changed in place and the same instance is returned. Example: points
-            // (-97, 35) and (-96, 36) give BottomRight lon -96, lat 36 and TopLeft lon -97, lat
-            // 35.
+            // (-97, 35) and (-96, 36) give BottomRight lon -96, lat 35 and TopLeft lon -97, lat
+            // 36.
             mapRegion.BottomRight = new PositionEntity
             {
                 Longitude = coordinates.Max(x => x.Longitude),
-                Latitude = coordinates.Max(x => x.Latitude)
+                Latitude = coordinates.Min(x => x.Latitude)
             };
 
             mapRegion.TopLeft = new PositionEntity
             {
-                Latitude = coordinates.Min(x => x.Latitude),
+                Latitude = coordinates.Max(x => x.Latitude),
                 Longitude = coordinates.Min(x => x.Longitude)
             };
             return mapRegion;
