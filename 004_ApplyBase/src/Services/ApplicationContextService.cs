@@ -26,6 +26,7 @@ namespace Apply.Base.Services
         private ApplicatorPermissionEntity _applicatorPermission;
         private string _pushNotificationToken;
         private DatabaseVersionEntity _databaseVersion;
+        private int _tokenExpiryTimerGeneration;
 
         public ApplicationContextService(ISettings settings, IDeviceService deviceService)
         {
@@ -56,12 +57,19 @@ namespace Apply.Base.Services
         /// <summary>
         /// The first tick comes at the time left until expiry. Returning true keeps the timer
         /// repeating at that interval. For example, an expiry 30 minutes away checks after 30
-        /// minutes, then every 30 minutes. Each call starts one more timer.
+        /// minutes, then every 30 minutes. Each call starts a new timer, and any earlier timer stops
+        /// at its next tick.
         /// </summary>
         private void StartTimerForTokenExpiryCheck(DateTime loginExpirationDateTime)
         {
+            var generation = ++_tokenExpiryTimerGeneration;
             _deviceService.StartTimer(loginExpirationDateTime.Subtract(DateTime.Now), () =>
             {
+                if (generation != _tokenExpiryTimerGeneration)
+                {
+                    return false;
+                }
+
                 if (!IsUserSessionValid() &&
                     Application.Current is IApp app)
                 {
