@@ -191,6 +191,15 @@ public class RealTimeCommunicationService : IRealTimeCommunicationService, IDisp
 
 			await _mqttClient.ConnectAsync(options);
 
+			// The new session starts empty, so topics that still have callbacks are subscribed again.
+			foreach (var subscription in new List<KeyValuePair<string, List<Action<string>>>>(_subscribers))
+			{
+				if (subscription.Value.Count > 0)
+				{
+					await _mqttClient.SubscribeAsync(subscription.Key, MqttQualityOfServiceLevel.AtLeastOnce);
+				}
+			}
+
 			return _mqttClient.IsConnected;
 		}
 		catch (Exception e)
