@@ -76,21 +76,24 @@ namespace Apply.Chat.ApiWrappers
 
             // A response that is not an HTTP response is treated as a failure naming the target
             // address.
-            var hwr = await webRequest.GetResponseAsync() as HttpWebResponse;
-
-            if (hwr == null)
+            using (WebResponse response = await webRequest.GetResponseAsync())
             {
-                throw new WebException(webRequest.RequestUri?.ToString());
+                var hwr = response as HttpWebResponse;
+
+                if (hwr == null)
+                {
+                    throw new WebException(webRequest.RequestUri?.ToString());
+                }
+
+                // Only 200 counts as success; any other status is returned unsuccessful with its code
+                // and description.
+                return new ApiResponseEntity
+                {
+                    ApiResponseContent = hwr.StatusDescription,
+                    IsSuccessStatusCode = hwr.StatusCode == HttpStatusCode.OK,
+                    ResponseCode = hwr.StatusCode
+                };
             }
-
-            // Only 200 counts as success; any other status is returned unsuccessful with its code
-            // and description.
-            return new ApiResponseEntity
-            {
-                ApiResponseContent = hwr.StatusDescription,
-                IsSuccessStatusCode = hwr.StatusCode == HttpStatusCode.OK,
-                ResponseCode = hwr.StatusCode
-            };
         }
 
         private static void ValidateParameters(string url, GeneratePreSignedUrlRequestModel request)
