@@ -195,11 +195,11 @@ namespace Apply.Chat.Services
             }).ToArray();
 
             var apiResponse = await _chatMessageWrapper.GeneratePreSignedUrlAsync(messageThreadId, preSignedUrlRequestModels);
-            // A failed or empty pre-signed URL response is not treated as an error: the caller
-            // goes on to send the message without attachments.
+            // A failed or empty pre-signed URL response is treated as an error, so the message
+            // is not sent without its attachments.
             if (!(apiResponse?.IsSuccessStatusCode == true && !string.IsNullOrWhiteSpace(apiResponse.ApiResponseContent)))
             {
-                return new List<ChatAttachmentModel>();
+                throw new Exception($"ChatMessageService.GetUploadedAttachmentsAsync - Unable to get pre-signed URLs (ThreadId: {messageThreadId}) | StatusCode: {apiResponse?.ResponseCode}, Content: {apiResponse?.ApiResponseContent?.LimitTo(50)} ");
             }
 
             var preSignedPutUrls = JsonConvert.DeserializeObject<IList<PreSignedPutUrlModel>>(apiResponse.ApiResponseContent);
@@ -207,9 +207,9 @@ namespace Apply.Chat.Services
             // may return URLs in any order; Single throws if a RequestId is missing or repeated,
             // and that exception propagates out to SendAsync's catch.
             var apiUploadResponses = await Task.WhenAll(preSignedPutUrls.Select(model => _s3FileStorageWrapper.UploadAsync(model.Url, preSignedUrlRequestModels.Single(x => x.RequestId == model.Request.RequestId))));
-            // If any single upload fails, no attachment models are returned at all, and the
-            // message is then still sent with its text alone rather than with a partial set of
-            // files.
+            // If any single upload fails, no attachment models are returned at all; an exception
+            // is thrown instead, so the message is not sent with its text alone or with a partial
+            // set of files.
             return apiUploadResponses.All(x => x.IsSuccessStatusCode)
                 ? preSignedPutUrls.Select(x => new ChatAttachmentModel
                 {
@@ -219,7 +219,7 @@ namespace Apply.Chat.Services
                     CreatedBy = _applicationContextService.User.Id,
                     CreatedAt = _dateTimeProvider.Now
                 }).ToList()
-                : new List<ChatAttachmentModel>();
+                : throw new Exception($"ChatMessageService.GetUploadedAttachmentsAsync - Unable to upload attachments (ThreadId: {messageThreadId})");
         }
 
         private ServiceResponseEntity<ChatMessageThreadEntity> UpdateMessagesWithData(
