@@ -21,9 +21,12 @@ namespace Apply.Chat.Base.Helpers
 
             var sortedMessages = messages.OrderBy(x => x.DateTime).ToArray();
             var maxMessageTimeByParticipant = sortedMessages
-                .Where(m => participants.Any(p => p.LastReadMessageId.HasValue &&
-                                                  p.LastReadMessageId == m.Id))
-                .GroupBy(x => x.Sender.Id).Select(x => new
+                .SelectMany(m => participants
+                    .Where(p => p.LastReadMessageId.HasValue &&
+                                p.LastReadMessageId == m.Id)
+                    .SelectMany(p => participants.Where(o => o.Id != p.Id)
+                        .Select(o => new { SenderId = o.Id, m.DateTime })))
+                .GroupBy(x => x.SenderId).Select(x => new
                 {
                     ParticipantId = x.Key,
                     LastReadMessageDateTime = x.Max(y => y.DateTime)
