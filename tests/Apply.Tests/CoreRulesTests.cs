@@ -115,7 +115,7 @@ namespace Apply.Tests
 
             Assert.Equal($"request[0].FieldUUID={field}&request[0].CustomerId=C1&request[0].LocationId=L1" +
                          "&request[1].FieldUUID=&request[1].CustomerId=C2&request[1].LocationId=" +
-                         "&request[1].CustomerShipToAddresses.Address=1 Main St" +
+                         "&request[1].CustomerShipToAddresses.Address=1%20Main%20St" +
                          "&request[1].CustomerShipToAddresses.CustomerId=C2" +
                          "&request[1].CustomerShipToAddresses.AddressType=ShipTo", query);
         }

@@ -35,13 +35,13 @@ namespace Apply.Core.Models.RequestModels
             // drops all three ship-to keys, even if a CustomerId was set.
             if (!string.IsNullOrEmpty(CustomerShipToAddress?.Address))
             {
-                // Values are inserted without URL escaping, and AddressType appears by enum name.
+                // The address is URL escaped, other values are inserted as is, and AddressType appears by enum name.
                 // With index 0 the output starts "request[0].FieldUUID=...". A null FieldUUID
                 // gives an empty value.
                 return $"request[{index}].FieldUUID={FieldUUID}" +
                        $"&request[{index}].CustomerId={CustomerId}" +
                        $"&request[{index}].LocationId={LocationId}" +
-                       $"&request[{index}].CustomerShipToAddresses.Address={CustomerShipToAddress.Address}" +
+                       $"&request[{index}].CustomerShipToAddresses.Address={Uri.EscapeDataString(CustomerShipToAddress.Address)}" +
                        $"&request[{index}].CustomerShipToAddresses.CustomerId={CustomerShipToAddress.CustomerId}" +
                        $"&request[{index}].CustomerShipToAddresses.AddressType={CustomerShipToAddress.AddressType}";
             }
