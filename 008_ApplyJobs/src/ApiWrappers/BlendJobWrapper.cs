@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Threading.Tasks;
 using Apply.Base.Services.Interfaces;
 using Apply.Core.Entities;
@@ -45,9 +46,9 @@ namespace Apply.Jobs.ApiWrappers
 
         public async Task<ApiResponseEntity> RecalculateBlendLineItemAsync(string input, double jobAcres, LineItemCalculatedBy calculatedBy)
         {
-            // jobAcres and calculatedBy go into the query string as formatted by interpolation,
-            // which uses the current culture for the double and the enum name for calculatedBy.
-            return await _httpService.GetRequestResultAsync($"blendlineitemcalculations?jobAcres={jobAcres}&calculateBy={calculatedBy}", HttpRequestContentType.Json, HttpRequestType.Patch, input, _httpService.GetRequestHeaders());
+            // jobAcres and calculatedBy go into the query string, using the invariant culture
+            // for the double and the enum name for calculatedBy.
+            return await _httpService.GetRequestResultAsync($"blendlineitemcalculations?jobAcres={jobAcres.ToString(CultureInfo.InvariantCulture)}&calculateBy={calculatedBy}", HttpRequestContentType.Json, HttpRequestType.Patch, input, _httpService.GetRequestHeaders());
         }
 
         public async Task<ApiResponseEntity> GetAttachmentsAsync(int id)
