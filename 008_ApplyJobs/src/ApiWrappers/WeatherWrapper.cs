@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Threading.Tasks;
 using Apply.Base.Services.Interfaces;
 using Apply.Core.Entities;
@@ -22,7 +23,7 @@ namespace Apply.Jobs.ApiWrappers
         /// <inheritdoc />
         public async Task<ApiResponseEntity> GetAsync(double latitude, double longitude) =>
             await _httpService.GetRequestResultAsync(
-                $"weather/{latitude}/{longitude}",
+                $"weather/{latitude.ToString(CultureInfo.InvariantCulture)}/{longitude.ToString(CultureInfo.InvariantCulture)}",
                 HttpRequestContentType.Json,
                 HttpRequestType.Get,
                 null,
