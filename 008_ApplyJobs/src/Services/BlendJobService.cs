@@ -522,9 +522,12 @@ namespace Apply.Jobs.Services
                 // tickets may not be edited, only the job status is sent through the per-job
                 // endpoint, with IsLocked forced to false. No ticket-level update is made and no
                 // confirmation is awaited.
-                if (!updateBlendTicket && blendJob.ParentBlendField != null)
+                if (!updateBlendTicket)
                 {
-                    blendJob.ParentBlendField.DispatchJobStatus = blendJob.Status;
+                    if (blendJob.ParentBlendField != null)
+                    {
+                        blendJob.ParentBlendField.DispatchJobStatus = blendJob.Status;
+                    }
 
                     var aggregationResponse = await UpdateAsync(
                         blendJob.UniqueId,
