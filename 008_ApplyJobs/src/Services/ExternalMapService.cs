@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Threading.Tasks;
 using Apply.Base.Services.Interfaces;
 using Apply.Jobs.Services.Interfaces;
@@ -11,7 +12,7 @@ namespace Apply.Jobs.Services
     {
         /// <summary>
         /// {0} is latitude and {1} is longitude; both fill the map centre and the pin query.
-        /// Numbers are formatted with the current culture.
+        /// Numbers are formatted with the invariant culture.
         /// </summary>
         public const string UrlFormat = "comgooglemaps://?center={0},{1}&views=satellite,traffic&q=@{0},{1}";
 
@@ -43,7 +44,7 @@ namespace Apply.Jobs.Services
         {
             // HACK: Workaround for Xamarin Forms Maps library not launching Google maps
             if (_deviceService.RuntimePlatform == RuntimePlatform.iOS
-                && await _launcherService.TryOpenAsync(string.Format(UrlFormat, latitude, longitude)))
+                && await _launcherService.TryOpenAsync(string.Format(CultureInfo.InvariantCulture, UrlFormat, latitude, longitude)))
             {
                 return true;
             }
