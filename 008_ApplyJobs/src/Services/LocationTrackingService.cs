@@ -243,9 +243,9 @@ namespace Apply.Jobs.Services
             if (!await CheckAndRequestLocationPermissionsAsync(Permission.LocationAlways) &&
                 !await CheckAndRequestLocationPermissionsAsync(Permission.LocationWhenInUse))
             {
-                // Returns true even when both permissions are refused, so InitializeAsync still
-                // sets _isInitialized and later lifecycle changes try again.
-                return true;
+                // Returns false when both permissions are refused, so InitializeAsync leaves
+                // _isInitialized unset and a later call can try again.
+                return false;
             }
 
             var result = await _geoLocator.StartListeningAsync(
