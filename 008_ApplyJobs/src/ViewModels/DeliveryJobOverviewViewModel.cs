@@ -242,9 +242,9 @@ namespace Apply.Jobs.ViewModels
                 return null;
 
             UpdateJobDetails(UpdatedProducts);
-            // IsLoaded is true only when inventory can be updated and the update-inventory default
-            // is on.
-            deliveryJob.IsLoaded = CanUpdateInventory && IsUpdateInventoryDefaultOn;
+            // IsLoaded stays true once set. Otherwise it is true only when inventory can be
+            // updated and the update-inventory default is on.
+            deliveryJob.IsLoaded = deliveryJob.IsLoaded || (CanUpdateInventory && IsUpdateInventoryDefaultOn);
             deliveryJob.JobDetails = JobDetails;
             return deliveryJob;
         }
