@@ -514,7 +514,7 @@ namespace Apply.Jobs.ViewModels
                 var jobDetail = JobDetails.FirstOrDefault(AreSame(updatedProduct));
                 if (jobDetail is null)
                 {
-                    return;
+                    continue;
                 }
 
                 jobDetail.ShipFromLocationId = updatedProduct.ShipFromLocationId;
