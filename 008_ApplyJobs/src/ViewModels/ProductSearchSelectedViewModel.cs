@@ -349,12 +349,13 @@ namespace Apply.Jobs.ViewModels
                 BeginBusy(Messages.RecalculatingProducts);
 
                 _calculatedBy = calculatedBy;
+                AddProductButtonEnabled = false;
                 var response = await _blendJobService.GetCalculatedLineItemsAsync(new List<BlendLineItemModel> { _blendLineItem }, JobAcres, calculatedBy);
 
                 if (IsServiceResponseValid(response))
                 {
                     // An empty or invalid response leaves Quantity and Rate as typed and Add
-                    // unchanged, so the user cannot add an uncalculated blend line.
+                    // disabled, so the user cannot add an uncalculated blend line.
                     if (response.ResponseEntity?.Count > 0)
                     {
                         // The service result replaces both Quantity and Rate. For example, a rate
@@ -508,6 +509,8 @@ namespace Apply.Jobs.ViewModels
                     default:
                         throw new ArgumentOutOfRangeException(nameof(jobType), jobType, "job type is not a valid value");
                 }
+                // Assigned again now that SelectedLocation is known, so DepartmentId resolves.
+                SelectedProduct = selectedProduct;
             }
             catch (Exception ex)
             {
