@@ -156,7 +156,7 @@ namespace Apply.Jobs.ViewModels
         {
             // The skip action is gated on IsSkipVisible, so a command invoked while skip is hidden
             // (blend jobs) does nothing.
-            if (IsSkipVisible)
+            if (IsSkipVisible && !IsBusy)
             {
                 await CompleteJobAsync();
             }
