@@ -19,8 +19,8 @@ namespace Apply.Map.ApiWrappers
 
         public async Task<ApiResponseEntity> GetAsync(double north, double east, double south, double west)
         {
-            // The bounds go into the query string with the current culture's number formatting.
-            return await _httpService.GetRequestResultAsync($"dispatch-integrations/driftwatch?north={north}&east={east}&south={south}&west={west}", HttpRequestContentType.Json, HttpRequestType.Get, null, _httpService.GetRequestHeaders());
+            // The bounds go into the query string with invariant culture number formatting.
+            return await _httpService.GetRequestResultAsync(FormattableString.Invariant($"dispatch-integrations/driftwatch?north={north}&east={east}&south={south}&west={west}"), HttpRequestContentType.Json, HttpRequestType.Get, null, _httpService.GetRequestHeaders());
         }
     }
 }
