@@ -68,7 +68,7 @@ namespace Apply.Map.Services
             foreach (var cropChemistryLocation in cropChemistryResponse.ResponseEntity)
             {
                 // Locations whose chemistry has no match keep the object they arrived with.
-                var member = cropChemistries.ResponseEntity.FirstOrDefault(x => x.Id == cropChemistryLocation.CropChemistry.Id);
+                var member = cropChemistries.ResponseEntity.FirstOrDefault(x => x.Id == cropChemistryLocation.CropChemistry?.Id);
                 if (member != null)
                 {
                     // Replace the simple member object with the actual one
