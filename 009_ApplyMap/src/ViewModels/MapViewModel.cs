@@ -675,7 +675,7 @@ namespace Apply.Map.ViewModels
             // serialized across every MapViewModel instance, not just this one. If it cannot be
             // taken within SemaphoreTimeout (1000 ms), the refresh is dropped without retry and
             // Pins keeps its previous list.
-            if (!await SingletonSemaphore.WaitAsync(SemaphoreTimeout).ConfigureAwait(false))
+            if (!await SingletonSemaphore.WaitAsync(SemaphoreTimeout))
                 return;
             try
             {
@@ -730,7 +730,7 @@ namespace Apply.Map.ViewModels
             // Shares SingletonSemaphore with ResetPinsAsync, so the two rebuilds never run at
             // once. A wait longer than 1000 ms skips this rebuild entirely and leaves
             // DraggableMapPins unchanged.
-            if (!await SingletonSemaphore.WaitAsync(SemaphoreTimeout).ConfigureAwait(false))
+            if (!await SingletonSemaphore.WaitAsync(SemaphoreTimeout))
                 return;
             try
             {
@@ -917,6 +917,7 @@ namespace Apply.Map.ViewModels
                 _blendJob = job as SolroRiaJobEntity;
                 RaisePropertyChanged(nameof(IsDriftWatchAvailable));
                 RaisePropertyChanged(nameof(IsFieldEntrancesAvailable));
+                RaisePropertyChanged(nameof(IsFieldBoundaryAvailable));
 
                 // Runs before MapRegion is assigned, so a job without a saved meeting point gets
                 // no pin here.
