@@ -5,11 +5,11 @@ using Xamarin.Forms;
 namespace Apply.Jobs.Views.PartialViews {
     public partial class ProductsView : global::Xamarin.Forms.Grid {
 
-        private sealed partial class ab {
+        private sealed partial class ProductRowTemplate {
 
             private readonly object[] parentValues;
 
-            internal ab (params object[] parentValues) => this.parentValues = parentValues;
+            internal ProductRowTemplate (params object[] parentValues) => this.parentValues = parentValues;
 
             /// <summary>
             /// Builds one list row. It has a 10-unit coloured bar on the left and a grid with two
