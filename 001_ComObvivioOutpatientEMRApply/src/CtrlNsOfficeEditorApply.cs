@@ -716,7 +716,7 @@ namespace Com.Obvivio.OutpatientEMR.Apply
             string stampimage = "";
             string stampImagebmp = "";
             string stampImagegif = "";
-            int XX = 0;
+            int sectionStartX = 0;
             List<string> sections = new List<string>();
             if (!string.IsNullOrEmpty(SenctionID))
             {
@@ -781,7 +781,7 @@ namespace Com.Obvivio.OutpatientEMR.Apply
                 {
                     stampImagebmp = stampimage;
                 }
-                XX = axNsoControl1.GetStructScreenStartXPoint(SectionId);
+                sectionStartX = axNsoControl1.GetStructScreenStartXPoint(SectionId);
                 #region 签名图片取回
 
                 // Modes 1 and 3 act on the first collected section only and then return.
@@ -898,9 +898,9 @@ namespace Com.Obvivio.OutpatientEMR.Apply
                             int CurrentxPosition = axNsoControl1.GetCursorAbsoluteScreenXPoint();
                             // If the cursor is left of the section's start X, it is moved there
                             // before the image is inserted.
-                            if (CurrentxPosition < XX)
+                            if (CurrentxPosition < sectionStartX)
                             {
-                                axNsoControl1.JumpToOnePostion(XX);
+                                axNsoControl1.JumpToOnePostion(sectionStartX);
                             }
 
                             stampimage = axNsoControl1.AddSignaturePicBase64(Convert.ToBase64String(zs_ystpqm0Entity.IMG000), 2);
