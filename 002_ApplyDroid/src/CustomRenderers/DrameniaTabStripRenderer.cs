@@ -58,15 +58,15 @@ namespace Apply.Droid.CustomRenderers
             var tabView = tab?.FindViewById<RelativeLayout>(Resource.Id.relativeLayoutTabItem);
             if (tabView == null) return;
 
-            var selectored = new StateListDrawable(); //select,unselect
+            var backgroundSelector = new StateListDrawable(); //select,unselect
             // Selected and pressed tabs get a stroke of StrokeWidth dp; an idle tab has none.
-            selectored.AddState(new int[] { R.Attribute.StateSelected, -R.Attribute.StatePressed }, GetDrawable(tabBackgroundColor, tintColor, StrokeWidth, displayMetrics));
-            selectored.AddState(new int[] { -R.Attribute.StatePressed, -R.Attribute.StateSelected }, GetDrawable(tabBackgroundColor, tintColor, 0, displayMetrics));
-            selectored.AddState(new int[] { R.Attribute.StatePressed }, GetDrawable(tabBackgroundColor, tintColor, StrokeWidth, displayMetrics));
+            backgroundSelector.AddState(new int[] { R.Attribute.StateSelected, -R.Attribute.StatePressed }, GetDrawable(tabBackgroundColor, tintColor, StrokeWidth, displayMetrics));
+            backgroundSelector.AddState(new int[] { -R.Attribute.StatePressed, -R.Attribute.StateSelected }, GetDrawable(tabBackgroundColor, tintColor, 0, displayMetrics));
+            backgroundSelector.AddState(new int[] { R.Attribute.StatePressed }, GetDrawable(tabBackgroundColor, tintColor, StrokeWidth, displayMetrics));
 
             // When a state is left, the old background fades out over 500 ms.
-            selectored.SetExitFadeDuration(500);
-            tabView.SetBackground(selectored);
+            backgroundSelector.SetExitFadeDuration(500);
+            tabView.SetBackground(backgroundSelector);
         }
 
         static Drawable GetDrawable(Color color, Color strokeColor, int strokeWidth, DisplayMetrics displayMetrics)
