@@ -53,8 +53,7 @@ namespace Apply.Authentication.ApiWrappers
                 throw new ArgumentNullException(nameof(input));
             }
 
-            var myreturn = await _httpService.GetRequestResultAsync("messaging/associatedevice", HttpRequestContentType.Json, HttpRequestType.Post, input, _httpService.GetRequestHeaders());
-            return myreturn;
+            return await _httpService.GetRequestResultAsync("messaging/associatedevice", HttpRequestContentType.Json, HttpRequestType.Post, input, _httpService.GetRequestHeaders());
         }
 
         /// <summary>
@@ -72,8 +71,7 @@ namespace Apply.Authentication.ApiWrappers
 
             // The disassociate call sends a DELETE that carries a JSON body. It uses the same
             // device model as the associate call, so the server can match the registration.
-            var myreturn = await _httpService.GetRequestResultAsync("messaging/disassociatedevice", HttpRequestContentType.Json, HttpRequestType.Delete, input, _httpService.GetRequestHeaders());
-            return myreturn;
+            return await _httpService.GetRequestResultAsync("messaging/disassociatedevice", HttpRequestContentType.Json, HttpRequestType.Delete, input, _httpService.GetRequestHeaders());
         }
 
         #endregion Public Methods
