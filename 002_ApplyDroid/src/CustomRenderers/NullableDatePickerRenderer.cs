@@ -9,7 +9,6 @@ using Apply.Base;
 using Apply.Base.CustomRenderer;
 using Apply.Core.Resources;
 using AndroidView = Android.Views.View;
-using DialogInterfaceEventArgs = Android.Content.IDialogInterfaceOnDismissListener;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
