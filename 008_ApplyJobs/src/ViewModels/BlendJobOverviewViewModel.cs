@@ -21,6 +21,7 @@ using Apply.Jobs.Services.Interfaces;
 using Apply.Jobs.ViewModels.Interfaces;
 using AutoMapper;
 using Prism.Navigation;
+using Apply.Core.Constants;
 
 namespace Apply.Jobs.ViewModels
 {
@@ -1090,7 +1091,7 @@ namespace Apply.Jobs.ViewModels
                     return _blendJob.ParentBlendTicket.BlendFields.Count <= 1
                         ? (!_blendJob.IsLoaded || _blendJob.ParentBlendTicket.BlendFields.Count == 1 && _applicationContextService.ApplicatorPermission.CanEditLoadedTicket) &&
                            CanEditTicket()
-                        : !_blendJob.IsLoaded && CanEditTicket() && _applicationContextService.DatabaseVersion.Patch >= 14340;
+                        : !_blendJob.IsLoaded && CanEditTicket() && _applicationContextService.DatabaseVersion.Patch >= DatabaseVersionConstants.BlendFieldApplyMinimumDrameniaPatchVersion;
                 }
 
                 return false;
