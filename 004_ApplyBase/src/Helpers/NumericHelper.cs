@@ -1,4 +1,5 @@
 using System;
+using Apply.Core.Constants;
 
 namespace Apply.Base.Helpers
 {
@@ -22,12 +23,12 @@ namespace Apply.Base.Helpers
         public static bool AreEqual(this double value1, double value2)
         {
             // Values within 0.001 of each other count as equal.
-            return Math.Abs(value1 - value2) < 0.001;
+            return Math.Abs(value1 - value2) < AppConstants.FloatingPointTolerance;
         }
 
         public static bool AreEqual(float value1, float value2)
         {
-            return Math.Abs(value1 - value2) < 0.001;
+            return Math.Abs(value1 - value2) < AppConstants.FloatingPointTolerance;
         }
 
         public static bool AreEqual(this double? value1, double? value2)
