@@ -5,6 +5,7 @@ using Apply.Core.Entities;
 using Apply.Core.Enumerations;
 using Apply.Jobs.Services.Interfaces;
 using Plugin.Geolocator.Abstractions;
+using Apply.Core.Constants;
 
 namespace Apply.Jobs.Services
 {
@@ -21,8 +22,8 @@ namespace Apply.Jobs.Services
 		/// </summary>
 		private static readonly PositionEntity DefaultPositionEntity = new PositionEntity
 		{
-			Latitude = 41.8781136,
-			Longitude = -87.6297982
+			Latitude = AppConstants.DefaultLatitude,
+			Longitude = AppConstants.DefaultLongitude
 		};
 
 		public LocationService(
