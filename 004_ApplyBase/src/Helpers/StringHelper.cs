@@ -5,6 +5,7 @@ using Apply.Core.CustomTypes;
 using Apply.Core.Entities;
 using Apply.Core.Entities.Interfaces;
 using Apply.Core.Models;
+using Apply.Core.Constants;
 
 namespace Apply.Base.Helpers
 {
@@ -61,7 +62,7 @@ namespace Apply.Base.Helpers
                    firstValue == secondValue;
         }
 
-        public static string GetUriEncodedString(this IEnumerable<IUrlEncodable> input, int maxLength = 2000)
+        public static string GetUriEncodedString(this IEnumerable<IUrlEncodable> input, int maxLength = AppConstants.MaxSafeUrlLength)
         {
             var queryString = new EncodedUriBuilder<IUrlEncodable>(input).Build();
 

@@ -14,6 +14,7 @@ using Apply.Jobs.ApiWrappers.Interfaces;
 using Apply.Jobs.Common;
 using Apply.Jobs.Services.Interfaces;
 using Newtonsoft.Json;
+using Apply.Core.Constants;
 
 namespace Apply.Jobs.Services
 {
@@ -59,7 +60,7 @@ namespace Apply.Jobs.Services
 				//Encode request values to stay within GET request character count limits
 				var apiResponseEntity = 
 					await _geoLocationWrapper.GetLocationsAsync(
-						StringHelper.GetUriEncodedString(geoLocationRequests, 2000));
+						StringHelper.GetUriEncodedString(geoLocationRequests, AppConstants.MaxSafeUrlLength));
 
 				if (apiResponseEntity != null)
 				{

@@ -9,6 +9,7 @@ using Apply.Core.Models;
 using Apply.Map.ApiWrappers.Interfaces;
 using Apply.Map.Services.Interfaces;
 using Newtonsoft.Json;
+using Apply.Core.Constants;
 
 namespace Apply.Map.Services
 {
@@ -68,7 +69,7 @@ namespace Apply.Map.Services
 
             // Both requests start before either is awaited, so the location fetch and the
             // applicator lookup run at the same time.
-            var getBreadcrumbsTask = _applicatorLocationWrapper.GetAsync(StringHelper.GetUriEncodedString(applicators, 2000));
+            var getBreadcrumbsTask = _applicatorLocationWrapper.GetAsync(StringHelper.GetUriEncodedString(applicators, AppConstants.MaxSafeUrlLength));
 
             var serviceResponseMembersTask = _applicatorService.GetAsync(applicators.Select(x => x.Id).ToArray());
 
