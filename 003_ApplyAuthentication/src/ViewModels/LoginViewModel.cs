@@ -13,6 +13,7 @@ using Apply.Core.Resources;
 using Apply.Core.Utils;
 using Prism.Modularity;
 using Prism.Navigation;
+using Apply.Core.Constants;
 
 namespace Apply.Authentication.ViewModels
 {
@@ -63,7 +64,7 @@ namespace Apply.Authentication.ViewModels
         private async Task SecretDoorCommandHandler()
         {
             _numberOfTaps += 1;
-            if (_numberOfTaps < 5)
+            if (_numberOfTaps < AppConstants.TapsToOpenSecretDoor)
             {
                 return;
             }
