@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Apply.Core.Enumerations;
 using Xamarin.Forms;
+using Apply.Core.Constants;
 
 namespace Apply.Base.CustomRenderer
 {
@@ -59,9 +60,9 @@ namespace Apply.Base.CustomRenderer
             // Fades start before the shrink is awaited, so both run together over 200 ms.
             System.Threading.Tasks.Task<bool[]> whenAll = System.Threading.Tasks.Task.WhenAll(
                 collapsableLayout.Children.Select(x =>
-                    x.FadeTo(0, 200, Easing.CubicOut)));
+                    x.FadeTo(0, AppConstants.AnimationDuration, Easing.CubicOut)));
 
-            await collapsableLayout.LayoutTo(rect, 200, Easing.CubicOut);
+            await collapsableLayout.LayoutTo(rect, AppConstants.AnimationDuration, Easing.CubicOut);
 
             await whenAll;
 
@@ -82,7 +83,7 @@ namespace Apply.Base.CustomRenderer
             collapsableLayout.Opacity = 1;
 
             await System.Threading.Tasks.Task.WhenAll(collapsableLayout.Children.Select(x =>
-                x.FadeTo(1, 200, Easing.CubicIn)));
+                x.FadeTo(1, AppConstants.AnimationDuration, Easing.CubicIn)));
         }
     }
 }
