@@ -1,4 +1,4 @@
-// The chat jobs of issue 14 as a Sky applicator reaches them in the app the launcher starts: blend job 5001's overview,
+// The chat jobs (005) as a Sky applicator reaches them in the app the launcher starts: blend job 5001's overview,
 // its Messages tab, the thread with dispatcher Dana (the seed's thread on 5001), read marks, download, sending.
 using System;
 using System.IO;

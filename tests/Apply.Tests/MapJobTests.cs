@@ -1,4 +1,4 @@
-// The map jobs of issue 14 as the Sky applicator reaches them in the app the launcher starts: the route overview from the
+// The map jobs (009) as the Sky applicator reaches them in the app the launcher starts: the route overview from the
 // flyout menu with its popups, and blend job 512's map (View map on its overview: field f3, Alex primary, no meeting point).
 using System;
 using System.Linq;
