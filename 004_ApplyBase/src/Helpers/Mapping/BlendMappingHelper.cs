@@ -159,8 +159,8 @@ namespace Apply.Base.Helpers.Mapping
                         }
                         else
                         {
-                            // The flag passed in is the ticket's IsLoaded before line 149
-                            // overwrites it. A ticket that was already loaded keeps its line items
+                            // The flag passed in is the ticket's IsLoaded before the job's value
+                            // below overwrites it. A ticket that was already loaded keeps its line items
                             // unchanged.
                             UpdateLineItem(blendLineItemModel, jobDetail, blendTicket.IsLoaded);
                         }
