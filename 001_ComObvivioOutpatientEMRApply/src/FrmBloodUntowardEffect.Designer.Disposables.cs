@@ -11,33 +11,33 @@ namespace Com.Obvivio.OutpatientEMR.Apply
         /// </summary>
         private void InitializeComponentPart3()
         {
-            ((BaseItemControl)this.labelX29).BackgroundStyle.BorderLeftColorSchemePart = (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX29).BackgroundStyle.BorderRight = (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX29).BackgroundStyle.BorderRightColorSchemePart = (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX29).BackgroundStyle.BorderTop = (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX29).BackgroundStyle.BorderTopColorSchemePart = (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX29).BackgroundStyle.Class = "";
-            ((BaseItemControl)this.labelX29).BackgroundStyle.CornerType = (eCornerType) 1;
-            ((BaseItemControl)this.labelX29).BackgroundStyle.CornerTypeBottomLeft = (eCornerType) 0;
-            ((BaseItemControl)this.labelX29).BackgroundStyle.CornerTypeBottomRight = (eCornerType) 0;
-            ((BaseItemControl)this.labelX29).BackgroundStyle.CornerTypeTopLeft = (eCornerType) 0;
-            ((BaseItemControl)this.labelX29).BackgroundStyle.CornerTypeTopRight = (eCornerType) 0;
-            ((BaseItemControl)this.labelX29).BackgroundStyle.TextAlignment = (eStyleTextAlignment) 0;
-            ((BaseItemControl)this.labelX29).BackgroundStyle.TextColorSchemePart = (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX29).BackgroundStyle.TextLineAlignment = (eStyleTextAlignment) 1;
-            ((BaseItemControl)this.labelX29).BackgroundStyle.TextShadowColorSchemePart = (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX29).BackgroundStyle.TextTrimming = (eStyleTextTrimming) 3;
+            this.labelX29.BackgroundStyle.BorderLeftColorSchemePart = (eColorSchemePart) 58;
+            this.labelX29.BackgroundStyle.BorderRight = (eStyleBorderType) 0;
+            this.labelX29.BackgroundStyle.BorderRightColorSchemePart = (eColorSchemePart) 58;
+            this.labelX29.BackgroundStyle.BorderTop = (eStyleBorderType) 0;
+            this.labelX29.BackgroundStyle.BorderTopColorSchemePart = (eColorSchemePart) 58;
+            this.labelX29.BackgroundStyle.Class = "";
+            this.labelX29.BackgroundStyle.CornerType = (eCornerType) 1;
+            this.labelX29.BackgroundStyle.CornerTypeBottomLeft = (eCornerType) 0;
+            this.labelX29.BackgroundStyle.CornerTypeBottomRight = (eCornerType) 0;
+            this.labelX29.BackgroundStyle.CornerTypeTopLeft = (eCornerType) 0;
+            this.labelX29.BackgroundStyle.CornerTypeTopRight = (eCornerType) 0;
+            this.labelX29.BackgroundStyle.TextAlignment = (eStyleTextAlignment) 0;
+            this.labelX29.BackgroundStyle.TextColorSchemePart = (eColorSchemePart) 58;
+            this.labelX29.BackgroundStyle.TextLineAlignment = (eStyleTextAlignment) 1;
+            this.labelX29.BackgroundStyle.TextShadowColorSchemePart = (eColorSchemePart) 58;
+            this.labelX29.BackgroundStyle.TextTrimming = (eStyleTextTrimming) 3;
             this.labelX29.BorderSide = (eBorderSide) 15;
             this.labelX29.BorderType = (eBorderType) 0;
             this.labelX29.ImagePosition = (eImagePosition) 0;
-            ((Control)this.labelX29).Location = new Point(101, 464);
-            ((Control)this.labelX29).Margin = new Padding(2);
-            ((Control)this.labelX29).Name = "labelX29";
-            ((BaseItemControl)this.labelX29).RenderMode = (eRenderMode) 1;
-            ((Control)this.labelX29).Size = new Size(56, 22);
-            ((BaseItemControl)this.labelX29).Style = (eDotNetBarStyle) 4;
-            ((Control)this.labelX29).TabIndex = 335;
-            ((Control)this.labelX29).Text = "输液器";
+            this.labelX29.Location = new Point(101, 464);
+            this.labelX29.Margin = new Padding(2);
+            this.labelX29.Name = "labelX29";
+            this.labelX29.RenderMode = (eRenderMode) 1;
+            this.labelX29.Size = new Size(56, 22);
+            this.labelX29.Style = (eDotNetBarStyle) 4;
+            this.labelX29.TabIndex = 335;
+            this.labelX29.Text = "输液器";
             this.labelX29.TextAlignment = StringAlignment.Near;
             this.labelX29.TextLineAlignment = StringAlignment.Center;
             this.labelX29.TextOrientation = (eOrientation) 0;
@@ -70,131 +70,131 @@ namespace Com.Obvivio.OutpatientEMR.Apply
             this.txtXjyy.Border.TextTrimming = (eStyleTextTrimming) 3;
             this.txtXjyy.ButtonCustom.Shortcut = (eShortcut) 0;
             this.txtXjyy.ButtonCustom2.Shortcut = (eShortcut) 0;
-            ((Control)this.txtXjyy).Location = new Point(167, 438);
-            ((Control)this.txtXjyy).Margin = new Padding(2);
-            ((Control)this.txtXjyy).Name = "txtXjyy";
+            this.txtXjyy.Location = new Point(167, 438);
+            this.txtXjyy.Margin = new Padding(2);
+            this.txtXjyy.Name = "txtXjyy";
             this.txtXjyy.RenderMode = (eRenderMode) 1;
-            ((Control)this.txtXjyy).Size = new Size(542, 21);
-            ((Control)this.txtXjyy).TabIndex = 334;
+            this.txtXjyy.Size = new Size(542, 21);
+            this.txtXjyy.TabIndex = 334;
             this.txtXjyy.WatermarkBehavior = (eWatermarkBehavior) 0;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.BackColor2SchemePart =
+            this.labelX27.BackgroundStyle.BackColor2SchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.BackColorGradientType = (eGradientType) 0;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.BackColorSchemePart =
+            this.labelX27.BackgroundStyle.BackColorGradientType = (eGradientType) 0;
+            this.labelX27.BackgroundStyle.BackColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.BackgroundImagePosition =
+            this.labelX27.BackgroundStyle.BackgroundImagePosition =
                 (eStyleBackgroundImage) 0;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.BorderBottom = (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.BorderBottomColorSchemePart =
+            this.labelX27.BackgroundStyle.BorderBottom = (eStyleBorderType) 0;
+            this.labelX27.BackgroundStyle.BorderBottomColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.BorderColor2SchemePart = (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.BorderColorLight2SchemePart =
+            this.labelX27.BackgroundStyle.BorderColor2SchemePart = (eColorSchemePart) 58;
+            this.labelX27.BackgroundStyle.BorderColorLight2SchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.BorderColorLightSchemePart =
+            this.labelX27.BackgroundStyle.BorderColorLightSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.BorderColorSchemePart =
+            this.labelX27.BackgroundStyle.BorderColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.BorderLeft = (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.BorderLeftColorSchemePart =
+            this.labelX27.BackgroundStyle.BorderLeft = (eStyleBorderType) 0;
+            this.labelX27.BackgroundStyle.BorderLeftColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.BorderRight = (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.BorderRightColorSchemePart =
+            this.labelX27.BackgroundStyle.BorderRight = (eStyleBorderType) 0;
+            this.labelX27.BackgroundStyle.BorderRightColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.BorderTop = (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.BorderTopColorSchemePart =
+            this.labelX27.BackgroundStyle.BorderTop = (eStyleBorderType) 0;
+            this.labelX27.BackgroundStyle.BorderTopColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.Class = "";
-            ((BaseItemControl)this.labelX27).BackgroundStyle.CornerType = (eCornerType) 1;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.CornerTypeBottomLeft =
+            this.labelX27.BackgroundStyle.Class = "";
+            this.labelX27.BackgroundStyle.CornerType = (eCornerType) 1;
+            this.labelX27.BackgroundStyle.CornerTypeBottomLeft =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.CornerTypeBottomRight =
+            this.labelX27.BackgroundStyle.CornerTypeBottomRight =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.CornerTypeTopLeft = (eCornerType) 0;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.CornerTypeTopRight = (eCornerType) 0;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.TextAlignment =
+            this.labelX27.BackgroundStyle.CornerTypeTopLeft = (eCornerType) 0;
+            this.labelX27.BackgroundStyle.CornerTypeTopRight = (eCornerType) 0;
+            this.labelX27.BackgroundStyle.TextAlignment =
                 (eStyleTextAlignment) 0;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.TextColorSchemePart =
+            this.labelX27.BackgroundStyle.TextColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.TextLineAlignment =
+            this.labelX27.BackgroundStyle.TextLineAlignment =
                 (eStyleTextAlignment) 1;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.TextShadowColorSchemePart =
+            this.labelX27.BackgroundStyle.TextShadowColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX27).BackgroundStyle.TextTrimming =
+            this.labelX27.BackgroundStyle.TextTrimming =
                 (eStyleTextTrimming) 3;
             this.labelX27.BorderSide = (eBorderSide) 15;
             this.labelX27.BorderType = (eBorderType) 0;
             this.labelX27.ImagePosition = (eImagePosition) 0;
-            ((Control)this.labelX27).Location = new Point(101, 438);
-            ((Control)this.labelX27).Margin = new Padding(2);
-            ((Control)this.labelX27).Name = "labelX27";
-            ((BaseItemControl)this.labelX27).RenderMode = (eRenderMode) 1;
-            ((Control)this.labelX27).Size = new Size(41, 22);
-            ((BaseItemControl)this.labelX27).Style = (eDotNetBarStyle) 4;
-            ((Control)this.labelX27).TabIndex = 333;
-            ((Control)this.labelX27).Text = "余液";
+            this.labelX27.Location = new Point(101, 438);
+            this.labelX27.Margin = new Padding(2);
+            this.labelX27.Name = "labelX27";
+            this.labelX27.RenderMode = (eRenderMode) 1;
+            this.labelX27.Size = new Size(41, 22);
+            this.labelX27.Style = (eDotNetBarStyle) 4;
+            this.labelX27.TabIndex = 333;
+            this.labelX27.Text = "余液";
             this.labelX27.TextAlignment = StringAlignment.Near;
             this.labelX27.TextLineAlignment = StringAlignment.Center;
             this.labelX27.TextOrientation = (eOrientation) 0;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.BackColor2SchemePart =
+            this.labelX7.BackgroundStyle.BackColor2SchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.BackColorGradientType =
+            this.labelX7.BackgroundStyle.BackColorGradientType =
                 (eGradientType) 0;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.BackColorSchemePart =
+            this.labelX7.BackgroundStyle.BackColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.BackgroundImagePosition =
+            this.labelX7.BackgroundStyle.BackgroundImagePosition =
                 (eStyleBackgroundImage) 0;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.BorderBottom =
+            this.labelX7.BackgroundStyle.BorderBottom =
                 (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.BorderBottomColorSchemePart =
+            this.labelX7.BackgroundStyle.BorderBottomColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.BorderColor2SchemePart =
+            this.labelX7.BackgroundStyle.BorderColor2SchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.BorderColorLight2SchemePart =
+            this.labelX7.BackgroundStyle.BorderColorLight2SchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.BorderColorLightSchemePart =
+            this.labelX7.BackgroundStyle.BorderColorLightSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.BorderColorSchemePart =
+            this.labelX7.BackgroundStyle.BorderColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.BorderLeft = (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.BorderLeftColorSchemePart =
+            this.labelX7.BackgroundStyle.BorderLeft = (eStyleBorderType) 0;
+            this.labelX7.BackgroundStyle.BorderLeftColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.BorderRight = (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.BorderRightColorSchemePart =
+            this.labelX7.BackgroundStyle.BorderRight = (eStyleBorderType) 0;
+            this.labelX7.BackgroundStyle.BorderRightColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.BorderTop = (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.BorderTopColorSchemePart =
+            this.labelX7.BackgroundStyle.BorderTop = (eStyleBorderType) 0;
+            this.labelX7.BackgroundStyle.BorderTopColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.Class = "";
-            ((BaseItemControl)this.labelX7).BackgroundStyle.CornerType = (eCornerType) 1;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.CornerTypeBottomLeft =
+            this.labelX7.BackgroundStyle.Class = "";
+            this.labelX7.BackgroundStyle.CornerType = (eCornerType) 1;
+            this.labelX7.BackgroundStyle.CornerTypeBottomLeft =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.CornerTypeBottomRight =
+            this.labelX7.BackgroundStyle.CornerTypeBottomRight =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.CornerTypeTopLeft =
+            this.labelX7.BackgroundStyle.CornerTypeTopLeft =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.CornerTypeTopRight =
+            this.labelX7.BackgroundStyle.CornerTypeTopRight =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.TextAlignment =
+            this.labelX7.BackgroundStyle.TextAlignment =
                 (eStyleTextAlignment) 0;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.TextColorSchemePart =
+            this.labelX7.BackgroundStyle.TextColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.TextLineAlignment =
+            this.labelX7.BackgroundStyle.TextLineAlignment =
                 (eStyleTextAlignment) 1;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.TextShadowColorSchemePart =
+            this.labelX7.BackgroundStyle.TextShadowColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX7).BackgroundStyle.TextTrimming =
+            this.labelX7.BackgroundStyle.TextTrimming =
                 (eStyleTextTrimming) 3;
             this.labelX7.BorderSide = (eBorderSide) 15;
             this.labelX7.BorderType = (eBorderType) 0;
             this.labelX7.ImagePosition = (eImagePosition) 0;
-            ((Control)this.labelX7).Location = new Point(17, 438);
-            ((Control)this.labelX7).Margin = new Padding(2);
-            ((Control)this.labelX7).Name = "labelX7";
-            ((BaseItemControl)this.labelX7).RenderMode = (eRenderMode) 1;
-            ((Control)this.labelX7).Size = new Size(94, 22);
-            ((BaseItemControl)this.labelX7).Style = (eDotNetBarStyle) 4;
-            ((Control)this.labelX7).TabIndex = 332;
-            ((Control)this.labelX7).Text = "细菌培养结果：";
+            this.labelX7.Location = new Point(17, 438);
+            this.labelX7.Margin = new Padding(2);
+            this.labelX7.Name = "labelX7";
+            this.labelX7.RenderMode = (eRenderMode) 1;
+            this.labelX7.Size = new Size(94, 22);
+            this.labelX7.Style = (eDotNetBarStyle) 4;
+            this.labelX7.TabIndex = 332;
+            this.labelX7.Text = "细菌培养结果：";
             this.labelX7.TextAlignment = StringAlignment.Near;
             this.labelX7.TextLineAlignment = StringAlignment.Center;
             this.labelX7.TextOrientation = (eOrientation) 0;
@@ -227,76 +227,76 @@ namespace Com.Obvivio.OutpatientEMR.Apply
             this.txtYcxph.Border.TextTrimming = (eStyleTextTrimming) 3;
             this.txtYcxph.ButtonCustom.Shortcut = (eShortcut) 0;
             this.txtYcxph.ButtonCustom2.Shortcut = (eShortcut) 0;
-            ((Control)this.txtYcxph).Location = new Point(406, 400);
-            ((Control)this.txtYcxph).Margin = new Padding(2);
-            ((Control)this.txtYcxph).Name = "txtYcxph";
+            this.txtYcxph.Location = new Point(406, 400);
+            this.txtYcxph.Margin = new Padding(2);
+            this.txtYcxph.Name = "txtYcxph";
             this.txtYcxph.RenderMode = (eRenderMode) 1;
-            ((Control)this.txtYcxph).Size = new Size(92, 21);
-            ((Control)this.txtYcxph).TabIndex = 331;
+            this.txtYcxph.Size = new Size(92, 21);
+            this.txtYcxph.TabIndex = 331;
             this.txtYcxph.WatermarkBehavior = (eWatermarkBehavior) 0;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.BackColor2SchemePart =
+            this.labelX26.BackgroundStyle.BackColor2SchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.BackColorGradientType =
+            this.labelX26.BackgroundStyle.BackColorGradientType =
                 (eGradientType) 0;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.BackColorSchemePart =
+            this.labelX26.BackgroundStyle.BackColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.BackgroundImagePosition =
+            this.labelX26.BackgroundStyle.BackgroundImagePosition =
                 (eStyleBackgroundImage) 0;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.BorderBottom =
+            this.labelX26.BackgroundStyle.BorderBottom =
                 (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.BorderBottomColorSchemePart =
+            this.labelX26.BackgroundStyle.BorderBottomColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.BorderColor2SchemePart =
+            this.labelX26.BackgroundStyle.BorderColor2SchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.BorderColorLight2SchemePart =
+            this.labelX26.BackgroundStyle.BorderColorLight2SchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.BorderColorLightSchemePart =
+            this.labelX26.BackgroundStyle.BorderColorLightSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.BorderColorSchemePart =
+            this.labelX26.BackgroundStyle.BorderColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.BorderLeft =
+            this.labelX26.BackgroundStyle.BorderLeft =
                 (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.BorderLeftColorSchemePart =
+            this.labelX26.BackgroundStyle.BorderLeftColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.BorderRight =
+            this.labelX26.BackgroundStyle.BorderRight =
                 (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.BorderRightColorSchemePart =
+            this.labelX26.BackgroundStyle.BorderRightColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.BorderTop =
+            this.labelX26.BackgroundStyle.BorderTop =
                 (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.BorderTopColorSchemePart =
+            this.labelX26.BackgroundStyle.BorderTopColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.Class = "";
-            ((BaseItemControl)this.labelX26).BackgroundStyle.CornerType = (eCornerType) 1;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.CornerTypeBottomLeft =
+            this.labelX26.BackgroundStyle.Class = "";
+            this.labelX26.BackgroundStyle.CornerType = (eCornerType) 1;
+            this.labelX26.BackgroundStyle.CornerTypeBottomLeft =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.CornerTypeBottomRight =
+            this.labelX26.BackgroundStyle.CornerTypeBottomRight =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.CornerTypeTopLeft =
+            this.labelX26.BackgroundStyle.CornerTypeTopLeft =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.CornerTypeTopRight =
+            this.labelX26.BackgroundStyle.CornerTypeTopRight =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.TextAlignment =
+            this.labelX26.BackgroundStyle.TextAlignment =
                 (eStyleTextAlignment) 0;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.TextColorSchemePart =
+            this.labelX26.BackgroundStyle.TextColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.TextLineAlignment =
+            this.labelX26.BackgroundStyle.TextLineAlignment =
                 (eStyleTextAlignment) 1;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.TextShadowColorSchemePart =
+            this.labelX26.BackgroundStyle.TextShadowColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX26).BackgroundStyle.TextTrimming =
+            this.labelX26.BackgroundStyle.TextTrimming =
                 (eStyleTextTrimming) 3;
             this.labelX26.BorderSide = (eBorderSide) 15;
             this.labelX26.BorderType = (eBorderType) 0;
             this.labelX26.ImagePosition = (eImagePosition) 0;
-            ((Control)this.labelX26).Location = new Point(371, 400);
-            ((Control)this.labelX26).Margin = new Padding(2);
-            ((Control)this.labelX26).Name = "labelX26";
-            ((BaseItemControl)this.labelX26).RenderMode = (eRenderMode) 1;
-            ((Control)this.labelX26).Size = new Size(41, 22);
-            ((BaseItemControl)this.labelX26).Style = (eDotNetBarStyle) 4;
-            ((Control)this.labelX26).TabIndex = 330;
-            ((Control)this.labelX26).Text = "批号";
+            this.labelX26.Location = new Point(371, 400);
+            this.labelX26.Margin = new Padding(2);
+            this.labelX26.Name = "labelX26";
+            this.labelX26.RenderMode = (eRenderMode) 1;
+            this.labelX26.Size = new Size(41, 22);
+            this.labelX26.Style = (eDotNetBarStyle) 4;
+            this.labelX26.TabIndex = 330;
+            this.labelX26.Text = "批号";
             this.labelX26.TextAlignment = StringAlignment.Near;
             this.labelX26.TextLineAlignment = StringAlignment.Center;
             this.labelX26.TextOrientation = (eOrientation) 0;
@@ -329,76 +329,76 @@ namespace Com.Obvivio.OutpatientEMR.Apply
             this.txtYcxcj.Border.TextTrimming = (eStyleTextTrimming) 3;
             this.txtYcxcj.ButtonCustom.Shortcut = (eShortcut) 0;
             this.txtYcxcj.ButtonCustom2.Shortcut = (eShortcut) 0;
-            ((Control)this.txtYcxcj).Location = new Point(239, 401);
-            ((Control)this.txtYcxcj).Margin = new Padding(2);
-            ((Control)this.txtYcxcj).Name = "txtYcxcj";
+            this.txtYcxcj.Location = new Point(239, 401);
+            this.txtYcxcj.Margin = new Padding(2);
+            this.txtYcxcj.Name = "txtYcxcj";
             this.txtYcxcj.RenderMode = (eRenderMode) 1;
-            ((Control)this.txtYcxcj).Size = new Size(92, 21);
-            ((Control)this.txtYcxcj).TabIndex = 329;
+            this.txtYcxcj.Size = new Size(92, 21);
+            this.txtYcxcj.TabIndex = 329;
             this.txtYcxcj.WatermarkBehavior = (eWatermarkBehavior) 0;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.BackColor2SchemePart =
+            this.labelX22.BackgroundStyle.BackColor2SchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.BackColorGradientType =
+            this.labelX22.BackgroundStyle.BackColorGradientType =
                 (eGradientType) 0;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.BackColorSchemePart =
+            this.labelX22.BackgroundStyle.BackColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.BackgroundImagePosition =
+            this.labelX22.BackgroundStyle.BackgroundImagePosition =
                 (eStyleBackgroundImage) 0;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.BorderBottom =
+            this.labelX22.BackgroundStyle.BorderBottom =
                 (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.BorderBottomColorSchemePart =
+            this.labelX22.BackgroundStyle.BorderBottomColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.BorderColor2SchemePart =
+            this.labelX22.BackgroundStyle.BorderColor2SchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.BorderColorLight2SchemePart =
+            this.labelX22.BackgroundStyle.BorderColorLight2SchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.BorderColorLightSchemePart =
+            this.labelX22.BackgroundStyle.BorderColorLightSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.BorderColorSchemePart =
+            this.labelX22.BackgroundStyle.BorderColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.BorderLeft =
+            this.labelX22.BackgroundStyle.BorderLeft =
                 (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.BorderLeftColorSchemePart =
+            this.labelX22.BackgroundStyle.BorderLeftColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.BorderRight =
+            this.labelX22.BackgroundStyle.BorderRight =
                 (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.BorderRightColorSchemePart =
+            this.labelX22.BackgroundStyle.BorderRightColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.BorderTop =
+            this.labelX22.BackgroundStyle.BorderTop =
                 (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.BorderTopColorSchemePart =
+            this.labelX22.BackgroundStyle.BorderTopColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.Class = "";
-            ((BaseItemControl)this.labelX22).BackgroundStyle.CornerType = (eCornerType) 1;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.CornerTypeBottomLeft =
+            this.labelX22.BackgroundStyle.Class = "";
+            this.labelX22.BackgroundStyle.CornerType = (eCornerType) 1;
+            this.labelX22.BackgroundStyle.CornerTypeBottomLeft =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.CornerTypeBottomRight =
+            this.labelX22.BackgroundStyle.CornerTypeBottomRight =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.CornerTypeTopLeft =
+            this.labelX22.BackgroundStyle.CornerTypeTopLeft =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.CornerTypeTopRight =
+            this.labelX22.BackgroundStyle.CornerTypeTopRight =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.TextAlignment =
+            this.labelX22.BackgroundStyle.TextAlignment =
                 (eStyleTextAlignment) 0;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.TextColorSchemePart =
+            this.labelX22.BackgroundStyle.TextColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.TextLineAlignment =
+            this.labelX22.BackgroundStyle.TextLineAlignment =
                 (eStyleTextAlignment) 1;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.TextShadowColorSchemePart =
+            this.labelX22.BackgroundStyle.TextShadowColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX22).BackgroundStyle.TextTrimming =
+            this.labelX22.BackgroundStyle.TextTrimming =
                 (eStyleTextTrimming) 3;
             this.labelX22.BorderSide = (eBorderSide) 15;
             this.labelX22.BorderType = (eBorderType) 0;
             this.labelX22.ImagePosition = (eImagePosition) 0;
-            ((Control)this.labelX22).Location = new Point(204, 401);
-            ((Control)this.labelX22).Margin = new Padding(2);
-            ((Control)this.labelX22).Name = "labelX22";
-            ((BaseItemControl)this.labelX22).RenderMode = (eRenderMode) 1;
-            ((Control)this.labelX22).Size = new Size(41, 22);
-            ((BaseItemControl)this.labelX22).Style = (eDotNetBarStyle) 4;
-            ((Control)this.labelX22).TabIndex = 328;
-            ((Control)this.labelX22).Text = "厂家";
+            this.labelX22.Location = new Point(204, 401);
+            this.labelX22.Margin = new Padding(2);
+            this.labelX22.Name = "labelX22";
+            this.labelX22.RenderMode = (eRenderMode) 1;
+            this.labelX22.Size = new Size(41, 22);
+            this.labelX22.Style = (eDotNetBarStyle) 4;
+            this.labelX22.TabIndex = 328;
+            this.labelX22.Text = "厂家";
             this.labelX22.TextAlignment = StringAlignment.Near;
             this.labelX22.TextLineAlignment = StringAlignment.Center;
             this.labelX22.TextOrientation = (eOrientation) 0;
@@ -431,12 +431,12 @@ namespace Com.Obvivio.OutpatientEMR.Apply
             this.txtBqhjqk.Border.TextTrimming = (eStyleTextTrimming) 3;
             this.txtBqhjqk.ButtonCustom.Shortcut = (eShortcut) 0;
             this.txtBqhjqk.ButtonCustom2.Shortcut = (eShortcut) 0;
-            ((Control)this.txtBqhjqk).Location = new Point(150, 372);
-            ((Control)this.txtBqhjqk).Margin = new Padding(2);
-            ((Control)this.txtBqhjqk).Name = "txtBqhjqk";
+            this.txtBqhjqk.Location = new Point(150, 372);
+            this.txtBqhjqk.Margin = new Padding(2);
+            this.txtBqhjqk.Name = "txtBqhjqk";
             this.txtBqhjqk.RenderMode = (eRenderMode) 1;
-            ((Control)this.txtBqhjqk).Size = new Size(559, 21);
-            ((Control)this.txtBqhjqk).TabIndex = 327;
+            this.txtBqhjqk.Size = new Size(559, 21);
+            this.txtBqhjqk.TabIndex = 327;
             this.txtBqhjqk.WatermarkBehavior = (eWatermarkBehavior) 0;
             this.txtBrfylczz.Border.BackColor2SchemePart = (eColorSchemePart) 58;
             this.txtBrfylczz.Border.BackColorGradientType = (eGradientType) 0;
@@ -467,223 +467,223 @@ namespace Com.Obvivio.OutpatientEMR.Apply
             this.txtBrfylczz.Border.TextTrimming = (eStyleTextTrimming) 3;
             this.txtBrfylczz.ButtonCustom.Shortcut = (eShortcut) 0;
             this.txtBrfylczz.ButtonCustom2.Shortcut = (eShortcut) 0;
-            ((Control)this.txtBrfylczz).Location = new Point(150, 321);
-            ((Control)this.txtBrfylczz).Margin = new Padding(2);
-            ((Control)this.txtBrfylczz).Name = "txtBrfylczz";
+            this.txtBrfylczz.Location = new Point(150, 321);
+            this.txtBrfylczz.Margin = new Padding(2);
+            this.txtBrfylczz.Name = "txtBrfylczz";
             this.txtBrfylczz.RenderMode = (eRenderMode) 1;
-            ((Control)this.txtBrfylczz).Size = new Size(559, 21);
-            ((Control)this.txtBrfylczz).TabIndex = 326;
+            this.txtBrfylczz.Size = new Size(559, 21);
+            this.txtBrfylczz.TabIndex = 326;
             this.txtBrfylczz.WatermarkBehavior = (eWatermarkBehavior) 0;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.BackColor2SchemePart =
+            this.labelX21.BackgroundStyle.BackColor2SchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.BackColorGradientType =
+            this.labelX21.BackgroundStyle.BackColorGradientType =
                 (eGradientType) 0;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.BackColorSchemePart =
+            this.labelX21.BackgroundStyle.BackColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.BackgroundImagePosition =
+            this.labelX21.BackgroundStyle.BackgroundImagePosition =
                 (eStyleBackgroundImage) 0;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.BorderBottom =
+            this.labelX21.BackgroundStyle.BorderBottom =
                 (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.BorderBottomColorSchemePart =
+            this.labelX21.BackgroundStyle.BorderBottomColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.BorderColor2SchemePart =
+            this.labelX21.BackgroundStyle.BorderColor2SchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.BorderColorLight2SchemePart =
+            this.labelX21.BackgroundStyle.BorderColorLight2SchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.BorderColorLightSchemePart =
+            this.labelX21.BackgroundStyle.BorderColorLightSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.BorderColorSchemePart =
+            this.labelX21.BackgroundStyle.BorderColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.BorderLeft =
+            this.labelX21.BackgroundStyle.BorderLeft =
                 (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.BorderLeftColorSchemePart =
+            this.labelX21.BackgroundStyle.BorderLeftColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.BorderRight =
+            this.labelX21.BackgroundStyle.BorderRight =
                 (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.BorderRightColorSchemePart =
+            this.labelX21.BackgroundStyle.BorderRightColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.BorderTop =
+            this.labelX21.BackgroundStyle.BorderTop =
                 (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.BorderTopColorSchemePart =
+            this.labelX21.BackgroundStyle.BorderTopColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.Class = "";
-            ((BaseItemControl)this.labelX21).BackgroundStyle.CornerType = (eCornerType) 1;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.CornerTypeBottomLeft =
+            this.labelX21.BackgroundStyle.Class = "";
+            this.labelX21.BackgroundStyle.CornerType = (eCornerType) 1;
+            this.labelX21.BackgroundStyle.CornerTypeBottomLeft =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.CornerTypeBottomRight =
+            this.labelX21.BackgroundStyle.CornerTypeBottomRight =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.CornerTypeTopLeft =
+            this.labelX21.BackgroundStyle.CornerTypeTopLeft =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.CornerTypeTopRight =
+            this.labelX21.BackgroundStyle.CornerTypeTopRight =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.TextAlignment =
+            this.labelX21.BackgroundStyle.TextAlignment =
                 (eStyleTextAlignment) 0;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.TextColorSchemePart =
+            this.labelX21.BackgroundStyle.TextColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.TextLineAlignment =
+            this.labelX21.BackgroundStyle.TextLineAlignment =
                 (eStyleTextAlignment) 1;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.TextShadowColorSchemePart =
+            this.labelX21.BackgroundStyle.TextShadowColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX21).BackgroundStyle.TextTrimming =
+            this.labelX21.BackgroundStyle.TextTrimming =
                 (eStyleTextTrimming) 3;
             this.labelX21.BorderSide = (eBorderSide) 15;
             this.labelX21.BorderType = (eBorderType) 0;
             this.labelX21.ImagePosition = (eImagePosition) 0;
-            ((Control)this.labelX21).Location = new Point(17, 401);
-            ((Control)this.labelX21).Margin = new Padding(2);
-            ((Control)this.labelX21).Name = "labelX21";
-            ((BaseItemControl)this.labelX21).RenderMode = (eRenderMode) 1;
-            ((Control)this.labelX21).Size = new Size(197, 23);
-            ((BaseItemControl)this.labelX21).Style = (eDotNetBarStyle) 4;
-            ((Control)this.labelX21).TabIndex = 325;
-            ((Control)this.labelX21).Text = "一次性用品厂家和批号(输血器)：";
+            this.labelX21.Location = new Point(17, 401);
+            this.labelX21.Margin = new Padding(2);
+            this.labelX21.Name = "labelX21";
+            this.labelX21.RenderMode = (eRenderMode) 1;
+            this.labelX21.Size = new Size(197, 23);
+            this.labelX21.Style = (eDotNetBarStyle) 4;
+            this.labelX21.TabIndex = 325;
+            this.labelX21.Text = "一次性用品厂家和批号(输血器)：";
             this.labelX21.TextAlignment = StringAlignment.Near;
             this.labelX21.TextLineAlignment = StringAlignment.Center;
             this.labelX21.TextOrientation = (eOrientation) 0;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.BackColor2SchemePart =
+            this.labelX20.BackgroundStyle.BackColor2SchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.BackColorGradientType =
+            this.labelX20.BackgroundStyle.BackColorGradientType =
                 (eGradientType) 0;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.BackColorSchemePart =
+            this.labelX20.BackgroundStyle.BackColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.BackgroundImagePosition =
+            this.labelX20.BackgroundStyle.BackgroundImagePosition =
                 (eStyleBackgroundImage) 0;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.BorderBottom =
+            this.labelX20.BackgroundStyle.BorderBottom =
                 (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.BorderBottomColorSchemePart =
+            this.labelX20.BackgroundStyle.BorderBottomColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.BorderColor2SchemePart =
+            this.labelX20.BackgroundStyle.BorderColor2SchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.BorderColorLight2SchemePart =
+            this.labelX20.BackgroundStyle.BorderColorLight2SchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.BorderColorLightSchemePart =
+            this.labelX20.BackgroundStyle.BorderColorLightSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.BorderColorSchemePart =
+            this.labelX20.BackgroundStyle.BorderColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.BorderLeft =
+            this.labelX20.BackgroundStyle.BorderLeft =
                 (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.BorderLeftColorSchemePart =
+            this.labelX20.BackgroundStyle.BorderLeftColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.BorderRight =
+            this.labelX20.BackgroundStyle.BorderRight =
                 (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.BorderRightColorSchemePart =
+            this.labelX20.BackgroundStyle.BorderRightColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.BorderTop =
+            this.labelX20.BackgroundStyle.BorderTop =
                 (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.BorderTopColorSchemePart =
+            this.labelX20.BackgroundStyle.BorderTopColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.Class = "";
-            ((BaseItemControl)this.labelX20).BackgroundStyle.CornerType = (eCornerType) 1;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.CornerTypeBottomLeft =
+            this.labelX20.BackgroundStyle.Class = "";
+            this.labelX20.BackgroundStyle.CornerType = (eCornerType) 1;
+            this.labelX20.BackgroundStyle.CornerTypeBottomLeft =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.CornerTypeBottomRight =
+            this.labelX20.BackgroundStyle.CornerTypeBottomRight =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.CornerTypeTopLeft =
+            this.labelX20.BackgroundStyle.CornerTypeTopLeft =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.CornerTypeTopRight =
+            this.labelX20.BackgroundStyle.CornerTypeTopRight =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.TextAlignment =
+            this.labelX20.BackgroundStyle.TextAlignment =
                 (eStyleTextAlignment) 0;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.TextColorSchemePart =
+            this.labelX20.BackgroundStyle.TextColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.TextLineAlignment =
+            this.labelX20.BackgroundStyle.TextLineAlignment =
                 (eStyleTextAlignment) 1;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.TextShadowColorSchemePart =
+            this.labelX20.BackgroundStyle.TextShadowColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX20).BackgroundStyle.TextTrimming =
+            this.labelX20.BackgroundStyle.TextTrimming =
                 (eStyleTextTrimming) 3;
             this.labelX20.BorderSide = (eBorderSide) 15;
             this.labelX20.BorderType = (eBorderType) 0;
             this.labelX20.ImagePosition = (eImagePosition) 0;
-            ((Control)this.labelX20).Location = new Point(17, 374);
-            ((Control)this.labelX20).Margin = new Padding(2);
-            ((Control)this.labelX20).Name = "labelX20";
-            ((BaseItemControl)this.labelX20).RenderMode = (eRenderMode) 1;
-            ((Control)this.labelX20).Size = new Size(92, 23);
-            ((BaseItemControl)this.labelX20).Style = (eDotNetBarStyle) 4;
-            ((Control)this.labelX20).TabIndex = 324;
-            ((Control)this.labelX20).Text = "病情缓解情况";
+            this.labelX20.Location = new Point(17, 374);
+            this.labelX20.Margin = new Padding(2);
+            this.labelX20.Name = "labelX20";
+            this.labelX20.RenderMode = (eRenderMode) 1;
+            this.labelX20.Size = new Size(92, 23);
+            this.labelX20.Style = (eDotNetBarStyle) 4;
+            this.labelX20.TabIndex = 324;
+            this.labelX20.Text = "病情缓解情况";
             this.labelX20.TextAlignment = StringAlignment.Near;
             this.labelX20.TextLineAlignment = StringAlignment.Center;
             this.labelX20.TextOrientation = (eOrientation) 0;
-            ((ListControl)this.cbXdrh).DisplayMember = "Text";
+            this.cbXdrh.DisplayMember = "Text";
             this.cbXdrh.DrawMode = DrawMode.OwnerDrawFixed;
-            ((ListControl)this.cbXdrh).FormattingEnabled = true;
+            this.cbXdrh.FormattingEnabled = true;
             this.cbXdrh.ItemHeight = 15;
-            ((Control)this.cbXdrh).Location = new Point(551, 284);
-            ((Control)this.cbXdrh).Name = "cbXdrh";
-            ((Control)this.cbXdrh).Size = new Size(69, 21);
+            this.cbXdrh.Location = new Point(551, 284);
+            this.cbXdrh.Name = "cbXdrh";
+            this.cbXdrh.Size = new Size(69, 21);
             this.cbXdrh.Style = (eDotNetBarStyle) 7;
-            ((Control)this.cbXdrh).TabIndex = 323;
+            this.cbXdrh.TabIndex = 323;
             this.cbXdrh.WatermarkBehavior = (eWatermarkBehavior) 0;
-            ((ListControl)this.cbXdabo).DisplayMember = "Text";
+            this.cbXdabo.DisplayMember = "Text";
             this.cbXdabo.DrawMode = DrawMode.OwnerDrawFixed;
-            ((ListControl)this.cbXdabo).FormattingEnabled = true;
+            this.cbXdabo.FormattingEnabled = true;
             this.cbXdabo.ItemHeight = 15;
-            ((Control)this.cbXdabo).Location = new Point(371, 284);
-            ((Control)this.cbXdabo).Name = "cbXdabo";
-            ((Control)this.cbXdabo).Size = new Size(79, 21);
+            this.cbXdabo.Location = new Point(371, 284);
+            this.cbXdabo.Name = "cbXdabo";
+            this.cbXdabo.Size = new Size(79, 21);
             this.cbXdabo.Style = (eDotNetBarStyle) 7;
-            ((Control)this.cbXdabo).TabIndex = 322;
+            this.cbXdabo.TabIndex = 322;
             this.cbXdabo.WatermarkBehavior = (eWatermarkBehavior) 0;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.BackColor2SchemePart =
+            this.labelX18.BackgroundStyle.BackColor2SchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.BackColorGradientType =
+            this.labelX18.BackgroundStyle.BackColorGradientType =
                 (eGradientType) 0;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.BackColorSchemePart =
+            this.labelX18.BackgroundStyle.BackColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.BackgroundImagePosition =
+            this.labelX18.BackgroundStyle.BackgroundImagePosition =
                 (eStyleBackgroundImage) 0;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.BorderBottom =
+            this.labelX18.BackgroundStyle.BorderBottom =
                 (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.BorderBottomColorSchemePart =
+            this.labelX18.BackgroundStyle.BorderBottomColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.BorderColor2SchemePart =
+            this.labelX18.BackgroundStyle.BorderColor2SchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.BorderColorLight2SchemePart =
+            this.labelX18.BackgroundStyle.BorderColorLight2SchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.BorderColorLightSchemePart =
+            this.labelX18.BackgroundStyle.BorderColorLightSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.BorderColorSchemePart =
+            this.labelX18.BackgroundStyle.BorderColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.BorderLeft =
+            this.labelX18.BackgroundStyle.BorderLeft =
                 (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.BorderLeftColorSchemePart =
+            this.labelX18.BackgroundStyle.BorderLeftColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.BorderRight =
+            this.labelX18.BackgroundStyle.BorderRight =
                 (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.BorderRightColorSchemePart =
+            this.labelX18.BackgroundStyle.BorderRightColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.BorderTop =
+            this.labelX18.BackgroundStyle.BorderTop =
                 (eStyleBorderType) 0;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.BorderTopColorSchemePart =
+            this.labelX18.BackgroundStyle.BorderTopColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.Class = "";
-            ((BaseItemControl)this.labelX18).BackgroundStyle.CornerType = (eCornerType) 1;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.CornerTypeBottomLeft =
+            this.labelX18.BackgroundStyle.Class = "";
+            this.labelX18.BackgroundStyle.CornerType = (eCornerType) 1;
+            this.labelX18.BackgroundStyle.CornerTypeBottomLeft =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.CornerTypeBottomRight =
+            this.labelX18.BackgroundStyle.CornerTypeBottomRight =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.CornerTypeTopLeft =
+            this.labelX18.BackgroundStyle.CornerTypeTopLeft =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.CornerTypeTopRight =
+            this.labelX18.BackgroundStyle.CornerTypeTopRight =
                 (eCornerType) 0;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.TextAlignment =
+            this.labelX18.BackgroundStyle.TextAlignment =
                 (eStyleTextAlignment) 0;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.TextColorSchemePart =
+            this.labelX18.BackgroundStyle.TextColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.TextLineAlignment =
+            this.labelX18.BackgroundStyle.TextLineAlignment =
                 (eStyleTextAlignment) 1;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.TextShadowColorSchemePart =
+            this.labelX18.BackgroundStyle.TextShadowColorSchemePart =
                 (eColorSchemePart) 58;
-            ((BaseItemControl)this.labelX18).BackgroundStyle.TextTrimming =
+            this.labelX18.BackgroundStyle.TextTrimming =
                 (eStyleTextTrimming) 3;
             this.labelX18.BorderSide = (eBorderSide) 15;
             this.labelX18.BorderType = (eBorderType) 0;
             this.labelX18.ImagePosition = (eImagePosition) 0;
-            ((Control)this.labelX18).Location = new Point(480, 286);
-            ((Control)this.labelX18).Margin = new Padding(2);
-            ((Control)this.labelX18).Name = "labelX18";
+            this.labelX18.Location = new Point(480, 286);
+            this.labelX18.Margin = new Padding(2);
+            this.labelX18.Name = "labelX18";
         }
     }
 }
