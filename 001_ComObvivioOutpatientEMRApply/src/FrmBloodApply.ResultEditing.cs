@@ -14,15 +14,13 @@ namespace Com.Obvivio.OutpatientEMR.Apply
                 int column;
                 // Tag holds the grid cell the drop-down is editing; a null Tag means no cell is
                 // bound, so the choice is dropped.
-                bool flag = comJyjg.Tag != null;
-                if (flag)
+                if (comJyjg.Tag != null)
                 {
                     row = ((DataGridViewTextBoxCell)comJyjg.Tag).RowIndex;
                     column = ((DataGridViewTextBoxCell)comJyjg.Tag).ColumnIndex;
                     // A RowIndex of -1 means the cell is not in a grid row, so Rows[row] cannot be
                     // used.
-                    flag = comJyjg.SelectedItem != null && row != -1;
-                    if (flag)
+                    if (comJyjg.SelectedItem != null && row != -1)
                     {
                         testItemGrid.Rows[row].Cells[column].Value = comJyjg.SelectedItem.ToString();
                         // The cell keeps the selected index in its Tag as well as the text.
@@ -67,8 +65,7 @@ namespace Com.Obvivio.OutpatientEMR.Apply
 
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing & components != null;
-            if (flag)
+            if (disposing && components != null)
             {
                 components.Dispose();
             }
