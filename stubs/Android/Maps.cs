@@ -103,8 +103,7 @@ namespace Android.Gms.Maps
     }
 
     /// <summary>
-    /// A map in memory: markers and polygons stay readable until removed. The camera-idle listener has one slot, as on
-    /// Android: adding an event handler replaces a listener set before, and setting a listener replaces the handlers.
+    /// A map in memory: markers and polygons stay readable until removed; camera idle goes to the CameraIdle handlers.
     /// Nothing taps the markers here, so marker clicks and drags are never raised.
     /// </summary>
     public class GoogleMap : Java.Lang.Object
@@ -116,8 +115,6 @@ namespace Android.Gms.Maps
 
         private readonly List<Marker> _markers = new List<Marker>();
         private readonly List<Model.Polygon> _polygons = new List<Model.Polygon>();
-        private IOnCameraIdleListener _cameraIdleListener;
-        private EventHandler _cameraIdle;
         private int _nextId;
 
         public interface IOnCameraIdleListener : IJavaObject
@@ -129,15 +126,7 @@ namespace Android.Gms.Maps
         {
         }
 
-        public event EventHandler CameraIdle
-        {
-            add
-            {
-                _cameraIdleListener = null;
-                _cameraIdle += value;
-            }
-            remove => _cameraIdle -= value;
-        }
+        public event EventHandler CameraIdle;
 
         public event EventHandler<MarkerClickEventArgs> MarkerClick { add { } remove { } }
 
@@ -156,12 +145,6 @@ namespace Android.Gms.Maps
         public IReadOnlyList<Marker> Markers => _markers.ToArray();
 
         public IReadOnlyList<Model.Polygon> Polygons => _polygons.ToArray();
-
-        public void SetOnCameraIdleListener(IOnCameraIdleListener listener)
-        {
-            _cameraIdle = null;
-            _cameraIdleListener = listener;
-        }
 
         public void SetOnMarkerClickListener(IOnMarkerClickListener listener)
         {
@@ -195,12 +178,8 @@ namespace Android.Gms.Maps
         /// <summary>The animation ends at once: the camera is at its target when camera idle is raised on the main thread.</summary>
         public void AnimateCamera(CameraUpdate update) => MoveCamera(update);
 
-        /// <summary>The camera came to rest: the camera-idle listener or handlers run.</summary>
-        public void PerformCameraIdle()
-        {
-            _cameraIdleListener?.OnCameraIdle();
-            _cameraIdle?.Invoke(this, EventArgs.Empty);
-        }
+        /// <summary>The camera came to rest: the camera-idle handlers run.</summary>
+        public void PerformCameraIdle() => CameraIdle?.Invoke(this, EventArgs.Empty);
 
         internal void Remove(Java.Lang.Object item)
         {

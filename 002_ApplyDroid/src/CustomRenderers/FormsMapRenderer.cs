@@ -176,14 +176,14 @@ namespace Apply.Droid.CustomRenderers
 
 		}
 		/// <summary>
-		/// The manager is set as the map's camera-idle and marker-click listener. The second call
-		/// made from OnMapReady replaces the first one's listeners.
+		/// The manager follows the map's camera-idle event and is set as its marker-click listener.
+		/// The second call made from OnMapReady replaces the first one's marker-click listener.
 		/// </summary>
 		private static ClusterManager GetClusterManager(GoogleMap googleMap, Context context, int layout)
 		{
 			var result = new ClusterManager(context, googleMap);
 
-			googleMap.SetOnCameraIdleListener(result);
+			googleMap.CameraIdle += (sender, args) => result.OnCameraIdle();
 			googleMap.SetOnMarkerClickListener(result);
 
 			result.Renderer = new NamedMarkerClusterRenderer(context, googleMap, result, layout, -2.5f);
@@ -863,11 +863,6 @@ namespace Apply.Droid.CustomRenderers
 			_clusterManager = GetClusterManager(_googleMap, _context, Resource.Layout.marker_cluster_marker);
 			_draggablePinLabelClusterManager = GetClusterManager(_googleMap, _context,
 				Resource.Layout.marker_cluster_marker);
-			_googleMap.CameraIdle += (s, args) =>
-			{
-				_clusterManager?.OnCameraIdle();
-				_draggablePinLabelClusterManager?.OnCameraIdle();
-			};
 
 			ResetPolygons(Element.Polygons?.ToArray(), Element.MultiPolygons?.ToArray());
 			ResetPins(Element.Pins?.ToArray(), Element.DraggablePins);
