@@ -286,6 +286,8 @@ namespace Apply.Droid.NativeImplementations.ForegroundServices
             // The channel id here must match the one created above.
             var builder = Build.VERSION.SdkInt >= BuildVersionCodes.O
                 ? new Notification.Builder(this, nameof(LocationUpdateService))
+                    .SetBadgeIconType(NotificationBadgeIconType.Small)
+                    .SetColorized(true)
                 : new Notification.Builder(this);
             builder
                  .SetContentTitle(contentTitle)
@@ -297,12 +299,6 @@ namespace Apply.Droid.NativeImplementations.ForegroundServices
                  .SetShowWhen(true)
                  .SetWhen(new Java.Util.Date().Time)
                  .AddAction(BuildStopServiceAction());
-            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
-            {
-                builder
-                     .SetBadgeIconType(NotificationBadgeIconType.Small)
-                     .SetColorized(true);
-            }
             Notification notification = builder.Build();
 
             // Must be called soon after the service is started as a foreground service, or Android
