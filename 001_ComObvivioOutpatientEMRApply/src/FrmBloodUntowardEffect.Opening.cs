@@ -478,11 +478,7 @@ namespace Com.Obvivio.OutpatientEMR.Apply
                         // Non-digit content makes Convert.ToDateTime throw, and the catch below
                         // then skips every field after this line.
                         DateTime date1 = Convert.ToDateTime(patient.Brcsrq.Substring(0, 4) + "-" + patient.Brcsrq.Substring(4, 2) + "-" + patient.Brcsrq.Substring(6, 2) + " 00:00:00");
-                        // Age is in completed years. For example, born 19901231 and opened on
-                        // 2024-01-01 gives 33.
-                        int age = DateTime.Now.Year - date1.Year;
-                        if (DateTime.Now.Date < date1.AddYears(age)) age--;
-                        this.txtNl.Text = age.ToString();
+                        this.txtNl.Text = AgeInCompletedYears(date1);
                     }
                     this.txtGhh.Text = patient.Ghh000;
                     // Department and reporter come from the logged-in user, not from the patient.

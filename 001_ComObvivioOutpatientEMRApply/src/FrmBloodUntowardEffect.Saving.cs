@@ -110,10 +110,7 @@ namespace Com.Obvivio.OutpatientEMR.Apply
             if (dto.Csrq00 != null && dto.Csrq00.Length == 8)
             {
                 DateTime birthday = Convert.ToDateTime(dto.Csrq00.Substring(0, 4) + "-" + dto.Csrq00.Substring(4, 2) + "-" + dto.Csrq00.Substring(6, 2));
-                // The age is in completed years, as for a patient with no blood-patient record.
-                int age = DateTime.Now.Year - birthday.Year;
-                if (DateTime.Now.Date < birthday.AddYears(age)) age--;
-                this.txtNl.Text = age.ToString();
+                this.txtNl.Text = AgeInCompletedYears(birthday);
             }
             this.cbKs.Text = CommonUIUtil.GetCurUserContext().getLoginBmmc00();
             this.txtGhh.Text = _patient.Ghh000;
@@ -139,6 +136,17 @@ namespace Com.Obvivio.OutpatientEMR.Apply
             cbAbo.Text = dto.Zdxx00;//ABO血型
             cbRh.Text = dto.Rhxx00;//RH血型
             this.txtTbr.Text = CommonUIUtil.GetCurUserContext().getBm_ygbm00_zwxm00();//填表人姓名
+        }
+
+        /// <summary>
+        /// The age today in completed years. For example, born 19901231 and opened on 2024-01-01
+        /// gives 33.
+        /// </summary>
+        private static string AgeInCompletedYears(DateTime birthday)
+        {
+            int age = DateTime.Now.Year - birthday.Year;
+            if (DateTime.Now.Date < birthday.AddYears(age)) age--;
+            return age.ToString();
         }
 
         /// <summary>
