@@ -157,8 +157,8 @@ namespace Com.Obvivio.OutpatientEMR.Apply
                     {
                         ApplyContentExtDto dto = new ApplyContentExtDto();
                         dto.Sqzcid = ctrl.Sqzcid;
-                        dto.Sqid00 = ApplyItemExt.Sqid00;
-                        dto.Sqdid0 = ApplyItemExt.Sqdid0;
+                        dto.Sqid00 = ApplyItemExt?.Sqid00;
+                        dto.Sqdid0 = ApplyItemExt?.Sqdid0;
                         dto.Zcxmbh = ctrl.ItemCode;
                         dto.Zcxmmc = ctrl.ItemName;
                         list.Add(dto);
@@ -170,15 +170,15 @@ namespace Com.Obvivio.OutpatientEMR.Apply
                     if (control.Tag != null)
                     {
                         ApplyContentExtDto dto = control.Tag as ApplyContentExtDto;
-                        dto.Sqid00 = ApplyItemExt.Sqid00;
-                        dto.Sqdid0 = ApplyItemExt.Sqdid0;
+                        dto.Sqid00 = ApplyItemExt?.Sqid00;
+                        dto.Sqdid0 = ApplyItemExt?.Sqdid0;
                         dto.Zcxmnr = control.Text;
                         list.Add(dto);
                     }
                 }
             }
             ApplyContentExtDto ext = new ApplyContentExtDto();
-            ext.Sqid00 = ApplyItemExt.Sqid00;
+            ext.Sqid00 = ApplyItemExt?.Sqid00;
             ext.Zyhghh = SystemUtil.patient.Ghh000;
             ext.Brid00 = SystemUtil.patient.Brid00;
             ext.Brxm00 = SystemUtil.patient.Brxm00;
@@ -206,7 +206,7 @@ namespace Com.Obvivio.OutpatientEMR.Apply
                 ApplyItemExt.Bs0000 = "";
                 ApplyItemExt.Zs0000 = "";
             }
-            sqdHandler.SaveSqzcnr(list, ext, ApplyItemExt);
+            ApplyItemExt = sqdHandler.SaveSqzcnr(list, ext, ApplyItemExt);
         }
 
 

@@ -299,7 +299,7 @@ namespace Com.Obvivio.OutpatientEMR.Apply
                 else
                 {
                     // Only types 1 and 2 build a control. Type 3 leaves CurrentApplyControl as it
-                    // was, so the previous form object gets the new DTOs below.
+                    // was, so the previous form object, if any, gets the new DTOs below.
                     if (ys_sqdgs0ExtDTO.Sqdlx0 == "1") // 申请单分为三种  申请单类型：1-检查 2-治疗  3-卫生事务
                     {
                         this.CurrentApplyControl = new ChargeItemControl();
@@ -309,15 +309,18 @@ namespace Com.Obvivio.OutpatientEMR.Apply
                         this.CurrentApplyControl = new TreatmentItemControl();
                     }
                 }
-                this.CurrentApplyControl.SetButtonEnable = this.SetButtonEnable;
-                this.CurrentApplyControl.RefreshFather = RefreshFather;
-                this.CurrentApplyControl.sqdgs0Ext = ys_sqdgs0ExtDTO;
-                this.CurrentApplyControl.xmsqd0Ext = ys_xmsqd0ExtDTO;
-                this.CurrentApplyControl.listSqzcnr = listSqzcnr;
-                this.CurrentApplyControl.sqdid0 = sqdid0;
-                this.CurrentApplyControl.Dock = DockStyle.Fill;
-                this.panel1.Controls.Clear();
-                this.panel1.Controls.Add(this.CurrentApplyControl);
+                if (this.CurrentApplyControl != null)
+                {
+                    this.CurrentApplyControl.SetButtonEnable = this.SetButtonEnable;
+                    this.CurrentApplyControl.RefreshFather = RefreshFather;
+                    this.CurrentApplyControl.sqdgs0Ext = ys_sqdgs0ExtDTO;
+                    this.CurrentApplyControl.xmsqd0Ext = ys_xmsqd0ExtDTO;
+                    this.CurrentApplyControl.listSqzcnr = listSqzcnr;
+                    this.CurrentApplyControl.sqdid0 = sqdid0;
+                    this.CurrentApplyControl.Dock = DockStyle.Fill;
+                    this.panel1.Controls.Clear();
+                    this.panel1.Controls.Add(this.CurrentApplyControl);
+                }
             }
             else
             {
@@ -450,15 +453,16 @@ namespace Com.Obvivio.OutpatientEMR.Apply
                 this.CurrentApplyControl.Delete();
                 if (this.CurrentApplyControl.xmsqd0Ext != null)
                 {
+                    this.CurrentApplyControl = null;
                     // Bind runs before RefreshFather, so the parent sees the list without the
-                    // deleted form.
+                    // deleted form. The form Bind shows next stays the current one.
                     Bind();
 
                     if (RefreshFather != null)
                     {
                         RefreshFather();
                     }
-                    this.CurrentApplyControl = null;
+                    return;
                 }
             }
             else
@@ -472,8 +476,8 @@ namespace Com.Obvivio.OutpatientEMR.Apply
                     ctrlStartReportApply.Delete();
                 }
             }
-            // The reference is always cleared at the end, so modify and Save no longer see the
-            // deleted form.
+            // Without a rebind the reference is cleared at the end, so modify and Save no longer
+            // see the deleted form.
             CurrentApplyControl = null;
         }
 

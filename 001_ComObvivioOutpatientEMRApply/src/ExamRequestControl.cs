@@ -138,13 +138,11 @@ namespace Com.Obvivio.OutpatientEMR.Apply
                     }
                     else if (one.Zcxmbh == "zlxm")
                     {
-                        // Restores the item saved as a list index by Save; an index outside the
-                        // loaded list throws here and stops the rest of the load.
-                        this.cmbZlxmjc.SelectedIndex = Convert.ToInt16(one.Zcxmnr);//赋值诊疗项目
+                        // Restores the item saved by its value (amount|item id) by Save.
+                        this.cmbZlxmjc.SelectedValue = one.Zcxmnr;//赋值诊疗项目
                     }
                 }
-                // Once saved content is loaded the item can no longer be changed, which keeps the
-                // stored index tied to the item shown.
+                // Once saved content is loaded the item can no longer be changed.
                 this.cmbZlxmjc.Enabled = false;
             }
             #endregion
@@ -163,10 +161,9 @@ namespace Com.Obvivio.OutpatientEMR.Apply
                 ApplyContentExtDto zlxmjc = new ApplyContentExtDto();
                 zlxmjc.Zcxmbh = "zlxm";
                 zlxmjc.Zcxmmc = "诊疗项目";
-                // The item is saved by its position in the combo list, not by its id; on reload
-                // the same index is selected, so it only points to the same item if the list query
-                // returns the same rows in the same order.
-                zlxmjc.Zcxmnr = this.cmbZlxmjc.SelectedIndex.ToString();
+                // The item is saved by its value (amount|item id), not by its position in the
+                // list, which other orders of the visit can change.
+                zlxmjc.Zcxmnr = Convert.ToString(this.cmbZlxmjc.SelectedValue);
                 coList.Add(zlxmjc);
 
                 ApplyContentExtDto zz = new ApplyContentExtDto();

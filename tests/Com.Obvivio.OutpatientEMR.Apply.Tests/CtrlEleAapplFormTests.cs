@@ -135,6 +135,34 @@ namespace Com.Obvivio.OutpatientEMR.Apply.Tests
 
             Assert.DoesNotContain(List.Rows.Cast<DataGridViewRow>(), r => Convert.ToInt64(r.Cells["Sqid00"].Value) == sqid00);
             Assert.Empty(Content(sqid00));
+            // The list shows its first request again, and it is the one Save and modify answer for.
+            Assert.IsType<ChargeItemControl>(requests.CurrentApplyControl);
+            Assert.True(requests.Save());
+        }
+
+        [Fact]
+        public void AddFromTemplate_HealthAffairsFormWithNoFormOpen_ShowsNothing()
+        {
+            requests.CurrentApplyControl = null;
+            ApplyFormExtDto template = new YS_SQDGS0Handler().GetEntity(2001);
+            template.Sqdid0 = 3001;
+            template.Sqdlx0 = "3";
+
+            requests.AddApply(null, template, null);
+
+            Assert.Null(requests.CurrentApplyControl);
+        }
+
+        [Fact]
+        public void SaveNr_SavesANewRequestsCheckedItems()
+        {
+            ApplicationFormControl control = new ApplicationFormControl();
+            control.sqdgs0Ext = new YS_SQDGS0Handler().GetEntity(1020);
+            control.Controls.Add(new CtrlLableSelect { ItemCode = "12", ItemName = "左侧", IsChecked = true });
+
+            control.SaveNr(control.Controls);
+
+            Assert.Equal(new[] { "12" }, Codes(Content(control.xmsqd0Ext.Sqid00)));
         }
 
         [Fact]
@@ -151,6 +179,7 @@ namespace Com.Obvivio.OutpatientEMR.Apply.Tests
                     Application.DoEvents();
                     ExamRequestControl control = Assert.IsType<ExamRequestControl>(exam.CurrentApplyControl);
                     Emr.Set(control, "txtZz", "腮腺肿痛");
+                    Emr.Get<ComboBox>(control, "cmbZlxmjc").SelectedIndex = 1;
 
                     Assert.True(exam.Save());
 
@@ -162,6 +191,12 @@ namespace Com.Obvivio.OutpatientEMR.Apply.Tests
                     // (the form looks for it beside the test runner, so its load is as far as it gets here).
                     string printed = string.Join("|", Emr.Modal(() => Emr.Call(control, "btnPrint_Click")));
                     Assert.Contains("检查申请单.frx", printed);
+
+                    // Another exam order of the visit, listed before the saved one, leaves the saved item shown on reopening.
+                    SqliteQueryMgr.getInstance().queryDataServiceOracle("INSERT INTO YJ_YW0000 (Yjdjh0, Zyghid, Zyhghh, Mzzybz, Zlxmid, Zlxmjc, Zje000) VALUES (1, 800001, 'MZ800001', '0', 3003, '曲面体层全景片', 90)");
+                    exam.AddApply(ExamHandler.GetApply(Newest(1039), null), new YS_SQDGS0Handler().GetEntity(1039), null);
+                    Application.DoEvents();
+                    Assert.Equal("颌面部CT", Emr.Get<ComboBox>(exam.CurrentApplyControl, "cmbZlxmjc").Text);
                 }
             }
             finally
