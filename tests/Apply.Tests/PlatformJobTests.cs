@@ -75,6 +75,8 @@ namespace Apply.Tests
 
                 Until(() => launcher.OnMain(() => overview.IsPrimaryApplicator));
                 WaitForToast(Messages.NewPrimaryApplicatorMessage);
+                // The job is ready: it can be started, not completed or postponed.
+                Assert.Equal((true, false, false), launcher.OnMain(() => (overview.IsStartEnabled, overview.IsCompleteEnabled, overview.IsPostponedEnabled)));
             }
             finally
             {

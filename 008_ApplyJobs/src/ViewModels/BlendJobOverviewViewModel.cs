@@ -313,9 +313,10 @@ namespace Apply.Jobs.ViewModels
         private void UpdateJobAssignment(JobAssignmentEntity jobAssignment)
         {
             _blendJob.JobAssignment = jobAssignment;
-            // Start, complete and postpone are all set to the same value. A primary applicator
-            // regains all three regardless of job status, until SetEnabled runs again.
-            IsCompleteEnabled = IsStartEnabled = IsPostponedEnabled = IsPrimaryApplicator;
+            // A primary applicator regains what the job status allows, as SetEnabled gives it:
+            // start when ready or on hold, complete and postpone when in process.
+            IsStartEnabled = IsPrimaryApplicator && ReadyOrHoldJobStatuses.Contains(_blendJob.Status);
+            IsCompleteEnabled = IsPostponedEnabled = IsPrimaryApplicator && _blendJob.Status == "In Process";
             CanUpdateInventory = IsPrimaryApplicator;
             // IsPrimaryApplicator, CanEditAcresApplied and IsEditEnabled are computed properties
             // with no backing field, so the bindings have to be told explicitly.
