@@ -17,6 +17,7 @@ using Apply.Jobs.ViewModels;
 using Newtonsoft.Json.Linq;
 using Plugin.Geolocator;
 using Plugin.Geolocator.Abstractions;
+using Prism.Ioc;
 using Xunit;
 using static Apply.Tests.AppTestHelpers;
 
@@ -120,6 +121,16 @@ namespace Apply.Tests
         {
             using var launcher = await _server.StartSignedInAsync();
             var overview = OpenBlendJob(launcher, 531);
+            // A recalculation the server refuses (the session expired) leaves the acres as they were.
+            var login = App().Resolve<IApplicationContextService>().Login;
+            var (acres, token) = (launcher.OnMain(() => overview.AcresApplied), login.Token);
+            login.Token = "expired";
+            launcher.Tap(overview.AcresAppliedCommand);
+            Answer(launcher, LabelsAndPlaceHolders.SubmitText, "40");
+            WaitForLine("[UserDialogs] Loading: " + Messages.RecalculatingProducts);
+            launcher.WaitUntil(() => !overview.IsBusy, "the recalculation is over");
+            login.Token = token;
+            Assert.Equal(acres, launcher.OnMain(() => overview.AcresApplied));
 
             launcher.Tap(overview.AcresAppliedCommand);
             Answer(launcher, LabelsAndPlaceHolders.SubmitText, "50");

@@ -1491,10 +1491,10 @@ namespace Apply.Jobs.ViewModels
                 // of them change with the acres.
                 UpdatedProducts.Add(jobDetail);
             }
-            _blendJob.AcresApplied = AcresApplied;
             await RecalculateLineItemsAsync(_blendJob.ParentBlendTicket.BlendSplits
                 .SelectMany(x => x.BlendLineItems).ToList(), AcresApplied,
                 LineItemCalculatedBy.Acres);
+            _blendJob.AcresApplied = AcresApplied;
         }
 
         /// <summary>
