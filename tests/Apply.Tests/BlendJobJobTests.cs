@@ -152,6 +152,22 @@ namespace Apply.Tests
         }
 
         [Fact]
+        public async Task LegacyOpensThePostponedJobsConditionsWithItsWindDirections()
+        {
+            using var _ = Keep("blendTickets", "ticketNumber", 6001);
+            (Field(6001, 602)["startWindDirection"], Field(6001, 602)["endWindDirection"]) = ("N", "SW");
+            using var launcher = await _server.StartSignedInAsync(Legacy, LegacyPassword);
+            var overview = OpenBlendJob(launcher, 602);
+            var cleared = false;
+            launcher.OnMain(() => overview.PropertyChanged += (s, e) => cleared |= e.PropertyName.EndsWith("WindDirection") && (overview.StartWindDirection == null || overview.EndWindDirection == null));
+
+            launcher.Execute("tap Conditions");
+
+            Until(() => launcher.OnMain(() => overview.SelectedTabIndex == 3));
+            Assert.Equal((false, "N", "SW"), launcher.OnMain(() => (cleared, overview.StartWindDirection, overview.EndWindDirection)));
+        }
+
+        [Fact]
         public async Task LegacyDeletesAJobFromItsList()
         {
             using var _ = Keep("blendTickets", "ticketNumber", 6001);

@@ -173,8 +173,8 @@ namespace Apply.Jobs.Views.PartialViews
                 Grid.SetColumn(windDirectionPicker, 1);
                 // Two-way so a choice in the picker is written back to StartWindDirection. The
                 // selected value has to match an entry in Directions for it to show as selected.
-                windDirectionPicker.SetBinding(Picker.SelectedItemProperty, "StartWindDirection", BindingMode.TwoWay);
                 windDirectionPicker.SetBinding(Picker.ItemsSourceProperty, "Directions");
+                windDirectionPicker.SetBinding(Picker.SelectedItemProperty, "StartWindDirection", BindingMode.TwoWay);
                 windDirectionPicker.SetBinding(VisualElement.IsVisibleProperty, "ConditionsVisibility.IsStartWindDirectionVisible");
                 windDirectionPicker.SetValue(DrameniaPicker.TextAlignmentProperty, TextAlignment.End);
                 windDirectionPicker.HorizontalOptions = LayoutOptions.End;

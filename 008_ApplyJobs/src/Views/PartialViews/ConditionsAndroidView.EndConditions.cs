@@ -90,8 +90,8 @@ namespace Apply.Jobs.Views.PartialViews
             windDirectionPicker.SetValue(DrameniaPicker.TextAlignmentProperty, TextAlignment.End);
             // TwoWay so a direction picked here is written back to EndWindDirection; SelectedItem
             // must match an entry in Directions to show as selected.
-            windDirectionPicker.SetBinding(Picker.SelectedItemProperty, new Binding("EndWindDirection", BindingMode.TwoWay));
             windDirectionPicker.SetBinding(Picker.ItemsSourceProperty, "Directions");
+            windDirectionPicker.SetBinding(Picker.SelectedItemProperty, new Binding("EndWindDirection", BindingMode.TwoWay));
             windDirectionPicker.SetBinding(VisualElement.IsVisibleProperty, "ConditionsVisibility.IsEndWindDirectionVisible");
             windDirectionPicker.SetBinding(VisualElement.IsEnabledProperty, "IsPrimaryApplicator");
             root.Children.Add(windDirectionPicker, 1, 3);
