@@ -152,19 +152,19 @@ namespace Apply.Tests
         }
 
         [Fact]
-        public async Task LegacyOpensThePostponedJobsConditionsWithItsWindDirections()
+        public async Task LegacyOpensThePostponedJobsConditionsWithItsDirections()
         {
             using var _ = Keep("blendTickets", "ticketNumber", 6001);
-            (Field(6001, 602)["startWindDirection"], Field(6001, 602)["endWindDirection"]) = ("N", "SW");
+            (Field(6001, 602)["startWindDirection"], Field(6001, 602)["endWindDirection"], Field(6001, 602)["applicationDirection"]) = ("N", "SW", "E-W");
             using var launcher = await _server.StartSignedInAsync(Legacy, LegacyPassword);
             var overview = OpenBlendJob(launcher, 602);
             var cleared = false;
-            launcher.OnMain(() => overview.PropertyChanged += (s, e) => cleared |= e.PropertyName.EndsWith("WindDirection") && (overview.StartWindDirection == null || overview.EndWindDirection == null));
+            launcher.OnMain(() => overview.PropertyChanged += (s, e) => cleared |= e.PropertyName.EndsWith("Direction") && (overview.StartWindDirection == null || overview.EndWindDirection == null || overview.ApplicationDirection == null));
 
             launcher.Execute("tap Conditions");
 
             Until(() => launcher.OnMain(() => overview.SelectedTabIndex == 3));
-            Assert.Equal((false, "N", "SW"), launcher.OnMain(() => (cleared, overview.StartWindDirection, overview.EndWindDirection)));
+            Assert.Equal((false, "N", "SW", "E-W"), launcher.OnMain(() => (cleared, overview.StartWindDirection, overview.EndWindDirection, overview.ApplicationDirection)));
         }
 
         [Fact]
