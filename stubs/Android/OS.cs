@@ -332,6 +332,7 @@ namespace Android
         public sealed class Id
         {
             public const int Tabs = 16908307;
+            public const int Tabcontent = 16908305;
             public const int Text1 = 16908308;
         }
 

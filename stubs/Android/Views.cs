@@ -651,6 +651,9 @@ namespace Android.Widget
 
         public TabWidget TabWidget { get; private set; }
 
+        /// <summary>The frame (@android:id/tabcontent) that holds the tabs' content views.</summary>
+        public FrameLayout TabContentView => FindViewById<FrameLayout>(Android.Resource.Id.Tabcontent);
+
         public event EventHandler<TabChangeEventArgs> TabChanged;
 
         public int CurrentTab

@@ -234,9 +234,14 @@ namespace Apply.Droid.CustomRenderers
                 // Going back to tab 0 first keeps the current tab valid while surplus tabs are
                 // removed.
                 _tabHost.CurrentTab = 0;
-                while (_tabHost.TabWidget.TabCount > Element?.ItemsSource?.Count)
+                if (_tabHost.TabWidget.TabCount > Element?.ItemsSource?.Count)
                 {
-                    _tabHost.TabWidget.RemoveView(_tabHost.TabWidget.GetChildTabViewAt(_tabHost.TabWidget.TabCount - 1));
+                    // A TabHost drops its tab specs only all at once, and ClearAllTabs empties the
+                    // content frame too, so the tabs' content view goes back; every tab is then added
+                    // anew.
+                    var content = _tabHost.FindViewById<RelativeLayout>(Resource.Id.relativeLayoutMainContainerTab);
+                    _tabHost.ClearAllTabs();
+                    _tabHost.TabContentView.AddView(content);
                 }
                 // Tabs that are kept are updated in place; only missing ones are added, for
                 // example 3 tabs and 5 items update 3 and add 2.
