@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using Android.Gms.Maps;
 using Android.Widget;
 using Apply.Base.CustomRenderer;
+using Apply.Base.CustomRenderer.Models;
 using Apply.Droid.CustomRenderers;
 using Apply.Jobs.ViewModels;
 using Xamarin.Forms;
@@ -50,6 +51,11 @@ namespace Apply.Tests
             launcher.OnMain(() => tabs.CurrentTab = 3);
 
             Assert.Equal(3, overview.SelectedTabIndex);
+            // A new list of the same tabs keeps the selection, and a badge follows the new item, not the old one.
+            var items = overview.Tabs.Select(t => new DrameniaTabItem { Text = t.Text }).ToList();
+            launcher.OnMain(() => { Renderer<DrameniaTabStripRenderer>(page).Element.ItemsSource = items; items[2].BadgeCount = 7; overview.Tabs[2].BadgeCount = 5; });
+            var badge = launcher.OnMain(() => tabs.TabWidget.GetChildTabViewAt(2).FindViewById<TextView>(Apply.Droid.Resource.Id.textViewBadge));
+            Assert.Equal((3, "7"), launcher.OnMain(() => (overview.SelectedTabIndex, badge.Text)));
             var picker = Renderer<DrameniaPickerRenderer>(page);
             var entry = Renderer<DrameniaTextEntryRenderer>(page);
             Assert.Equal(picker.Element.Title, picker.Control.Hint);

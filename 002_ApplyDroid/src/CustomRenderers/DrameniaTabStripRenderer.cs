@@ -51,6 +51,18 @@ namespace Apply.Droid.CustomRenderers
             SetBackgroundSelector(tab, Element.BackgroundColor, Element.TintColor, Resources.DisplayMetrics);
             UpdateTextView(tab, currentItem, Element.FontSize, Element.FontColor);
             UpdateBadgeView(tab, currentItem);
+            currentItem.PropertyChanged -= TabItem_PropertyChanged;
+            currentItem.PropertyChanged += TabItem_PropertyChanged;
+        }
+
+        void TabItem_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            // The badge is redrawn on the tab that shows the item now; an item no longer in
+            // ItemsSource redraws no tab.
+            var tabItem = sender as DrameniaTabItem;
+            var index = Element?.ItemsSource?.IndexOf(tabItem) ?? -1;
+            if (e?.PropertyName == nameof(tabItem.BadgeCount) && index >= 0)
+                UpdateBadgeView(_tabHost?.TabWidget?.GetChildTabViewAt(index), tabItem);
         }
 
         static void SetBackgroundSelector(View tab, Color tabBackgroundColor, Color tintColor, DisplayMetrics displayMetrics)
@@ -143,13 +155,9 @@ namespace Apply.Droid.CustomRenderers
                 SetBackgroundSelector(customTabView, Element.BackgroundColor, Element.TintColor, Resources.DisplayMetrics);
                 UpdateTextView(customTabView, tabItem, Element.FontSize, Element.FontColor);
                 UpdateBadgeView(customTabView, tabItem);
-                // The handler captures this tab view, so later BadgeCount changes redraw only this
-                // tab's badge.
-                tabItem.PropertyChanged += (sender, args) =>
-                {
-                    if (args?.PropertyName == nameof(tabItem.BadgeCount))
-                        UpdateBadgeView(customTabView, tabItem);
-                };
+                // Later BadgeCount changes redraw the badge of the tab that shows the item then.
+                tabItem.PropertyChanged -= TabItem_PropertyChanged;
+                tabItem.PropertyChanged += TabItem_PropertyChanged;
             }
 
             tabSpec.SetIndicator(customTabView);
@@ -232,7 +240,8 @@ namespace Apply.Droid.CustomRenderers
             if (e.PropertyName == DrameniaTabStrip.ItemsSourceProperty.PropertyName)
             {
                 // Going back to tab 0 first keeps the current tab valid while surplus tabs are
-                // removed.
+                // removed; TabChanged is unhooked till the tabs are done, so the selection stays.
+                _tabHost.TabChanged -= Tabhost_TabChanged;
                 _tabHost.CurrentTab = 0;
                 if (_tabHost.TabWidget.TabCount > Element?.ItemsSource?.Count)
                 {
@@ -253,6 +262,7 @@ namespace Apply.Droid.CustomRenderers
                 {
                     AddTabItem(i);
                 }
+                AddTabHostEventHandlers();
                 SetSelectedTab();
 
             }
