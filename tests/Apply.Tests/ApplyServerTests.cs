@@ -185,6 +185,8 @@ namespace Apply.Tests
             await _server.LoginAsync();
             var http = _server.Resolve<IHttpService>();
             var online = await http.GetRequestResultAsync("preferences/DrameniaVersion", httpRequestHeaders: http.GetRequestHeaders());
+            // Online without the session's token: the 401 must not replace the cached answer.
+            Assert.False((await http.GetRequestResultAsync("preferences/DrameniaVersion")).IsSuccessStatusCode);
 
             _server.Connectivity.IsConnected = false;
             try

@@ -58,10 +58,10 @@ namespace Apply.Base.Services
                     _analyticsService, _applicationContextService.ApiBaseUrl, serviceUrl, httpRequestContentType,
                     httpRequestType, jsonInput, null, httpRequestHeaders, _applicationContextService.User.Id);
 
-                if (httpRequestType == HttpRequestType.Get)
+                if (httpRequestType == HttpRequestType.Get && result.IsSuccessStatusCode)
                 {
-                    // Every GET result is cached for 12 hours, whatever its status, and replaces
-                    // the older entry.
+                    // Each successful GET result is cached for 12 hours and replaces the older
+                    // entry; an error leaves the older entry in place.
                     _barrel.Add(key, result, BarrelExpiry);
                 }
 
