@@ -243,6 +243,21 @@ namespace Apply.Tests
             HttpRequestContentType.Json, HttpRequestType.Get, null, null, null);
 
         [Fact]
+        public async Task JsonPatchBodyIsLabelledAsAJsonPatchDocument()
+        {
+            using var listener = new HttpListener();
+            int port = ApplyServerFixture.FreePort();
+            listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+            listener.Start();
+            var request = RestApiHelper.GetRequestResultAsync(new LoggingService(new ErrorLogger()), new TestAnalytics(), $"http://127.0.0.1:{port}/",
+                "applicators/1", HttpRequestContentType.JsonPatch, HttpRequestType.Patch, "[]", null, null);
+            var context = await listener.GetContextAsync();
+            Assert.Equal("application/json-patch+json; charset=utf-8", context.Request.ContentType);
+            context.Response.Close();
+            await request;
+        }
+
+        [Fact]
         public async Task RefusedConnectionGivesTheNoInternetMessage()
         {
             var result = await GetAsync(ApplyServerFixture.FreePort());

@@ -114,7 +114,7 @@ namespace Apply.Base.Helpers
                 case HttpRequestContentType.Json:
                     return new StringContent(jsonInput, Encoding.UTF8, JsonInputContentDataType);
                 case HttpRequestContentType.JsonPatch:
-                    return new StringContent(jsonInput, Encoding.UTF8, JsonInputContentDataType);
+                    return new StringContent(jsonInput, Encoding.UTF8, JsonPatchInputContentDataType);
                 case HttpRequestContentType.Text:
                     return new StringContent(jsonInput, Encoding.UTF8, "text/plain");
                 case HttpRequestContentType.FormUrlEncoded:
