@@ -6,12 +6,15 @@ using System.Threading;
 using System.Threading.Tasks;
 using AndroidLauncher;
 using Apply.Base.ViewModels;
+using Apply.Core.Entities;
 using Apply.Core.Enumerations;
 using Apply.Core.Resources;
 using Apply.Jobs.ViewModels;
+using Apply.Map.Services.Interfaces;
 using Apply.Map.ViewModels;
 using Plugin.Geolocator;
 using Plugin.Geolocator.Abstractions;
+using Prism.Ioc;
 using Xunit;
 using static Apply.Tests.AppTestHelpers;
 using static ApplyServer.Store;
@@ -109,6 +112,8 @@ namespace Apply.Tests
             await launcher.OnMain(() => map.ShowDriftWatchCommand.ExecuteAsync(false));
 
             Assert.Equal("Grapes", map.DriftWatchEntities.Single().Crop);
+            // Asked for a place two degrees north of the job, the site by the job is not among the areas.
+            Assert.Empty((await App().Resolve<IDriftWatchService>().GetAsync(new PositionEntity { Latitude = 41.1, Longitude = 29.2 })).ResponseEntity);
             Assert.Equal(map.DriftWatchEntities, map.MapBoundary.DriftWatchEntities);
             var site = map.Pins.Single(p => p.Title == "Grapes");
             launcher.OnMain(() => site.InvokeClicked(site));

@@ -26,9 +26,8 @@ namespace Apply.Map.Services
 
         public async Task<ServiceResponseEntity<IList<DriftWatchEntity>>> GetAsync(PositionEntity location)
         {
-            // The bounds are fixed values and the location argument is not used, so every call
-            // asks for the same region.
-            var response = await _driftWatchWrapper.GetAsync(40, 30, 38, 28);
+            // The bounds are a box of one degree each way around the location.
+            var response = await _driftWatchWrapper.GetAsync(location.Latitude + 1, location.Longitude + 1, location.Latitude - 1, location.Longitude - 1);
 
             // Models are mapped to entities by AutoMapper as a single page.
             return ApiServiceHelper.GetPagedServiceResponse<DriftWatchEntity, DriftWatchModel>(1, response, _loggingService, models => _mapper.Map<IList<DriftWatchEntity>>(models));
